@@ -1,0 +1,7 @@
+namespace TeldeBex.Models.Tema
+{
+    public enum TemaModu
+    {
+        Light, Dark
+    }
+}

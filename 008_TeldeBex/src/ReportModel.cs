@@ -1,0 +1,8 @@
+using Microsoft.Office.Interop.Excel;
+
+namespace TeldeBex {
+    /// <summary>
+    /// Handler signature for events that carry a BusinessObjectEventArgs payload.
+    /// </summary>
+    public delegate void BusinessObjectEventHandler(object sender, BusinessObjectEventArgs e);
+}
