@@ -78,9 +78,10 @@ namespace DigiDs700Service
                 scales = "";
             }
             tekrar = true;
-            // Only newScale runs here; initThread is never called, so the polling loop in sil does
-            // not start and readings arrive only through DataReceived.
+            // newScale opens the port; the polling loop in sil reads DIGI scales, and any scale
+            // where DataReceived is not raised.
             newScale();
+            initThread();
         }
         private void newScale()
         {
