@@ -125,6 +125,11 @@ namespace EntiretyObjects
             FNbrOfDataFields++;
         }
 
+        public void Post()
+        {
+            throw new NotImplementedException();
+        }
+
         //Properties
         public IFields DataFields
         {

@@ -69,6 +69,13 @@ namespace EntiretyObjects
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Delete(IField field)
+        {
+            FList.Remove(field);
+            return;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddList(List<IField> fields)
         {
             return;

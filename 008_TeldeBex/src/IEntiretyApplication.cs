@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-namespace TeldeBex
+namespace EntiretyObjects
 {
     /// <summary>
     /// Late-bound COM clients call these members by name, so renaming one breaks existing scripts

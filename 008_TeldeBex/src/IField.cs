@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace TeldeBex
+namespace EntiretyObjects
 {
     /// <summary>
     /// Exposed through IDispatch, so COM callers find these members by name at run time.

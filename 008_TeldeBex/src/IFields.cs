@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-namespace TeldeBex
+namespace EntiretyObjects
 {
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IFields

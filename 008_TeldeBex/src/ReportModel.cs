@@ -1,6 +1,4 @@
-using Microsoft.Office.Interop.Excel;
-
-namespace TeldeBex {
+namespace EntiretyObjects {
     /// <summary>
     /// Handler signature for events that carry a BusinessObjectEventArgs payload.
     /// </summary>
