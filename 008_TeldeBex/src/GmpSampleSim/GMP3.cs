@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Drawing.Imaging;
-using BarcodeLib;
 
 namespace TeldeBex.GmpSampleSim
 {
