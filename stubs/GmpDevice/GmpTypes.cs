@@ -3,7 +3,11 @@
 // simulated device (GmpDevice.cs) fills in for the report and response types. Types that
 // 008_TeldeBex/src/GmpSampleSim/GMP3.cs already defines are used from there.
 using System;
+using System.Runtime.CompilerServices;
 using TeldeBex.GmpSampleSim;
+
+// GMP3.cs declares FunctionFlags internal; GmpSampleSim switches on it.
+[assembly: InternalsVisibleTo("GmpSampleSim")]
 
 namespace TeldeBex.GmpSampleSim
 {
@@ -73,6 +77,8 @@ namespace GmpSampleSim
         PAYMENT_SUBTYPE_ADVANCE_REFUND = 4, PAYMENT_SUBTYPE_INSTALLMENT_REFUND = 5, PAYMENT_SUBTYPE_REFERENCED_REFUND = 6,
         PAYMENT_SUBTYPE_REFERENCED_REFUND_WITH_CARD = 7, PAYMENT_SUBTYPE_REFERENCED_REFUND_WITHOUT_CARD = 8
     }
+    /// <summary>The code only makes a default one; the payment kinds are those of EPaymentMethod.</summary>
+    public enum EPaymentTypes : ulong { }
     public enum EPaymentErrorCode : uint { NO_ERROR = 0, INVALID_INPUT = 2301, SALE_NOT_FOUND = 2302, UNKNOWN_PAYMENT_ERROR = 2303, DEVICE_BUSY = 2304 }
     public enum EPaymentReadCardInputType : byte { ICC = 1, MAG_STRIPE = 2, RF = 4 }
     public enum FinancialAppTransactoinFlag : uint { ALLOW_USER_TO_SELECT_MANUAL_ENTRY_YOURSELF = 0x10000000 }
