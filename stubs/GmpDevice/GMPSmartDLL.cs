@@ -257,7 +257,7 @@ namespace GmpSampleSim
 
         internal static int Prepare(byte[] buffer, int bufferLen, Cmd cmd, object args)
         {
-            var v = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(args));
+            var v = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(args, new JsonSerializerSettings { DefaultValueHandling = DefaultValueHandling.Ignore }));
             if (buffer == null || v.Length + 5 > Math.Min(bufferLen, buffer.Length)) return 0;
             return gmpSetTLV_HL(buffer, 0, (uint)cmd, v, (ushort)v.Length);
         }
@@ -1027,7 +1027,7 @@ namespace GmpSampleSim
             if (isVoid) org.Voided = true; else if (org != null) org.Refunded += req.payAmount;
             var tx = new BankTx { Bkm = app.I.u16BKMId, Terminal = req.terminalId != null && req.terminalId.Length > 0 ? Ecr.Str(req.terminalId) : app.Terminal, Merchant = app.Merchant,
                 Batch = app.Batch, Stan = ++app.Stan, Amount = req.payAmount, Auth = org?.Auth ?? ((app.Stan * 7919) % 1000000).ToString("000000"),
-                Rrn = DateTime.Now.ToString("yyDDD") + app.Stan.ToString("0000000"), Pan = org?.Pan ?? "", UniqueId = req.BankPaymentUniqueId, Type = req.typeOfPayment,
+                Rrn = (DateTime.Now.ToString("yy") + DateTime.Now.DayOfYear.ToString("000")) + app.Stan.ToString("0000000"), Pan = org?.Pan ?? "", UniqueId = req.BankPaymentUniqueId, Type = req.typeOfPayment,
                 IsRefund = true, Inst = req.numberOfinstallments, Time = DateTime.Now };
             Ecr.BankLog.Add(tx);
             Ecr.Eku.Add(new Doc { ZNo = Ecr.ZNo, FNo = Ecr.FNo, EJNo = ++Ecr.EJNo, Type = 201, Time = tx.Time, Lines = new List<string> { Ecr.Center(app.Name),

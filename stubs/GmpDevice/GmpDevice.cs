@@ -205,9 +205,12 @@ namespace GmpSampleSim
         public static string Hex(byte[] b, int n = -1) => b == null ? "" : string.Concat(b.Take(n < 0 ? b.Length : n).Select(x => x.ToString("X2")));
         public static string Str(byte[] b) => b == null ? "" : Encoding.UTF8.GetString(b).TrimEnd('\0').Trim();
         public static string Money(long cents) => (cents < 0 ? "-" : "") + "*" + (Math.Abs(cents) / 100).ToString("N0", System.Globalization.CultureInfo.GetCultureInfo("tr-TR")) + "," + (Math.Abs(cents) % 100).ToString("00");
-        public static string Row(string left, string right) => left.Length + right.Length >= Width ? left + " " + right : left.PadRight(Width - right.Length) + right;
+        public static string Row(string left, string right) => right == "" ? left : left.Length + right.Length >= Width ? left + " " + right : left.PadRight(Width - right.Length) + right;
         public static string Center(string s) => s.Length >= Width ? s : new string(' ', (Width - s.Length) / 2) + s;
-        public static string PaymentName(ulong type) => type == 0 ? "" : Enum.IsDefined(typeof(EPaymentMethod), type) ? ((EPaymentMethod)type).ToString().Replace("REVERSE_PAYMENT_", "IADE ").Replace("PAYMENT_", "").Replace('_', ' ') : "ODEME";
+        static readonly Dictionary<ulong, string> PaymentNames = new Dictionary<ulong, string> { { 0x1, "NAKIT" }, { 0x2, "DOVIZ" }, { 0x4, "KREDI KARTI" },
+            { 0x8, "YEMEK CEKI" }, { 0x10, "MOBIL ODEME" }, { 0x20, "HEDIYE CEKI" }, { 0x100000, "NAKIT IADE" }, { 0x200000, "KART IPTAL" }, { 0x400000, "KART IADE" } };
+        public static string PaymentName(ulong type) => PaymentNames.TryGetValue(type, out var n) ? n : Enum.IsDefined(typeof(EPaymentMethod), type)
+            ? ((EPaymentMethod)type).ToString().Replace("REVERSE_PAYMENT_", "IADE ").Replace("PAYMENT_", "").Replace('_', ' ') : "ODEME";
         public static bool InZ(DateTime t, ST_FUNCTION_PARAMETERS p, uint z)
         {
             if (p.start.date.day != 0)
@@ -316,7 +319,9 @@ namespace GmpSampleSim
         }
 
         public static bool IsFiscal(int type) => type == (int)TTicketType.TProcessSale || type == (int)TTicketType.TRefund || type == (int)TTicketType.TTaxFree || type == (int)TTicketType.TYemekceki;
-        public static string TicketName(int type) => ((TTicketType)type).ToString().TrimStart('T', '_').Replace('_', ' ').ToUpperInvariant();
+        static readonly string[] TicketNames = { "", "SATIS FISI", "FATURA", "IADE", "AVANS", "KASA ODEME", "", "KASA AVANS", "OTOPARK", "YEMEK CEKI", "CARI HESAP",
+            "", "", "TAX FREE", "", "GIDER PUSULASI", "", "", "", "SERBEST MESLEK MAKBUZU", "E-BILET", "E-IRSALIYE" };
+        public static string TicketName(int type) => type > 0 && type < TicketNames.Length ? TicketNames[type] : "";
         public static bool SellsItems(int type) => type != (int)TTicketType.TOtopark && type != (int)TTicketType.TKasaAvans && type != (int)TTicketType.TPayment
                                                    && type != (int)TTicketType.TAvans && type != (int)TTicketType.TCariHesap && type != (int)TTicketType.T_E_IrsaliyeBilgi;
 
@@ -515,7 +520,7 @@ namespace GmpSampleSim
             else if (spent + p.payAmount > app.Limit) { b.stPaymentErrMessage.ErrorCode = "51"; b.stPaymentErrMessage.ErrorMsg = "LIMIT YETERSIZ"; }
             if (b.stPaymentErrMessage.ErrorCode != "") { b.stPaymentErrMessage.AppErrorCode = "E" + b.stPaymentErrMessage.ErrorCode; b.stPaymentErrMessage.AppErrorMsg = "ISLEM ONAYLANMADI"; return Err.PAYMENT_NOT_PERFORMED; }
             b.authorizeCode = ((app.Stan * 7919 + p.payAmount) % 1000000).ToString("000000");
-            b.rrn = DateTime.Now.ToString("yyDDD") + app.Stan.ToString("0000000");
+            b.rrn = (DateTime.Now.ToString("yy") + DateTime.Now.DayOfYear.ToString("000")) + app.Stan.ToString("0000000");
             if (p.payAmountBonus > 0)
             {
                 b.stBankSubPaymentInfo[0] = new ST_BANK_SUB_PAYMENT_INFO { name = "PUAN", type = 1, amount = Math.Min(p.payAmountBonus, p.payAmount) };
