@@ -33,6 +33,7 @@ static class Program
                     if (!init.Execute(batch, null, new W(), false))
                     {
                         Console.Error.WriteLine($"{script}: {init.LastError}");
+                        init.Dispose();
                         File.Delete(file);
                         return 1;
                     }

@@ -365,7 +365,7 @@ static class Tsql
             if (at < 0) continue;
             string type = Norm(t.GetRange(at + 1, c - at - 1));
             int q = c + 1;
-            while (q < t.Count && (t[q].Is("END") || t[q].Is(')'))) q++;
+            while (q < t.Count && t[q].Is("END")) q++;
             if (q + 1 < t.Count && t[q].Is("AS") && t[q + 1].IsName) st.Casts[t[q + 1].T] = type;
             string target = BaseType(type) switch
             {
