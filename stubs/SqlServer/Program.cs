@@ -113,11 +113,12 @@ sealed class Col
         };
     }
 
-    /// <summary>The type of an expression column, from the values it holds.</summary>
-    public static Col Infer(List<object[]> rows, int i)
+    /// <summary>The type of an expression column (or an integer identity column), from the values it holds.</summary>
+    public static Col Infer(List<object[]> rows, int i, string sqliteType)
     {
         var v = rows.Select(r => r[i]).Where(x => x is not DBNull).ToList();
-        if (v.Count == 0 || v.Any(x => x is string)) return new Col { T = 0xE7 };
+        if (v.Count == 0) return Of(sqliteType) ?? new Col { T = 0xE7 };
+        if (v.Any(x => x is string)) return new Col { T = 0xE7 };
         if (v.Any(x => x is byte[])) return new Col { T = 0xA5 };
         if (v.Any(x => x is double)) return new Col { T = 0x6D, Len = 8 };
         return new Col { T = 0x26, Len = v.All(x => (long)x is >= int.MinValue and <= int.MaxValue) ? 4 : 8 };
@@ -268,15 +269,24 @@ sealed class Session : IDisposable
             {
                 if ((status & 0x08) != 0 && depth > 0) { Exec("ROLLBACK"); depth = 0; } // pooled connection reset
                 var o = new W();
-                switch (type)
+                try
                 {
-                    case 18: Prelogin(o); break;
-                    case 16: Login(d, o); continue;
-                    case 1: Execute(Encoding.Unicode.GetString(d, BitConverter.ToInt32(d, 0), d.Length - BitConverter.ToInt32(d, 0)), null, o, false); break;
-                    case 3: Rpc(d, o); break;
-                    case 14: Transaction(d, o); break;
-                    case 6: o.Done(0xFD, 0x20, 0, 0); break;
-                    default: return;
+                    switch (type)
+                    {
+                        case 18: Prelogin(o); break;
+                        case 16: Login(d, o); continue;
+                        case 1: Execute(Encoding.Unicode.GetString(d, BitConverter.ToInt32(d, 0), d.Length - BitConverter.ToInt32(d, 0)), null, o, false); break;
+                        case 3: Rpc(d, o); break;
+                        case 14: Transaction(d, o); break;
+                        case 6: o.Done(0xFD, 0x20, 0, 0); break;
+                        default: return;
+                    }
+                }
+                catch (Exception e) when (e is not IOException)
+                {
+                    o = new W();
+                    Fail(o, e);
+                    o.Done(0xFD, 2, 0, 0);
                 }
                 Send(o.ToArray());
             }
@@ -459,11 +469,11 @@ sealed class Session : IDisposable
             return;
         }
         var cols = new Col[r.FieldCount];
+        var names = new string[r.FieldCount];
         for (int i = 0; i < cols.Length; i++)
         {
-            string dn = null;
-            try { dn = r.GetDataTypeName(i); } catch (InvalidOperationException) { }
-            cols[i] = Col.Of(dn is "INTEGER" or "REAL" or "TEXT" or "BLOB" ? null : dn);
+            try { names[i] = r.GetDataTypeName(i); } catch (InvalidOperationException) { }
+            cols[i] = Col.Of(names[i] is "INTEGER" or "REAL" or "TEXT" or "BLOB" ? null : names[i]);
         }
         var rows = new List<object[]>();
         while (r.Read())
@@ -477,7 +487,7 @@ sealed class Session : IDisposable
         for (int i = 0; i < cols.Length; i++)
         {
             string name = r.GetName(i);
-            var c = cols[i] ??= (st.Casts.TryGetValue(name, out var ct) ? Col.Of(ct[0] == '@' ? ColType(ct[1..]) : ct) : null) ?? Col.Infer(rows, i);
+            var c = cols[i] ??= (st.Casts.TryGetValue(name, out var ct) ? Col.Of(ct[0] == '@' ? ColType(ct[1..]) : ct) : null) ?? Col.Infer(rows, i, names[i]);
             c.Name = name.Length > 0 && name.All(ch => char.IsLetterOrDigit(ch) || ch is '_' or ' ' or '#' or '$' or '@') && !char.IsDigit(name[0]) ? name : "";
             c.Max = rows.Any(x => x[i] is string v && v.Length > 4000 || x[i] is byte[] b && b.Length > 8000);
             c.Meta(o);

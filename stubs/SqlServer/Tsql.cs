@@ -121,6 +121,7 @@ static class Tsql
         var prev = cur[^1];
         if (first == "CREATE" && second is "VIEW" or "PROC" or "PROCEDURE" or "TRIGGER" or "FUNCTION") return false;
         if (first == "ALTER" && w is "ALTER" or "DROP" or "SET") return false;
+        if (first == "WITH" && prev.Is(')')) return false; // WITH name AS (...) SELECT
         if (prev.Is("ON") || prev.Is("UNION") || prev.Is("ALL") || prev.Is("EXCEPT") || prev.Is("INTERSECT") || prev.Is("FOR")) return false;
         return w switch
         {
@@ -159,7 +160,7 @@ static class Tsql
         if (a == "INSERT" && !t[1].Is("INTO")) t.Insert(1, Tok.W("INTO"));
         if (a == "DELETE" && !t[1].Is("FROM")) t.Insert(1, Tok.W("FROM"));
         if (a == "CREATE") t = Ddl(t);
-        st.Kind = a switch { "SELECT" => Kind.Query, "INSERT" => Kind.Insert, "UPDATE" => Kind.Update, "DELETE" => Kind.Delete, _ => Kind.Other };
+        st.Kind = a switch { "SELECT" or "WITH" => Kind.Query, "INSERT" => Kind.Insert, "UPDATE" => Kind.Update, "DELETE" => Kind.Delete, _ => Kind.Other };
         st.Sql = Emit(t);
         return st;
     }
