@@ -1,4 +1,3 @@
-using GmpSampleSim.Configuration;
 using System;
 using System.Data;
 using System.Globalization;

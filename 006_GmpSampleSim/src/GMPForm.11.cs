@@ -1,4 +1,3 @@
-using Json_Schema;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

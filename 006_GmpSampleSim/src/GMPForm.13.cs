@@ -134,14 +134,14 @@ namespace GmpSampleSim
 							if (dynamicTax.Contains("FALSE"))
 							{ 
 								// FirstOrDefault gives 0 when no department has this index.
-								dept = departments.Where(p => p.index == deptNo).Select(s => s.index).FirstOrDefault();
+								dept = departments.Where(p => p.DepartmentNumber == deptNo).Select(s => s.DepartmentNumber).FirstOrDefault();
 							}
 							else
 							{
 								int tax=int.Parse(ParseSimple(json["tax"]));
 								// With dynamic tax, the department is found by tax rate and
 								// shifted by one; an unmatched rate gives 0 + 1 = 1.
-								dept = departments.Where(p => p.taxRate == tax).Select(s => s.index).FirstOrDefault()+1;
+								dept = departments.Where(p => p.TaxRate == tax).Select(s => s.DepartmentNumber).FirstOrDefault()+1;
 							}
 							DepartmentSale(dept, barcode, itemName, quantity, salePrice, flag);
 						}

@@ -64,21 +64,6 @@ namespace GmpSampleSim
 
         #endregion
 
-        public GMPForm()
-        {
-            InitializeComponent();
-            timer1.Interval = 1000;
-            ApplicationTime = DateTime.Now;
-            m_lblProcTime.Text = DateTime.Now.ToString("HH:mm:ss");
-            m_lblProcDate.Text = ApplicationTime.ToString("dd.MM.yy");
-            TransactionUniqueIdList = new Dictionary<uint, byte[]>();
-            TransactionDepartmentList = new Dictionary<uint, ST_DEPARTMENT[]>();
-            TransactionTaxRateList = new Dictionary<uint, ST_TAX_RATE[]>();
-            TransactionExchangeList = new Dictionary<uint, ST_EXCHANGE[]>();
-            this.pairingResp = new ST_GMP_PAIR_RESP();
-            this.isBackground = 0;
-            this.Size = new Size(796, 790);
-        }
 
         private void ChangeCurrentInterface(uint NewInterface)
         {
@@ -557,7 +542,7 @@ namespace GmpSampleSim
                 {
                     // The tax rate is divided by 100, so the calculator holds whole percent
                     // values: 1805 becomes 18.
-                    departments.Add(new DepartmentsTaxRates(i, this.stTaxRates[this.stDepartments[i].u8TaxIndex].taxRate / 100));
+                    departments.Add(new DepartmentsTaxRates(i, (uint)(this.stTaxRates[this.stDepartments[i].u8TaxIndex].taxRate / 100)));
                 }
             }
             // End 

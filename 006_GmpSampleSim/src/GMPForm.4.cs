@@ -5,7 +5,6 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using integration;
 using System.Runtime.InteropServices;
 
 namespace GmpSampleSim

@@ -609,7 +609,7 @@ namespace GmpSampleSim
         /// 89 8A FF 00 0C 00. bufferLen must not exceed 0xFFFF, because its hex form must fit into
         /// two bytes.
         /// </summary>
-        public void AddIntoCommandBatch(string commandName, int commandType, Byte[] buffer, int bufferLen)
+        public void AddIntoCommandBatch(string commandName, ulong commandType, Byte[] buffer, int bufferLen)
         {
             Byte[] gmpLinkBuffer = new Byte[bufferLen + 6];
             Byte[] commandTypeBytes = new Byte[4];

@@ -8,16 +8,13 @@ using System.Security.Cryptography.X509Certificates;
 using GmpSampleSim.Properties;
 using System.Data.SQLite;
 using System.Data;
-using GmpSampleSim.GmpAdoModule;
 using System.Drawing;
 using System.Linq;
 using Newtonsoft.Json;
-using GmpSampleSim.XIB_TemplateServices;
 using System.ServiceModel;
 using System.Text;
 using System.Net.Sockets;
 using System.Timers;
-using GMPSampleSim;
 
 namespace GmpSampleSim
 {
@@ -54,7 +51,7 @@ namespace GmpSampleSim
         /// </summary>
         public byte isBackground;
 
-        ParserClass parsClass;
+        ParserClass parsClass = new ParserClass();
         DisplayClass dispClass;
         ErrorClass errClass;
 
@@ -636,6 +633,17 @@ namespace GmpSampleSim
         public GMPForm()
         {
             InitializeComponent();
+            timer1.Interval = 1000;
+            ApplicationTime = DateTime.Now;
+            m_lblProcTime.Text = DateTime.Now.ToString("HH:mm:ss");
+            m_lblProcDate.Text = ApplicationTime.ToString("dd.MM.yy");
+            TransactionUniqueIdList = new Dictionary<uint, byte[]>();
+            TransactionDepartmentList = new Dictionary<uint, ST_DEPARTMENT[]>();
+            TransactionTaxRateList = new Dictionary<uint, ST_TAX_RATE[]>();
+            TransactionExchangeList = new Dictionary<uint, ST_EXCHANGE[]>();
+            this.pairingResp = new ST_GMP_PAIR_RESP();
+            this.isBackground = 0;
+            this.Size = new Size(796, 790);
             // Single-column table seeded with one placeholder row before anything is sent.
             m_dataTable = new DataTable();
             m_dataTable.Columns.Add("MessageToSend", typeof(String));

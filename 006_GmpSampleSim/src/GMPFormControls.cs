@@ -1,6 +1,4 @@
-using GmpSharedTestSuite;
 using GmpSampleSim;
-using Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.Data;
