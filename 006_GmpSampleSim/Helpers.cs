@@ -18,7 +18,7 @@ namespace GmpSampleSim
         {
             byte[] buffer = new byte[256];
             GMPSmartDLL.GetErrorMessage(errorCode, buffer);
-            string text = errorCode.ToString("X4") + " : " + GMP_Tools.SetEncoding(buffer);
+            string text = errorCode + " : " + GMP_Tools.SetEncoding(buffer);
             if (errCls != null)
                 errCls.m_lblErrorCode.Text = text;
         }
@@ -39,7 +39,7 @@ namespace GmpSampleSim
             lst.Items.Clear();
             lst.Items.Add("ECR MODEL        : " + pairResp.szEcrBrand + " " + pairResp.szEcrModel);
             lst.Items.Add("ECR SERIAL NO    : " + pairResp.szEcrSerialNumber);
-            lst.Items.Add("ECR VERSION      : " + pairResp.szVersionNumber + (pairResp.szNewVersionNumber != "" ? " (NEW: " + pairResp.szNewVersionNumber + ")" : ""));
+            lst.Items.Add("ECR VERSION      : " + pairResp.szVersionNumber + (pairResp.szNewVersionNumber != "" && pairResp.szNewVersionNumber != pairResp.szVersionNumber ? " (NEW: " + pairResp.szNewVersionNumber + ")" : ""));
             lst.Items.Add("ECR STATUS       : " + echo.ecrStatus.ToString("X8") + "  MODE : " + echo.ecrMode);
             lst.Items.Add("Z NO             : " + echo.ZNo);
             lst.Items.Add("F NO             : " + echo.FNo);

@@ -1,6 +1,6 @@
 // The simulator's dialogs that work on the ECR or the simulator's own data by themselves. DBForm
-// lists the stored unique IDs; the others are, for now, only the members their callers use
-// (their device work is still to be written).
+// lists the stored unique IDs (RecordTime is read as the text DateTime.ToString gave it); the
+// others are, for now, only the members their callers use (their device work is still to come).
 using System;
 using System.Data;
 using System.Data.SQLite;
@@ -17,7 +17,7 @@ namespace GmpSampleSim
             ClientSize = new System.Drawing.Size(560, 360);
             DataTable table = new DataTable();
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=GMPSimulatorDb_" + GMPForm.GMP_SIM_VERSION + ".sqlite;Version=3;"))
-                new SQLiteDataAdapter("select Id, UniqueId, RecordTime from [UniqueIdData]", connection).Fill(table);
+                new SQLiteDataAdapter("select Id, UniqueId, cast(RecordTime as text) as RecordTime from [UniqueIdData]", connection).Fill(table);
             Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = table, ReadOnly = true });
         }
     }
