@@ -632,7 +632,7 @@ namespace PosApp_PC
                     EntranceDate = dtCarDate.Value
                 };
                 // Opening a car park receipt writes no log line, even with Posponed Print checked.
-                fp.TOpenReceipt(Normevio.FP.SaleType.Carpark, false, chbPosponedPrint.Checked, ci);
+                fp.TOpenReceipt(Normevio.FP.SaleType.CarPark, false, chbPosponedPrint.Checked, ci);
 
                 
             }
