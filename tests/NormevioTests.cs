@@ -32,7 +32,7 @@ namespace EnterpriseApplications.Tests
             int p = Interlocked.Increment(ref port);
             server.Start(p);
             var device = ecr = new Device(Path.Combine(Folder, "ECR.pfx"));
-            new Thread(() => device.Connect(p)) { IsBackground = true }.Start();
+            new Thread(() => { try { device.Connect(p); } catch (IOException) { } }) { IsBackground = true }.Start();
             Assert.True(connected.WaitOne(10000));
             server.Stop();
             return new FP { port = new TCP_Serial(socket) { ReadTimeout = 15000, WriteTimeout = 15000 } };

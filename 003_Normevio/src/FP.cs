@@ -306,8 +306,10 @@ namespace Normevio
 		public void CloseNonFiscalReceipt() { Send("6N"); }
 		public void CancelFiscalReceipt() { Send("6C"); }
 
+		// Pays what is due in cash and closes; with no receipt open (one a card payment closed) there is nothing to do.
 		public void CloseReceiptInCash()
 		{
+			if (Send("9S") == "0;0") return;
 			Send("50", 0, "+", -1m, false);
 			Send("6F");
 		}

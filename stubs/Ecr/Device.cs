@@ -156,6 +156,8 @@ namespace Ecr
 		static decimal R(decimal v) { return Math.Round(v, 2, MidpointRounding.AwayFromZero); }
 		static String M(decimal v) { return v.ToString("0.00", Inv); }
 		static String Two(String left, String right) { left = left ?? ""; int w = Math.Max(1, 31 - right.Length); return (left.Length > w ? left.Substring(0, w) : left).PadRight(w) + " " + right; }
+		static String V(String key, decimal v) { return key == "Receipts" || key == "Cancelled" || key == "NonFiscal" ? v.ToString("0", Inv) : M(v); }
+		static String Bmp(String path) { return "[BMP " + (path.StartsWith("@B") ? path.Substring(2) : path) + "]"; }
 		static String Hex(byte[] b) { return String.Concat(b.Select(x => x.ToString("X2")).ToArray()); }
 
 		static String Ok(params object[] v)
@@ -296,7 +298,7 @@ namespace Ecr
 					if (doc != null) doc.Footer.Add(ft);
 					else Out(ft);
 					return Ok();
-				case "7B": Print("[BMP " + tail(1) + "]"); return Ok();
+				case "7B": Print(Bmp(tail(1))); return Ok();
 				case "7L": Print("[LOGO] " + Shop); return Ok();
 				case "7P": Print(""); Print(""); Print(""); return Ok();
 				case "7D":
@@ -305,7 +307,7 @@ namespace Ecr
 					last.ForEach(Out);
 					return Ok();
 				case "7R":
-					foreach (String s in tail(1).Split('\n').Select(x => x.TrimEnd('\r'))) Print(s.StartsWith("@B") ? "[BMP " + s.Substring(2) + "]" : s);
+					foreach (String s in tail(1).Split('\n').Select(x => x.TrimEnd('\r'))) Print(s.StartsWith("@B") ? Bmp(s) : s);
 					return Ok();
 				case "7S":
 					later.ForEach(s => s.Split('\n').ToList().ForEach(x => Out(x.TrimEnd('\r'))));
@@ -334,7 +336,7 @@ namespace Ecr
 				case "9P":
 					int n = int.Parse(f[1]);
 					return Ok(n, PayNames[n], Currency[n]);
-				case "9L": return Ok(rcpNo, zNo, 1);
+				case "9L": return Ok(doc != null ? rcpNo - 1 : rcpNo, zNo, 1);
 				case "9F": return Ok(SerialNumber);
 				case "9X": return Ok(DayData(zNo + 1));
 				case "9D":
@@ -464,7 +466,7 @@ namespace Ecr
 			if (!doc.Paying) throw E(18, "Not allowed in this receipt");
 			if (doc.Lines.Count == 0 || doc.Total <= 0) throw E(5, "No sale");
 			decimal tl = a == -1 ? doc.Due : R(a * Rate[t]);
-			if (tl < 0 || t != 0 && tl > doc.Due) throw E(17, "Wrong value");
+			if (tl < 0 || t != 0 && Rate[t] == 1 && tl > doc.Due) throw E(17, "Wrong value");
 			if (tl > 0)
 			{
 				doc.Pays.Add(new KeyValuePair<int, decimal>(t, tl));
@@ -523,7 +525,7 @@ namespace Ecr
 		private String DayData(int z)
 		{
 			return String.Join(";", new[] { "ZNo=" + z, "Drawer=" + M(Get("Pay0") + Get("RA") - Get("PO")) }
-				.Concat(day.Select(v => v.Key + "=" + v.Value.ToString(Inv))).ToArray());
+				.Concat(day.Select(v => v.Key + "=" + V(v.Key, v.Value))).ToArray());
 		}
 
 		private void Report(String title, Dictionary<String, decimal> values)
@@ -531,7 +533,7 @@ namespace Ecr
 			Out(Shop);
 			Out(title);
 			Out(Two(DateTime.Now.ToString("dd.MM.yyyy HH:mm", Inv), "Z NO:" + (title[0] == 'Z' ? zNo : zNo + 1).ToString("0000")));
-			foreach (KeyValuePair<String, decimal> v in values) Out(Two(v.Key, v.Value.ToString(Inv)));
+			foreach (KeyValuePair<String, decimal> v in values) Out(Two(v.Key, V(v.Key, v.Value)));
 			Out("MF " + SerialNumber);
 		}
 		#endregion
