@@ -8,7 +8,7 @@ dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 sqldir=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$sqldir/test.db" &
 sqlpid=$!
-trap 'kill $sqlpid 2>/dev/null; rm -rf "$sqldir"' EXIT
+trap 'kill $sqlpid 2>/dev/null || true; rm -rf "$sqldir"' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 
 export MONO_IOMAP=all
