@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.InteropServices;
 
@@ -45,6 +46,11 @@ namespace EntiretyObjects
                 // several types share an index. A type with no case here leaves table null.
                 switch (FType)
                 {
+                    case DataObjectType.doMaterial:
+                        {
+                            table = EntiretyApplication.objSqlServerDAL.GetDataShema().Tables[12];
+                            break;
+                        }
                     case DataObjectType.doMaterialSlip:
                         {
                             table = EntiretyApplication.objSqlServerDAL.GetDataShema().Tables[1];
@@ -125,9 +131,63 @@ namespace EntiretyObjects
             FNbrOfDataFields++;
         }
 
+        /// <summary>
+        /// Writes the record, then each appended line of each of its sub-tables (and theirs), in one
+        /// transaction through the DAL's insert. A line's reference to an enclosing record (ITEMREF,
+        /// ITMUNITAREF, ...) gets that record's new key, whatever temporary value the caller set, and
+        /// each LOGICALREF gets its new key. On failure nothing is written, ErrorMessage tells why
+        /// and LOGICALREF is 0.
+        /// </summary>
         public void Post()
         {
-            throw new NotImplementedException();
+            SqlTransaction trans = null;
+            try
+            {
+                trans = EntiretyApplication.objSqlServerDAL.GetConnection().BeginTransaction();
+                PostRecord(DataFields, table.TableName, new Dictionary<string, int>(), trans);
+                trans.Commit();
+                LastErrorMessage = string.Empty;
+            }
+            catch (Exception ex)
+            {
+                if (trans != null)
+                    trans.Rollback();
+                LastErrorMessage = ex.Message;
+                DataFields.DBFieldByName("LOGICALREF").Value = 0;
+            }
+        }
+
+        // Line fields that point at an enclosing record, and that record's table
+        private static readonly Dictionary<string, string> RefFields = new Dictionary<string, string>
+        {
+            { "ITEMREF", "ITEMS" }, { "CARDREF", "ITEMS" }, { "OWNERREF", "ITEMS" },
+            { "ITMUNITAREF", "ITMUNITA" }, { "PARENTPRCREF", "PRCLIST" }
+        };
+
+        private void PostRecord(IFields record, string tableName, Dictionary<string, int> keys, SqlTransaction trans)
+        {
+            string refTable;
+            foreach (IField field in record.FList)
+            {
+                if (RefFields.TryGetValue(field.Name, out refTable) && keys.ContainsKey(refTable))
+                    field.Value = keys[refTable];
+            }
+
+            // RECORDSTATUS marks the record for the caller and is no column of the table.
+            string errMsg;
+            SqlServerDAL dal = EntiretyApplication.objSqlServerDAL;
+            int logicalRef = dal.Recording(record.FList.Where(f => f.Name != "RECORDSTATUS").ToList(), dal.LogoTable(tableName, false), trans.Connection, trans, out errMsg);
+            if (logicalRef <= 0)
+                throw new Exception(errMsg);
+            record.DBFieldByName("LOGICALREF").Value = logicalRef;
+
+            keys = new Dictionary<string, int>(keys);
+            keys[tableName] = logicalRef;
+            foreach (IField subTable in record.TList)
+            {
+                foreach (IFields line in subTable.Lines.GetFields())
+                    PostRecord(line, subTable.Name, keys, trans);
+            }
         }
 
         //Properties

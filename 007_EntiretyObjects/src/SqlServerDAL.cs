@@ -144,6 +144,8 @@ namespace EntiretyObjects
                 }
                 catch { }
 
+                // Callers mark each record in RECORDSTATUS, as in the schema built from the entities.
+                oDataTbl.Columns.Add("RECORDSTATUS", typeof(int));
 
                 srContainer.Tables.Add(oDataTbl);
             }
@@ -285,11 +287,20 @@ namespace EntiretyObjects
                                                                           ,"EMUHSUB"
                                                                    });
 
+            // Tables kept per period: LG_firm_period_NAME
+            List<string> PeriodTable = new List<string>(new string[] { "INVOICE", "STFICHE", "STLINE", "CLFLINE", "PAYTRANS", "KSLINES",
+                "CLFICHE", "ORFICHE", "ORFLINE", "EARCHIVEDET", "CSROLL", "QPRODUCT", "QPRODLINE", "DEMANDFICHE", "DEMANDLINE",
+                "BNFICHE", "BNFLINE", "HISTORY", "SLTRANS" });
+
             string ReturnTable = string.Empty;
 
             if (CapiTable.IndexOf(TableName) != -1)
             {
                 ReturnTable = string.Format("LV_{0}_{1}_{2}", mCompanyDef.FirmInfo.Firmnr, mCompanyDef.FirmInfo.Firmdnmnr, TableName);
+            }
+            else if (PeriodTable.IndexOf(TableName) != -1)
+            {
+                ReturnTable = string.Format("LG_{0}_{1}_{2}", mCompanyDef.FirmInfo.Firmnr, mCompanyDef.FirmInfo.Firmdnmnr, TableName);
             }
             else
             {
@@ -455,7 +466,9 @@ namespace EntiretyObjects
 
             while (i < no.Length)
             {
-                if (pointad == i)
+                // Nothing was raised (every place carried over, or none is a digit or capital):
+                // the carried places stand.
+                if (pointad == i && lastnumber != '\0')
                 {
                     if (lastnumber <= '9' && lastnumber >= '0')
                     {
@@ -646,7 +659,7 @@ namespace EntiretyObjects
             int nStatus = -1;
 
             string CommanText = "INSERT INTO " + Firmnr +
- LogoTable("CAPI_HISTORY", false) + "(TRANS_ID,TABLE_ID,DATA_REFERENCE,MODIFIED_BY,CHANGED_DATE,CHANGED_HOUR,CHANGED_MIN,CHANGED_SEC,CHANGED_USER,CHANGED_TABLE_NAME)" +
+ LogoTable("CAPI_HISTORY", false) + "(TRANSACTION_ID,TABLE_ID,DATA_REFERENCE,MODIFIED_BY,CHANGED_DATE,CHANGED_HOUR,CHANGED_MIN,CHANGED_SEC,CHANGED_USER,CHANGED_TABLE_NAME)" +
 "VALUES(0,@TableId,@DataRef,@ModifiedBy,@modDate,@modHour,@modMin,@modSecond,@UserName,@TableName)";
 
             SqlCommand cmd = new SqlCommand(CommanText, SqlConn, SqlTrans);
@@ -849,7 +862,7 @@ namespace EntiretyObjects
                         }
                         else
                         {
-                            colval = String.Format(@" {0} ", Record[i].Value);
+                            colval = Record[i].Value;
                         }
                     }
                     else if (Record[i].Type == typeof(DateTime))
