@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 # SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:14330, a fresh database, for the tests of parts 007 and 008
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 sqldir=$(mktemp -d)
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$sqldir/test.db" 008_TeldeBex/Database/Shared.sql 008_TeldeBex/Database/Server.sql &
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$sqldir/test.db" 008_TeldeBex/Database/Shared.sql 008_TeldeBex/Database/Server.sql 008_TeldeBex/Database/Local.sql &
 sqlpid=$!
 trap 'kill $sqlpid 2>/dev/null; rm -rf "$sqldir"' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
