@@ -252,6 +252,7 @@ namespace EnterpriseApplications.Tests
             Assert.Equal("8690000000011", barcode.Rows[0]["BARCODE"]);
             DataTable prices = Dal.GetDataTable("SELECT P.PRICE FROM LG_001_PRCLIST P JOIN LG_001_PRCLSTDIV D ON D.PARENTPRCREF = P.LOGICALREF WHERE P.CARDREF=" + item + " ORDER BY P.PTYPE DESC");
             Assert.Equal(new[] { 12.5, 0 }, prices.Rows.Cast<DataRow>().Select(r => (double)r["PRICE"]));
+            Assert.Equal(12.5, Dal.SQLSingleReturnDouble("SELECT MAX(PRICE) FROM LG_001_PRCLIST WHERE CARDREF=" + item));
             Assert.Equal(1, Dal.SQLSingleReturnInt("SELECT COUNT(*) FROM LG_001_DEFNFLDSCARDV WHERE OWNERREF=" + item));
         }
 
