@@ -11,5 +11,12 @@ sqlpid=$!
 trap 'kill $sqlpid 2>/dev/null; rm -rf "$sqldir"' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 
+# Web services stand-in (stubs/WebServices) on 127.0.0.1:18080, for the tests of part 008's service clients
+dotnet build stubs/WebServices/WebServices.csproj -nologo -v q
+dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll 18080 &
+webpid=$!
+trap 'kill $sqlpid $webpid 2>/dev/null; rm -rf "$sqldir"' EXIT
+for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null && break; sleep 0.2; done
+
 export MONO_IOMAP=all
 xvfb-run -a dotnet test EnterpriseApplications.sln
