@@ -10,13 +10,15 @@ dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 "$sqldir/test.db" 0
 sqlpid=$!
 trap 'kill $sqlpid 2>/dev/null || true; rm -rf "$sqldir"' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
+kill -0 $sqlpid
 
 # Web services stand-in (stubs/WebServices) on 127.0.0.1:18080, for the tests of part 008's service clients
 dotnet build stubs/WebServices/WebServices.csproj -nologo -v q
 dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll 18080 &
 webpid=$!
-trap 'kill $sqlpid $webpid 2>/dev/null; rm -rf "$sqldir"' EXIT
+trap 'kill $sqlpid $webpid 2>/dev/null || true; rm -rf "$sqldir"' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null && break; sleep 0.2; done
+kill -0 $webpid
 
 export MONO_IOMAP=all
 xvfb-run -a dotnet test EnterpriseApplications.sln
