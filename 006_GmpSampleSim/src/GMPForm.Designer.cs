@@ -573,8 +573,44 @@ namespace GmpSampleSim
             this.groupBox13.SuspendLayout();
             this.m_CurrentInterfaceGroup.SuspendLayout();
             this.tabPage13.SuspendLayout();
+            this.tabPage3.SuspendLayout();
+            this.groupBox16.SuspendLayout();
+            this.groupBox17.SuspendLayout();
+            this.tabPage5.SuspendLayout();
+            this.groupBox15.SuspendLayout();
+            this.groupBox12.SuspendLayout();
+            this.groupBox11.SuspendLayout();
+            this.groupBox9.SuspendLayout();
+            this.tabPage14.SuspendLayout();
+            this.tabPage15.SuspendLayout();
+            this.tabPage2.SuspendLayout();
+            this.tabPageOtherFiles.SuspendLayout();
+            this.groupBoxSMM.SuspendLayout();
+            this.tableLayoutPanel1.SuspendLayout();
+            this.groupBox18.SuspendLayout();
+            this.tableLayoutPanel2.SuspendLayout();
+            this.tabPageEBiletBilgi.SuspendLayout();
+            this.groupBox19.SuspendLayout();
+            this.tabPageIrsaliyeBilgi.SuspendLayout();
+            this.groupBox20.SuspendLayout();
+            this.tabPage9.SuspendLayout();
+            this.groupBox8.SuspendLayout();
+            this.groupBox7.SuspendLayout();
+            this.tabPage8.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.groupBox4.SuspendLayout();
+            this.groupBox6.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            this.tabPage6.SuspendLayout();
+            this.tabPage7.SuspendLayout();
+            this.tabPage12.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            this.tabPage4.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.tabPage16.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbBaseInfo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -1226,6 +1262,7 @@ namespace GmpSampleSim
             this.m_lblProcDate.AutoSize = true;
             this.m_lblProcDate.Location = new System.Drawing.Point(48, 19);
             this.m_lblProcDate.Name = "m_lblProcDate";
+            this.toolTip2.SetToolTip(this.m_lblProcDate, "Çift tıklayarak uygulama saatini değiştirin");
             this.m_lblProcDate.DoubleClick += new System.EventHandler(this.changeTimeToolStripMenuItem_Click);
             // 
             // label9
@@ -1240,6 +1277,7 @@ namespace GmpSampleSim
             this.m_lblProcTime.AutoSize = true;
             this.m_lblProcTime.Location = new System.Drawing.Point(148, 19);
             this.m_lblProcTime.Name = "m_lblProcTime";
+            this.toolTip2.SetToolTip(this.m_lblProcTime, "Çift tıklayarak uygulama saatini değiştirin");
             this.m_lblProcTime.DoubleClick += new System.EventHandler(this.changeTimeToolStripMenuItem_Click);
             // 
             // label7
@@ -1754,10 +1792,27 @@ namespace GmpSampleSim
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage11);
             this.tabControl1.Controls.Add(this.tabPage13);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Controls.Add(this.tabPage5);
+            this.tabControl1.Controls.Add(this.tabPage14);
+            this.tabControl1.Controls.Add(this.tabPage15);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPageOtherFiles);
+            this.tabControl1.Controls.Add(this.tabPageEBiletBilgi);
+            this.tabControl1.Controls.Add(this.tabPageIrsaliyeBilgi);
+            this.tabControl1.Controls.Add(this.tabPage9);
+            this.tabControl1.Controls.Add(this.tabPage8);
+            this.tabControl1.Controls.Add(this.tabPage6);
+            this.tabControl1.Controls.Add(this.tabPage7);
+            this.tabControl1.Controls.Add(this.tabPage12);
+            this.tabControl1.Controls.Add(this.tabPage10);
+            this.tabControl1.Controls.Add(this.tabPage4);
+            this.tabControl1.Controls.Add(this.tabPage16);
             this.tabControl1.Location = new System.Drawing.Point(386, 27);
             this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Size = new System.Drawing.Size(390, 720);
+            this.tabControl1.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl1_Selected);
             // 
             // tabPage1
             // 
@@ -1899,12 +1954,372 @@ namespace GmpSampleSim
             this.m_lstHandle.Name = "m_lstHandle";
             this.m_lstHandle.Size = new System.Drawing.Size(370, 199);
             // 
-            // m_listPayment
+            // tabPage3
             // 
-            this.m_listPayment.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.m_listPayment.Location = new System.Drawing.Point(786, 27);
-            this.m_listPayment.Name = "m_listPayment";
-            this.m_listPayment.Size = new System.Drawing.Size(482, 720);
+            this.tabPage3.Controls.Add(this.label90);
+            this.tabPage3.Controls.Add(this.m_PaymentName);
+            this.tabPage3.Controls.Add(this.label92);
+            this.tabPage3.Controls.Add(this.m_PaymentInfo);
+            this.tabPage3.Controls.Add(this.groupBox16);
+            this.tabPage3.Controls.Add(this.groupBox17);
+            this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage3.Text = "Ödeme";
+            // 
+            // label90
+            // 
+            this.label90.AutoSize = true;
+            this.label90.Location = new System.Drawing.Point(6, 9);
+            this.label90.Name = "label90";
+            this.label90.Text = "Ödeme Adı";
+            // 
+            // m_PaymentName
+            // 
+            this.m_PaymentName.Location = new System.Drawing.Point(90, 6);
+            this.m_PaymentName.Name = "m_PaymentName";
+            this.m_PaymentName.Size = new System.Drawing.Size(286, 20);
+            // 
+            // label92
+            // 
+            this.label92.AutoSize = true;
+            this.label92.Location = new System.Drawing.Point(6, 35);
+            this.label92.Name = "label92";
+            this.label92.Text = "Ödeme Bilgisi";
+            // 
+            // m_PaymentInfo
+            // 
+            this.m_PaymentInfo.Location = new System.Drawing.Point(90, 32);
+            this.m_PaymentInfo.Name = "m_PaymentInfo";
+            this.m_PaymentInfo.Size = new System.Drawing.Size(286, 20);
+            // 
+            // groupBox16
+            // 
+            this.groupBox16.Controls.Add(this.radioButton25);
+            this.groupBox16.Controls.Add(this.radioButton24);
+            this.groupBox16.Controls.Add(this.radioButton23);
+            this.groupBox16.Controls.Add(this.radioButton22);
+            this.groupBox16.Controls.Add(this.radioButton21);
+            this.groupBox16.Controls.Add(this.radioButton20);
+            this.groupBox16.Controls.Add(this.radioButton45);
+            this.groupBox16.Controls.Add(this.m_btnCompleteReversePayment);
+            this.groupBox16.Location = new System.Drawing.Point(6, 60);
+            this.groupBox16.Name = "groupBox16";
+            this.groupBox16.Size = new System.Drawing.Size(370, 196);
+            this.groupBox16.Text = "Ödeme İadesi (Reverse Payment)";
+            // 
+            // radioButton25
+            // 
+            this.radioButton25.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton25.Location = new System.Drawing.Point(10, 18);
+            this.radioButton25.Name = "radioButton25";
+            this.radioButton25.Size = new System.Drawing.Size(184, 20);
+            this.radioButton25.Text = "REVERSE_PAYMENT_CASH";
+            this.radioButton25.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton24
+            // 
+            this.radioButton24.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton24.Location = new System.Drawing.Point(10, 38);
+            this.radioButton24.Name = "radioButton24";
+            this.radioButton24.Size = new System.Drawing.Size(264, 20);
+            this.radioButton24.Text = "REVERSE_PAYMENT_BANK_CARD_VOID";
+            this.radioButton24.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton23
+            // 
+            this.radioButton23.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton23.Location = new System.Drawing.Point(10, 58);
+            this.radioButton23.Name = "radioButton23";
+            this.radioButton23.Size = new System.Drawing.Size(280, 20);
+            this.radioButton23.Text = "REVERSE_PAYMENT_BANK_CARD_REFUND";
+            this.radioButton23.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton22
+            // 
+            this.radioButton22.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton22.Location = new System.Drawing.Point(10, 78);
+            this.radioButton22.Name = "radioButton22";
+            this.radioButton22.Size = new System.Drawing.Size(224, 20);
+            this.radioButton22.Text = "REVERSE_PAYMENT_YEMEKCEKI";
+            this.radioButton22.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton21
+            // 
+            this.radioButton21.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton21.Location = new System.Drawing.Point(10, 98);
+            this.radioButton21.Name = "radioButton21";
+            this.radioButton21.Size = new System.Drawing.Size(200, 20);
+            this.radioButton21.Text = "REVERSE_PAYMENT_MOBILE";
+            this.radioButton21.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton20
+            // 
+            this.radioButton20.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton20.Location = new System.Drawing.Point(10, 118);
+            this.radioButton20.Name = "radioButton20";
+            this.radioButton20.Size = new System.Drawing.Size(240, 20);
+            this.radioButton20.Text = "REVERSE_PAYMENT_HEDIYE_CEKI";
+            this.radioButton20.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton45
+            // 
+            this.radioButton45.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton45.Location = new System.Drawing.Point(10, 138);
+            this.radioButton45.Name = "radioButton45";
+            this.radioButton45.Size = new System.Drawing.Size(184, 20);
+            this.radioButton45.Text = "REVERSE_PAYMENT_PUAN";
+            this.radioButton45.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // m_btnCompleteReversePayment
+            // 
+            this.m_btnCompleteReversePayment.Location = new System.Drawing.Point(264, 160);
+            this.m_btnCompleteReversePayment.Name = "m_btnCompleteReversePayment";
+            this.m_btnCompleteReversePayment.Size = new System.Drawing.Size(100, 28);
+            this.m_btnCompleteReversePayment.Text = "Tamamla";
+            this.m_btnCompleteReversePayment.Click += new System.EventHandler(this.m_btnCompleteReversePayment_Click);
+            // 
+            // groupBox17
+            // 
+            this.groupBox17.Controls.Add(this.radioButton36);
+            this.groupBox17.Controls.Add(this.radioButton40);
+            this.groupBox17.Controls.Add(this.radioButton41);
+            this.groupBox17.Controls.Add(this.radioButton42);
+            this.groupBox17.Controls.Add(this.radioButton34);
+            this.groupBox17.Controls.Add(this.radioButton35);
+            this.groupBox17.Controls.Add(this.radioButton33);
+            this.groupBox17.Controls.Add(this.radioButton49);
+            this.groupBox17.Controls.Add(this.radioButton32);
+            this.groupBox17.Controls.Add(this.radioButton26);
+            this.groupBox17.Controls.Add(this.radioButton27);
+            this.groupBox17.Controls.Add(this.radioButton28);
+            this.groupBox17.Controls.Add(this.radioButton30);
+            this.groupBox17.Controls.Add(this.radioButton44);
+            this.groupBox17.Controls.Add(this.radioButton43);
+            this.groupBox17.Controls.Add(this.radioButton31);
+            this.groupBox17.Controls.Add(this.radioButton29);
+            this.groupBox17.Controls.Add(this.radioButton46);
+            this.groupBox17.Controls.Add(this.radioButton14);
+            this.groupBox17.Controls.Add(this.m_btnCompleteOtherPayment);
+            this.groupBox17.Location = new System.Drawing.Point(6, 60);
+            this.groupBox17.Name = "groupBox17";
+            this.groupBox17.Size = new System.Drawing.Size(370, 430);
+            this.groupBox17.Text = "Diğer Ödeme";
+            // 
+            // radioButton36
+            // 
+            this.radioButton36.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton36.Location = new System.Drawing.Point(10, 18);
+            this.radioButton36.Name = "radioButton36";
+            this.radioButton36.Size = new System.Drawing.Size(144, 20);
+            this.radioButton36.Text = "PAYMENT_CASH_TL";
+            this.radioButton36.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton40
+            // 
+            this.radioButton40.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton40.Location = new System.Drawing.Point(10, 38);
+            this.radioButton40.Name = "radioButton40";
+            this.radioButton40.Size = new System.Drawing.Size(192, 20);
+            this.radioButton40.Text = "PAYMENT_CASH_CURRENCY";
+            this.radioButton40.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton41
+            // 
+            this.radioButton41.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton41.Location = new System.Drawing.Point(10, 58);
+            this.radioButton41.Name = "radioButton41";
+            this.radioButton41.Size = new System.Drawing.Size(160, 20);
+            this.radioButton41.Text = "PAYMENT_BANK_CARD";
+            this.radioButton41.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton42
+            // 
+            this.radioButton42.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton42.Location = new System.Drawing.Point(10, 78);
+            this.radioButton42.Name = "radioButton42";
+            this.radioButton42.Size = new System.Drawing.Size(160, 20);
+            this.radioButton42.Text = "PAYMENT_YEMEKCEKI";
+            this.radioButton42.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton34
+            // 
+            this.radioButton34.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton34.Location = new System.Drawing.Point(10, 98);
+            this.radioButton34.Name = "radioButton34";
+            this.radioButton34.Size = new System.Drawing.Size(136, 20);
+            this.radioButton34.Text = "PAYMENT_MOBILE";
+            this.radioButton34.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton35
+            // 
+            this.radioButton35.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton35.Location = new System.Drawing.Point(10, 118);
+            this.radioButton35.Name = "radioButton35";
+            this.radioButton35.Size = new System.Drawing.Size(176, 20);
+            this.radioButton35.Text = "PAYMENT_HEDIYE_CEKI";
+            this.radioButton35.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton33
+            // 
+            this.radioButton33.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton33.Location = new System.Drawing.Point(10, 138);
+            this.radioButton33.Name = "radioButton33";
+            this.radioButton33.Size = new System.Drawing.Size(128, 20);
+            this.radioButton33.Text = "PAYMENT_IKRAM";
+            this.radioButton33.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton49
+            // 
+            this.radioButton49.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton49.Location = new System.Drawing.Point(10, 158);
+            this.radioButton49.Name = "radioButton49";
+            this.radioButton49.Size = new System.Drawing.Size(152, 20);
+            this.radioButton49.Text = "PAYMENT_ODEMESIZ";
+            this.radioButton49.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton32
+            // 
+            this.radioButton32.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton32.Location = new System.Drawing.Point(10, 178);
+            this.radioButton32.Name = "radioButton32";
+            this.radioButton32.Size = new System.Drawing.Size(136, 20);
+            this.radioButton32.Text = "PAYMENT_KAPORA";
+            this.radioButton32.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton26
+            // 
+            this.radioButton26.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton26.Location = new System.Drawing.Point(10, 198);
+            this.radioButton26.Name = "radioButton26";
+            this.radioButton26.Size = new System.Drawing.Size(120, 20);
+            this.radioButton26.Text = "PAYMENT_PUAN";
+            this.radioButton26.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton27
+            // 
+            this.radioButton27.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton27.Location = new System.Drawing.Point(10, 218);
+            this.radioButton27.Name = "radioButton27";
+            this.radioButton27.Size = new System.Drawing.Size(200, 20);
+            this.radioButton27.Text = "PAYMENT_GIDER_PUSULASI";
+            this.radioButton27.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton28
+            // 
+            this.radioButton28.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton28.Location = new System.Drawing.Point(10, 238);
+            this.radioButton28.Name = "radioButton28";
+            this.radioButton28.Size = new System.Drawing.Size(208, 20);
+            this.radioButton28.Text = "PAYMENT_BANKA_TRANSFERI";
+            this.radioButton28.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton30
+            // 
+            this.radioButton30.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton30.Location = new System.Drawing.Point(10, 258);
+            this.radioButton30.Name = "radioButton30";
+            this.radioButton30.Size = new System.Drawing.Size(112, 20);
+            this.radioButton30.Text = "PAYMENT_CEK";
+            this.radioButton30.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton44
+            // 
+            this.radioButton44.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton44.Location = new System.Drawing.Point(10, 278);
+            this.radioButton44.Name = "radioButton44";
+            this.radioButton44.Size = new System.Drawing.Size(168, 20);
+            this.radioButton44.Text = "PAYMENT_ACIK_HESAP";
+            this.radioButton44.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton43
+            // 
+            this.radioButton43.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton43.Location = new System.Drawing.Point(10, 298);
+            this.radioButton43.Name = "radioButton43";
+            this.radioButton43.Size = new System.Drawing.Size(216, 20);
+            this.radioButton43.Text = "PAYMENT_EPARA_HIZLI_PARA";
+            this.radioButton43.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton31
+            // 
+            this.radioButton31.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton31.Location = new System.Drawing.Point(10, 318);
+            this.radioButton31.Name = "radioButton31";
+            this.radioButton31.Size = new System.Drawing.Size(184, 20);
+            this.radioButton31.Text = "PAYMENT_ULASIM_KARTI";
+            this.radioButton31.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton29
+            // 
+            this.radioButton29.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton29.Location = new System.Drawing.Point(10, 338);
+            this.radioButton29.Name = "radioButton29";
+            this.radioButton29.Size = new System.Drawing.Size(160, 20);
+            this.radioButton29.Text = "PAYMENT_SANAL_POS";
+            this.radioButton29.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton46
+            // 
+            this.radioButton46.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton46.Location = new System.Drawing.Point(10, 358);
+            this.radioButton46.Name = "radioButton46";
+            this.radioButton46.Size = new System.Drawing.Size(208, 20);
+            this.radioButton46.Text = "PAYMENT_TR_KAREKOD_CARD";
+            this.radioButton46.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // radioButton14
+            // 
+            this.radioButton14.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton14.Location = new System.Drawing.Point(10, 378);
+            this.radioButton14.Name = "radioButton14";
+            this.radioButton14.Size = new System.Drawing.Size(208, 20);
+            this.radioButton14.Text = "PAYMENT_TR_KAREKOD_FAST";
+            this.radioButton14.CheckedChanged += new System.EventHandler(this.radioButton20_CheckedChanged);
+            // 
+            // m_btnCompleteOtherPayment
+            // 
+            this.m_btnCompleteOtherPayment.Location = new System.Drawing.Point(264, 394);
+            this.m_btnCompleteOtherPayment.Name = "m_btnCompleteOtherPayment";
+            this.m_btnCompleteOtherPayment.Size = new System.Drawing.Size(100, 28);
+            this.m_btnCompleteOtherPayment.Text = "Tamamla";
+            this.m_btnCompleteOtherPayment.Click += new System.EventHandler(this.m_btnCompleteOtherPayment_Click);
+            // 
+            // tabPage5
+            // 
+            this.tabPage5.Controls.Add(this.groupBox15);
+            this.tabPage5.Controls.Add(this.groupBox12);
+            this.tabPage5.Controls.Add(this.groupBox11);
+            this.tabPage5.Controls.Add(this.groupBox9);
+            this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage5.Text = "Belge";
+            // 
+            // groupBox15
+            // 
+            this.groupBox15.Controls.Add(this.label10);
+            this.groupBox15.Controls.Add(this.m_cmbInvoiceType);
+            this.groupBox15.Controls.Add(this.label8);
+            this.groupBox15.Controls.Add(this.m_txtTCK_No);
+            this.groupBox15.Controls.Add(this.label5);
+            this.groupBox15.Controls.Add(this.m_txtVKN);
+            this.groupBox15.Controls.Add(this.label4);
+            this.groupBox15.Controls.Add(this.m_txtInvoiceNo);
+            this.groupBox15.Controls.Add(this.label3);
+            this.groupBox15.Controls.Add(this.m_dateInvoiceDate);
+            this.groupBox15.Controls.Add(this.m_txtInvoiceAmount);
+            this.groupBox15.Controls.Add(this.m_chcIrsaliye);
+            this.groupBox15.Controls.Add(this.m_btnSendInvoice);
+            this.groupBox15.Location = new System.Drawing.Point(6, 6);
+            this.groupBox15.Name = "groupBox15";
+            this.groupBox15.Size = new System.Drawing.Size(370, 188);
+            this.groupBox15.Text = "Fatura";
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(6, 21);
+            this.label10.Name = "label10";
+            this.label10.Text = "Fatura Tipi";
             // 
             // m_cmbInvoiceType
             // 
@@ -1917,10 +2332,2794 @@ namespace GmpSampleSim
             this.m_cmbInvoiceType.Name = "m_cmbInvoiceType";
             this.m_cmbInvoiceType.Size = new System.Drawing.Size(254, 20);
             // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(6, 47);
+            this.label8.Name = "label8";
+            this.label8.Text = "TCKN";
+            // 
+            // m_txtTCK_No
+            // 
+            this.m_txtTCK_No.Location = new System.Drawing.Point(110, 44);
+            this.m_txtTCK_No.Name = "m_txtTCK_No";
+            this.m_txtTCK_No.Size = new System.Drawing.Size(254, 20);
+            this.m_txtTCK_No.TextChanged += new System.EventHandler(this.m_txtTCK_No_TextChanged);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(6, 73);
+            this.label5.Name = "label5";
+            this.label5.Text = "VKN";
+            // 
+            // m_txtVKN
+            // 
+            this.m_txtVKN.Location = new System.Drawing.Point(110, 70);
+            this.m_txtVKN.Name = "m_txtVKN";
+            this.m_txtVKN.Size = new System.Drawing.Size(254, 20);
+            this.m_txtVKN.TextChanged += new System.EventHandler(this.m_txtVKN_TextChanged);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(6, 99);
+            this.label4.Name = "label4";
+            this.label4.Text = "Fatura No";
+            // 
+            // m_txtInvoiceNo
+            // 
+            this.m_txtInvoiceNo.Location = new System.Drawing.Point(110, 96);
+            this.m_txtInvoiceNo.Name = "m_txtInvoiceNo";
+            this.m_txtInvoiceNo.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(6, 125);
+            this.label3.Name = "label3";
+            this.label3.Text = "Tarih / Tutar";
+            // 
+            // m_dateInvoiceDate
+            // 
+            this.m_dateInvoiceDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.m_dateInvoiceDate.Location = new System.Drawing.Point(110, 122);
+            this.m_dateInvoiceDate.Name = "m_dateInvoiceDate";
+            this.m_dateInvoiceDate.Size = new System.Drawing.Size(150, 20);
+            // 
+            // m_txtInvoiceAmount
+            // 
+            this.m_txtInvoiceAmount.Location = new System.Drawing.Point(264, 122);
+            this.m_txtInvoiceAmount.Name = "m_txtInvoiceAmount";
+            this.m_txtInvoiceAmount.Size = new System.Drawing.Size(100, 20);
+            // 
+            // m_chcIrsaliye
+            // 
+            this.m_chcIrsaliye.Location = new System.Drawing.Point(110, 156);
+            this.m_chcIrsaliye.Name = "m_chcIrsaliye";
+            this.m_chcIrsaliye.Size = new System.Drawing.Size(94, 20);
+            this.m_chcIrsaliye.Text = "İrsaliyeli";
+            // 
+            // m_btnSendInvoice
+            // 
+            this.m_btnSendInvoice.Location = new System.Drawing.Point(264, 150);
+            this.m_btnSendInvoice.Name = "m_btnSendInvoice";
+            this.m_btnSendInvoice.Size = new System.Drawing.Size(100, 28);
+            this.m_btnSendInvoice.Text = "Gönder";
+            this.m_btnSendInvoice.Click += new System.EventHandler(this.m_btnSendInvoice_Click);
+            // 
+            // groupBox12
+            // 
+            this.groupBox12.Controls.Add(this.label11);
+            this.groupBox12.Controls.Add(this.m_txtItemOrderNo);
+            this.groupBox12.Controls.Add(this.m_btnJustOneItem);
+            this.groupBox12.Controls.Add(this.m_btnAllTicket);
+            this.groupBox12.Location = new System.Drawing.Point(6, 198);
+            this.groupBox12.Name = "groupBox12";
+            this.groupBox12.Size = new System.Drawing.Size(370, 54);
+            this.groupBox12.Text = "Artırım / İndirim";
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(8, 24);
+            this.label11.Name = "label11";
+            this.label11.Text = "Ürün Sıra No";
+            // 
+            // m_txtItemOrderNo
+            // 
+            this.m_txtItemOrderNo.Location = new System.Drawing.Point(90, 21);
+            this.m_txtItemOrderNo.Name = "m_txtItemOrderNo";
+            this.m_txtItemOrderNo.Size = new System.Drawing.Size(60, 20);
+            // 
+            // m_btnJustOneItem
+            // 
+            this.m_btnJustOneItem.Location = new System.Drawing.Point(156, 17);
+            this.m_btnJustOneItem.Name = "m_btnJustOneItem";
+            this.m_btnJustOneItem.Size = new System.Drawing.Size(100, 28);
+            this.m_btnJustOneItem.Text = "Ürüne Uygula";
+            this.m_btnJustOneItem.Click += new System.EventHandler(this.m_btnJustOneItem_Click);
+            // 
+            // m_btnAllTicket
+            // 
+            this.m_btnAllTicket.Location = new System.Drawing.Point(264, 17);
+            this.m_btnAllTicket.Name = "m_btnAllTicket";
+            this.m_btnAllTicket.Size = new System.Drawing.Size(100, 28);
+            this.m_btnAllTicket.Text = "Fişe Uygula";
+            this.m_btnAllTicket.Click += new System.EventHandler(this.m_btnAllTicket_Click);
+            // 
+            // groupBox11
+            // 
+            this.groupBox11.Controls.Add(this.label13);
+            this.groupBox11.Controls.Add(this.m_cmbSectionType);
+            this.groupBox11.Controls.Add(this.label12);
+            this.groupBox11.Controls.Add(this.m_cmbTicketType);
+            this.groupBox11.Controls.Add(this.label100);
+            this.groupBox11.Controls.Add(this.m_cmbMovieType);
+            this.groupBox11.Controls.Add(this.m_btn_TicketSale);
+            this.groupBox11.Location = new System.Drawing.Point(6, 256);
+            this.groupBox11.Name = "groupBox11";
+            this.groupBox11.Size = new System.Drawing.Size(370, 106);
+            this.groupBox11.Text = "Bilet Satışı";
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(6, 21);
+            this.label13.Name = "label13";
+            this.label13.Text = "Bölüm";
+            // 
+            // m_cmbSectionType
+            // 
+            this.m_cmbSectionType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_cmbSectionType.Location = new System.Drawing.Point(110, 18);
+            this.m_cmbSectionType.Name = "m_cmbSectionType";
+            this.m_cmbSectionType.Size = new System.Drawing.Size(254, 21);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(6, 47);
+            this.label12.Name = "label12";
+            this.label12.Text = "Bilet Tipi";
+            // 
+            // m_cmbTicketType
+            // 
+            this.m_cmbTicketType.Items.AddRange(new object[] {
+            "Tam",
+            "Öğrenci",
+            "İndirimli",
+            "Davetiye"});
+            this.m_cmbTicketType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_cmbTicketType.Location = new System.Drawing.Point(110, 44);
+            this.m_cmbTicketType.Name = "m_cmbTicketType";
+            this.m_cmbTicketType.Size = new System.Drawing.Size(148, 21);
+            // 
+            // label100
+            // 
+            this.label100.AutoSize = true;
+            this.label100.Location = new System.Drawing.Point(6, 73);
+            this.label100.Name = "label100";
+            this.label100.Text = "Film Tipi";
+            // 
+            // m_cmbMovieType
+            // 
+            this.m_cmbMovieType.Items.AddRange(new object[] {
+            "2D",
+            "3D"});
+            this.m_cmbMovieType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_cmbMovieType.Location = new System.Drawing.Point(110, 70);
+            this.m_cmbMovieType.Name = "m_cmbMovieType";
+            this.m_cmbMovieType.Size = new System.Drawing.Size(148, 21);
+            // 
+            // m_btn_TicketSale
+            // 
+            this.m_btn_TicketSale.Location = new System.Drawing.Point(264, 68);
+            this.m_btn_TicketSale.Name = "m_btn_TicketSale";
+            this.m_btn_TicketSale.Size = new System.Drawing.Size(100, 28);
+            this.m_btn_TicketSale.Text = "Sat";
+            this.m_btn_TicketSale.Click += new System.EventHandler(this.m_btn_TicketSale_Click);
+            // 
+            // groupBox9
+            // 
+            this.groupBox9.Controls.Add(this.radioButton39);
+            this.groupBox9.Controls.Add(this.radioButton48);
+            this.groupBox9.Controls.Add(this.radioButton47);
+            this.groupBox9.Controls.Add(this.m_rbMatrahsizOption);
+            this.groupBox9.Controls.Add(this.m_lblMatrahsizOptionSum);
+            this.groupBox9.Controls.Add(this.m_btnCompleteMatrahsiz);
+            this.groupBox9.Location = new System.Drawing.Point(6, 366);
+            this.groupBox9.Name = "groupBox9";
+            this.groupBox9.Size = new System.Drawing.Size(370, 132);
+            this.groupBox9.Text = "Matrahsız";
+            // 
+            // radioButton39
+            // 
+            this.radioButton39.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton39.Location = new System.Drawing.Point(10, 18);
+            this.radioButton39.Name = "radioButton39";
+            this.radioButton39.Size = new System.Drawing.Size(176, 20);
+            this.radioButton39.Text = "MATRAHSIZ_TYPE_ILAC";
+            this.radioButton39.CheckedChanged += new System.EventHandler(this.m_rbMatrahsizOption_CheckedChanged);
+            // 
+            // radioButton48
+            // 
+            this.radioButton48.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton48.Location = new System.Drawing.Point(10, 40);
+            this.radioButton48.Name = "radioButton48";
+            this.radioButton48.Size = new System.Drawing.Size(200, 20);
+            this.radioButton48.Text = "MATRAHSIZ_TYPE_MUAYANE";
+            this.radioButton48.CheckedChanged += new System.EventHandler(this.m_rbMatrahsizOption_CheckedChanged);
+            // 
+            // radioButton47
+            // 
+            this.radioButton47.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.radioButton47.Location = new System.Drawing.Point(10, 62);
+            this.radioButton47.Name = "radioButton47";
+            this.radioButton47.Size = new System.Drawing.Size(256, 20);
+            this.radioButton47.Text = "MATRAHSIZ_TYPE_MUAYANE_RECETE";
+            this.radioButton47.CheckedChanged += new System.EventHandler(this.m_rbMatrahsizOption_CheckedChanged);
+            // 
+            // m_rbMatrahsizOption
+            // 
+            this.m_rbMatrahsizOption.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.m_rbMatrahsizOption.Location = new System.Drawing.Point(10, 84);
+            this.m_rbMatrahsizOption.Name = "m_rbMatrahsizOption";
+            this.m_rbMatrahsizOption.Size = new System.Drawing.Size(288, 20);
+            this.m_rbMatrahsizOption.Text = "MATRAHSIZ_TYPE_INVOICE_COLLECTION";
+            this.m_rbMatrahsizOption.CheckedChanged += new System.EventHandler(this.m_rbMatrahsizOption_CheckedChanged);
+            // 
+            // m_lblMatrahsizOptionSum
+            // 
+            this.m_lblMatrahsizOptionSum.AutoSize = true;
+            this.m_lblMatrahsizOptionSum.Location = new System.Drawing.Point(340, 20);
+            this.m_lblMatrahsizOptionSum.Name = "m_lblMatrahsizOptionSum";
+            this.m_lblMatrahsizOptionSum.Text = "0";
+            // 
+            // m_btnCompleteMatrahsiz
+            // 
+            this.m_btnCompleteMatrahsiz.Location = new System.Drawing.Point(264, 98);
+            this.m_btnCompleteMatrahsiz.Name = "m_btnCompleteMatrahsiz";
+            this.m_btnCompleteMatrahsiz.Size = new System.Drawing.Size(100, 28);
+            this.m_btnCompleteMatrahsiz.Text = "Tamamla";
+            this.m_btnCompleteMatrahsiz.Click += new System.EventHandler(this.m_btnCompleteMatrahsiz_Click);
+            // 
+            // tabPage14
+            // 
+            this.tabPage14.Controls.Add(this.label27);
+            this.tabPage14.Controls.Add(this.m_txtCustName);
+            this.tabPage14.Controls.Add(this.label30);
+            this.tabPage14.Controls.Add(this.m_txtIDNo);
+            this.tabPage14.Controls.Add(this.label40);
+            this.tabPage14.Controls.Add(this.m_txtTaxOffice);
+            this.tabPage14.Controls.Add(this.label32);
+            this.tabPage14.Controls.Add(this.m_txtAddress);
+            this.tabPage14.Controls.Add(this.label33);
+            this.tabPage14.Controls.Add(this.m_txtDistrict);
+            this.tabPage14.Controls.Add(this.label34);
+            this.tabPage14.Controls.Add(this.m_txtCity);
+            this.tabPage14.Controls.Add(this.label35);
+            this.tabPage14.Controls.Add(this.m_txtCountry);
+            this.tabPage14.Controls.Add(this.label37);
+            this.tabPage14.Controls.Add(this.m_txtEmail);
+            this.tabPage14.Controls.Add(this.label38);
+            this.tabPage14.Controls.Add(this.m_txtWeb);
+            this.tabPage14.Controls.Add(this.label39);
+            this.tabPage14.Controls.Add(this.m_txtPhone);
+            this.tabPage14.Controls.Add(this.label47);
+            this.tabPage14.Controls.Add(this.m_txtID);
+            this.tabPage14.Controls.Add(this.label41);
+            this.tabPage14.Controls.Add(this.m_txtSupplierID);
+            this.tabPage14.Controls.Add(this.label42);
+            this.tabPage14.Controls.Add(this.m_txtSupplierID2);
+            this.tabPage14.Controls.Add(this.label43);
+            this.tabPage14.Controls.Add(this.m_checkOrderDate);
+            this.tabPage14.Controls.Add(this.m_dateOrderDate);
+            this.tabPage14.Controls.Add(this.label45);
+            this.tabPage14.Controls.Add(this.m_txtOrderNo);
+            this.tabPage14.Controls.Add(this.label44);
+            this.tabPage14.Controls.Add(this.m_checkDespatchDate);
+            this.tabPage14.Controls.Add(this.m_dateDespatchDate);
+            this.tabPage14.Controls.Add(this.label46);
+            this.tabPage14.Controls.Add(this.m_txtDespatchNo);
+            this.tabPage14.Controls.Add(this.label49);
+            this.tabPage14.Controls.Add(this.m_btnGetOnlineInvoice);
+            this.tabPage14.Controls.Add(this.m_btnSendOnlineInvoice);
+            this.tabPage14.Name = "tabPage14";
+            this.tabPage14.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage14.Text = "Online Fatura";
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Location = new System.Drawing.Point(6, 9);
+            this.label27.Name = "label27";
+            this.label27.Text = "Müşteri Adı";
+            // 
+            // m_txtCustName
+            // 
+            this.m_txtCustName.Location = new System.Drawing.Point(136, 6);
+            this.m_txtCustName.Name = "m_txtCustName";
+            this.m_txtCustName.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.Location = new System.Drawing.Point(6, 34);
+            this.label30.Name = "label30";
+            this.label30.Text = "VKN / TCKN";
+            // 
+            // m_txtIDNo
+            // 
+            this.m_txtIDNo.Location = new System.Drawing.Point(136, 31);
+            this.m_txtIDNo.Name = "m_txtIDNo";
+            this.m_txtIDNo.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label40
+            // 
+            this.label40.AutoSize = true;
+            this.label40.Location = new System.Drawing.Point(6, 59);
+            this.label40.Name = "label40";
+            this.label40.Text = "Vergi Dairesi";
+            // 
+            // m_txtTaxOffice
+            // 
+            this.m_txtTaxOffice.Location = new System.Drawing.Point(136, 56);
+            this.m_txtTaxOffice.Name = "m_txtTaxOffice";
+            this.m_txtTaxOffice.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new System.Drawing.Point(6, 84);
+            this.label32.Name = "label32";
+            this.label32.Text = "Adres";
+            // 
+            // m_txtAddress
+            // 
+            this.m_txtAddress.Location = new System.Drawing.Point(136, 81);
+            this.m_txtAddress.Name = "m_txtAddress";
+            this.m_txtAddress.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.Location = new System.Drawing.Point(6, 109);
+            this.label33.Name = "label33";
+            this.label33.Text = "İlçe";
+            // 
+            // m_txtDistrict
+            // 
+            this.m_txtDistrict.Location = new System.Drawing.Point(136, 106);
+            this.m_txtDistrict.Name = "m_txtDistrict";
+            this.m_txtDistrict.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(6, 134);
+            this.label34.Name = "label34";
+            this.label34.Text = "Şehir";
+            // 
+            // m_txtCity
+            // 
+            this.m_txtCity.Location = new System.Drawing.Point(136, 131);
+            this.m_txtCity.Name = "m_txtCity";
+            this.m_txtCity.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label35
+            // 
+            this.label35.AutoSize = true;
+            this.label35.Location = new System.Drawing.Point(6, 159);
+            this.label35.Name = "label35";
+            this.label35.Text = "Ülke";
+            // 
+            // m_txtCountry
+            // 
+            this.m_txtCountry.Location = new System.Drawing.Point(136, 156);
+            this.m_txtCountry.Name = "m_txtCountry";
+            this.m_txtCountry.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label37
+            // 
+            this.label37.AutoSize = true;
+            this.label37.Location = new System.Drawing.Point(6, 184);
+            this.label37.Name = "label37";
+            this.label37.Text = "E-Posta";
+            // 
+            // m_txtEmail
+            // 
+            this.m_txtEmail.Location = new System.Drawing.Point(136, 181);
+            this.m_txtEmail.Name = "m_txtEmail";
+            this.m_txtEmail.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label38
+            // 
+            this.label38.AutoSize = true;
+            this.label38.Location = new System.Drawing.Point(6, 209);
+            this.label38.Name = "label38";
+            this.label38.Text = "Web";
+            // 
+            // m_txtWeb
+            // 
+            this.m_txtWeb.Location = new System.Drawing.Point(136, 206);
+            this.m_txtWeb.Name = "m_txtWeb";
+            this.m_txtWeb.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label39
+            // 
+            this.label39.AutoSize = true;
+            this.label39.Location = new System.Drawing.Point(6, 234);
+            this.label39.Name = "label39";
+            this.label39.Text = "Telefon";
+            // 
+            // m_txtPhone
+            // 
+            this.m_txtPhone.Location = new System.Drawing.Point(136, 231);
+            this.m_txtPhone.Name = "m_txtPhone";
+            this.m_txtPhone.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label47
+            // 
+            this.label47.AutoSize = true;
+            this.label47.Location = new System.Drawing.Point(6, 259);
+            this.label47.Name = "label47";
+            this.label47.Text = "Etiket";
+            // 
+            // m_txtID
+            // 
+            this.m_txtID.Location = new System.Drawing.Point(136, 256);
+            this.m_txtID.Name = "m_txtID";
+            this.m_txtID.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label41
+            // 
+            this.label41.AutoSize = true;
+            this.label41.Location = new System.Drawing.Point(6, 284);
+            this.label41.Name = "label41";
+            this.label41.Text = "Satıcı Etiketi (Fatura)";
+            // 
+            // m_txtSupplierID
+            // 
+            this.m_txtSupplierID.Location = new System.Drawing.Point(136, 281);
+            this.m_txtSupplierID.Name = "m_txtSupplierID";
+            this.m_txtSupplierID.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label42
+            // 
+            this.label42.AutoSize = true;
+            this.label42.Location = new System.Drawing.Point(6, 309);
+            this.label42.Name = "label42";
+            this.label42.Text = "Satıcı Etiketi (Arşiv)";
+            // 
+            // m_txtSupplierID2
+            // 
+            this.m_txtSupplierID2.Location = new System.Drawing.Point(136, 306);
+            this.m_txtSupplierID2.Name = "m_txtSupplierID2";
+            this.m_txtSupplierID2.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label43
+            // 
+            this.label43.AutoSize = true;
+            this.label43.Location = new System.Drawing.Point(6, 334);
+            this.label43.Name = "label43";
+            this.label43.Text = "Sipariş Tarihi";
+            // 
+            // m_checkOrderDate
+            // 
+            this.m_checkOrderDate.Location = new System.Drawing.Point(114, 334);
+            this.m_checkOrderDate.Name = "m_checkOrderDate";
+            this.m_checkOrderDate.Size = new System.Drawing.Size(16, 20);
+            this.m_checkOrderDate.CheckedChanged += new System.EventHandler(this.m_checkOrderDate_CheckedChanged);
+            // 
+            // m_dateOrderDate
+            // 
+            this.m_dateOrderDate.Enabled = false;
+            this.m_dateOrderDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.m_dateOrderDate.Location = new System.Drawing.Point(136, 331);
+            this.m_dateOrderDate.Name = "m_dateOrderDate";
+            this.m_dateOrderDate.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label45
+            // 
+            this.label45.AutoSize = true;
+            this.label45.Location = new System.Drawing.Point(6, 359);
+            this.label45.Name = "label45";
+            this.label45.Text = "Sipariş No";
+            // 
+            // m_txtOrderNo
+            // 
+            this.m_txtOrderNo.Enabled = false;
+            this.m_txtOrderNo.Location = new System.Drawing.Point(136, 356);
+            this.m_txtOrderNo.Name = "m_txtOrderNo";
+            this.m_txtOrderNo.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label44
+            // 
+            this.label44.AutoSize = true;
+            this.label44.Location = new System.Drawing.Point(6, 384);
+            this.label44.Name = "label44";
+            this.label44.Text = "İrsaliye Tarihi";
+            // 
+            // m_checkDespatchDate
+            // 
+            this.m_checkDespatchDate.Location = new System.Drawing.Point(114, 384);
+            this.m_checkDespatchDate.Name = "m_checkDespatchDate";
+            this.m_checkDespatchDate.Size = new System.Drawing.Size(16, 20);
+            this.m_checkDespatchDate.CheckedChanged += new System.EventHandler(this.m_checkDespatchDate_CheckedChanged);
+            // 
+            // m_dateDespatchDate
+            // 
+            this.m_dateDespatchDate.Enabled = false;
+            this.m_dateDespatchDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.m_dateDespatchDate.Location = new System.Drawing.Point(136, 381);
+            this.m_dateDespatchDate.Name = "m_dateDespatchDate";
+            this.m_dateDespatchDate.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label46
+            // 
+            this.label46.AutoSize = true;
+            this.label46.Location = new System.Drawing.Point(6, 409);
+            this.label46.Name = "label46";
+            this.label46.Text = "İrsaliye No";
+            // 
+            // m_txtDespatchNo
+            // 
+            this.m_txtDespatchNo.Enabled = false;
+            this.m_txtDespatchNo.Location = new System.Drawing.Point(136, 406);
+            this.m_txtDespatchNo.Name = "m_txtDespatchNo";
+            this.m_txtDespatchNo.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label49
+            // 
+            this.label49.AutoSize = true;
+            this.label49.Location = new System.Drawing.Point(6, 441);
+            this.label49.Name = "label49";
+            this.label49.Text = "VKN ile sorgula";
+            // 
+            // m_btnGetOnlineInvoice
+            // 
+            this.m_btnGetOnlineInvoice.Location = new System.Drawing.Point(136, 434);
+            this.m_btnGetOnlineInvoice.Name = "m_btnGetOnlineInvoice";
+            this.m_btnGetOnlineInvoice.Size = new System.Drawing.Size(100, 28);
+            this.m_btnGetOnlineInvoice.Text = "Sorgula";
+            this.m_btnGetOnlineInvoice.Click += new System.EventHandler(this.m_btnGetOnlineInvoice_Click);
+            // 
+            // m_btnSendOnlineInvoice
+            // 
+            this.m_btnSendOnlineInvoice.Location = new System.Drawing.Point(276, 434);
+            this.m_btnSendOnlineInvoice.Name = "m_btnSendOnlineInvoice";
+            this.m_btnSendOnlineInvoice.Size = new System.Drawing.Size(100, 28);
+            this.m_btnSendOnlineInvoice.Text = "Gönder";
+            this.m_btnSendOnlineInvoice.Click += new System.EventHandler(this.m_btnSendOnlineInvoice_Click);
+            // 
+            // tabPage15
+            // 
+            this.tabPage15.Controls.Add(this.label36);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeCustName);
+            this.tabPage15.Controls.Add(this.label50);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeCustSurname);
+            this.tabPage15.Controls.Add(this.label31);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeVKN);
+            this.tabPage15.Controls.Add(this.label28);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeCountry);
+            this.tabPage15.Controls.Add(this.label51);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeCity);
+            this.tabPage15.Controls.Add(this.label52);
+            this.tabPage15.Controls.Add(this.m_cmbTaxFreeCountryCode);
+            this.tabPage15.Controls.Add(this.label29);
+            this.tabPage15.Controls.Add(this.m_checkTaxFreeID);
+            this.tabPage15.Controls.Add(this.m_dateTaxFreeIDDate);
+            this.tabPage15.Controls.Add(this.label53);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeETTN);
+            this.tabPage15.Controls.Add(this.label54);
+            this.tabPage15.Controls.Add(this.m_txtTaxFreeEtiket);
+            this.tabPage15.Controls.Add(this.m_btnSendTaxFree);
+            this.tabPage15.Name = "tabPage15";
+            this.tabPage15.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage15.Text = "Tax Free";
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(6, 9);
+            this.label36.Name = "label36";
+            this.label36.Text = "Adı";
+            // 
+            // m_txtTaxFreeCustName
+            // 
+            this.m_txtTaxFreeCustName.Location = new System.Drawing.Point(136, 6);
+            this.m_txtTaxFreeCustName.Name = "m_txtTaxFreeCustName";
+            this.m_txtTaxFreeCustName.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label50
+            // 
+            this.label50.AutoSize = true;
+            this.label50.Location = new System.Drawing.Point(6, 34);
+            this.label50.Name = "label50";
+            this.label50.Text = "Soyadı";
+            // 
+            // m_txtTaxFreeCustSurname
+            // 
+            this.m_txtTaxFreeCustSurname.Location = new System.Drawing.Point(136, 31);
+            this.m_txtTaxFreeCustSurname.Name = "m_txtTaxFreeCustSurname";
+            this.m_txtTaxFreeCustSurname.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Location = new System.Drawing.Point(6, 59);
+            this.label31.Name = "label31";
+            this.label31.Text = "VKN / Pasaport No";
+            // 
+            // m_txtTaxFreeVKN
+            // 
+            this.m_txtTaxFreeVKN.Location = new System.Drawing.Point(136, 56);
+            this.m_txtTaxFreeVKN.Name = "m_txtTaxFreeVKN";
+            this.m_txtTaxFreeVKN.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Location = new System.Drawing.Point(6, 84);
+            this.label28.Name = "label28";
+            this.label28.Text = "Ülke";
+            // 
+            // m_txtTaxFreeCountry
+            // 
+            this.m_txtTaxFreeCountry.Location = new System.Drawing.Point(136, 81);
+            this.m_txtTaxFreeCountry.Name = "m_txtTaxFreeCountry";
+            this.m_txtTaxFreeCountry.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label51
+            // 
+            this.label51.AutoSize = true;
+            this.label51.Location = new System.Drawing.Point(6, 109);
+            this.label51.Name = "label51";
+            this.label51.Text = "Şehir";
+            // 
+            // m_txtTaxFreeCity
+            // 
+            this.m_txtTaxFreeCity.Location = new System.Drawing.Point(136, 106);
+            this.m_txtTaxFreeCity.Name = "m_txtTaxFreeCity";
+            this.m_txtTaxFreeCity.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label52
+            // 
+            this.label52.AutoSize = true;
+            this.label52.Location = new System.Drawing.Point(6, 134);
+            this.label52.Name = "label52";
+            this.label52.Text = "Ülke Kodu";
+            // 
+            // m_cmbTaxFreeCountryCode
+            // 
+            this.m_cmbTaxFreeCountryCode.Items.AddRange(new object[] {
+            "DE - Almanya",
+            "FR - Fransa",
+            "GB - Birleşik Krallık",
+            "IR - İran",
+            "IQ - Irak",
+            "RU - Rusya",
+            "SA - Suudi Arabistan",
+            "US - ABD"});
+            this.m_cmbTaxFreeCountryCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_cmbTaxFreeCountryCode.Location = new System.Drawing.Point(136, 131);
+            this.m_cmbTaxFreeCountryCode.Name = "m_cmbTaxFreeCountryCode";
+            this.m_cmbTaxFreeCountryCode.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Location = new System.Drawing.Point(6, 159);
+            this.label29.Name = "label29";
+            this.label29.Text = "Kimlik Tarihi";
+            // 
+            // m_checkTaxFreeID
+            // 
+            this.m_checkTaxFreeID.Location = new System.Drawing.Point(114, 159);
+            this.m_checkTaxFreeID.Name = "m_checkTaxFreeID";
+            this.m_checkTaxFreeID.Size = new System.Drawing.Size(16, 20);
+            this.m_checkTaxFreeID.CheckedChanged += new System.EventHandler(this.m_checkTaxFreeID_CheckedChanged);
+            // 
+            // m_dateTaxFreeIDDate
+            // 
+            this.m_dateTaxFreeIDDate.Enabled = false;
+            this.m_dateTaxFreeIDDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.m_dateTaxFreeIDDate.Location = new System.Drawing.Point(136, 156);
+            this.m_dateTaxFreeIDDate.Name = "m_dateTaxFreeIDDate";
+            this.m_dateTaxFreeIDDate.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label53
+            // 
+            this.label53.AutoSize = true;
+            this.label53.Location = new System.Drawing.Point(6, 184);
+            this.label53.Name = "label53";
+            this.label53.Text = "ETTN";
+            // 
+            // m_txtTaxFreeETTN
+            // 
+            this.m_txtTaxFreeETTN.Location = new System.Drawing.Point(136, 181);
+            this.m_txtTaxFreeETTN.Name = "m_txtTaxFreeETTN";
+            this.m_txtTaxFreeETTN.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label54
+            // 
+            this.label54.AutoSize = true;
+            this.label54.Location = new System.Drawing.Point(6, 209);
+            this.label54.Name = "label54";
+            this.label54.Text = "Etiket";
+            // 
+            // m_txtTaxFreeEtiket
+            // 
+            this.m_txtTaxFreeEtiket.Location = new System.Drawing.Point(136, 206);
+            this.m_txtTaxFreeEtiket.Name = "m_txtTaxFreeEtiket";
+            this.m_txtTaxFreeEtiket.Size = new System.Drawing.Size(240, 20);
+            // 
+            // m_btnSendTaxFree
+            // 
+            this.m_btnSendTaxFree.Location = new System.Drawing.Point(276, 236);
+            this.m_btnSendTaxFree.Name = "m_btnSendTaxFree";
+            this.m_btnSendTaxFree.Size = new System.Drawing.Size(100, 28);
+            this.m_btnSendTaxFree.Text = "Gönder";
+            this.m_btnSendTaxFree.Click += new System.EventHandler(this.m_btnSendTaxFree_Click);
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.label60);
+            this.tabPage2.Controls.Add(this.m_txtCariHesapCustName);
+            this.tabPage2.Controls.Add(this.label59);
+            this.tabPage2.Controls.Add(this.m_txtCariHesapTCKN);
+            this.tabPage2.Controls.Add(this.label57);
+            this.tabPage2.Controls.Add(this.m_txtCariHesapVKN);
+            this.tabPage2.Controls.Add(this.label56);
+            this.tabPage2.Controls.Add(this.m_txtCariHesapDokumanNo);
+            this.tabPage2.Controls.Add(this.label55);
+            this.tabPage2.Controls.Add(this.m_dateCariHesapDate);
+            this.tabPage2.Controls.Add(this.m_btnSendCariHesap);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Text = "Cari Hesap";
+            // 
+            // label60
+            // 
+            this.label60.AutoSize = true;
+            this.label60.Location = new System.Drawing.Point(6, 9);
+            this.label60.Name = "label60";
+            this.label60.Text = "Müşteri Adı";
+            // 
+            // m_txtCariHesapCustName
+            // 
+            this.m_txtCariHesapCustName.Location = new System.Drawing.Point(136, 6);
+            this.m_txtCariHesapCustName.Name = "m_txtCariHesapCustName";
+            this.m_txtCariHesapCustName.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label59
+            // 
+            this.label59.AutoSize = true;
+            this.label59.Location = new System.Drawing.Point(6, 34);
+            this.label59.Name = "label59";
+            this.label59.Text = "TCKN";
+            // 
+            // m_txtCariHesapTCKN
+            // 
+            this.m_txtCariHesapTCKN.Location = new System.Drawing.Point(136, 31);
+            this.m_txtCariHesapTCKN.Name = "m_txtCariHesapTCKN";
+            this.m_txtCariHesapTCKN.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label57
+            // 
+            this.label57.AutoSize = true;
+            this.label57.Location = new System.Drawing.Point(6, 59);
+            this.label57.Name = "label57";
+            this.label57.Text = "VKN";
+            // 
+            // m_txtCariHesapVKN
+            // 
+            this.m_txtCariHesapVKN.Location = new System.Drawing.Point(136, 56);
+            this.m_txtCariHesapVKN.Name = "m_txtCariHesapVKN";
+            this.m_txtCariHesapVKN.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label56
+            // 
+            this.label56.AutoSize = true;
+            this.label56.Location = new System.Drawing.Point(6, 84);
+            this.label56.Name = "label56";
+            this.label56.Text = "Doküman No";
+            // 
+            // m_txtCariHesapDokumanNo
+            // 
+            this.m_txtCariHesapDokumanNo.Location = new System.Drawing.Point(136, 81);
+            this.m_txtCariHesapDokumanNo.Name = "m_txtCariHesapDokumanNo";
+            this.m_txtCariHesapDokumanNo.Size = new System.Drawing.Size(240, 20);
+            // 
+            // label55
+            // 
+            this.label55.AutoSize = true;
+            this.label55.Location = new System.Drawing.Point(6, 109);
+            this.label55.Name = "label55";
+            this.label55.Text = "Doküman Tarihi";
+            // 
+            // m_dateCariHesapDate
+            // 
+            this.m_dateCariHesapDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.m_dateCariHesapDate.Location = new System.Drawing.Point(136, 106);
+            this.m_dateCariHesapDate.Name = "m_dateCariHesapDate";
+            this.m_dateCariHesapDate.Size = new System.Drawing.Size(240, 20);
+            // 
+            // m_btnSendCariHesap
+            // 
+            this.m_btnSendCariHesap.Location = new System.Drawing.Point(276, 136);
+            this.m_btnSendCariHesap.Name = "m_btnSendCariHesap";
+            this.m_btnSendCariHesap.Size = new System.Drawing.Size(100, 28);
+            this.m_btnSendCariHesap.Text = "Gönder";
+            this.m_btnSendCariHesap.Click += new System.EventHandler(this.m_btnSendCariHesap_Click);
+            // 
+            // tabPageOtherFiles
+            // 
+            this.tabPageOtherFiles.Controls.Add(this.groupBoxSMM);
+            this.tabPageOtherFiles.Controls.Add(this.groupBox18);
+            this.tabPageOtherFiles.Name = "tabPageOtherFiles";
+            this.tabPageOtherFiles.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageOtherFiles.Text = "SMM / GP";
+            // 
+            // groupBoxSMM
+            // 
+            this.groupBoxSMM.Controls.Add(this.tableLayoutPanel1);
+            this.groupBoxSMM.Controls.Add(this.buttonSMMSend);
+            this.groupBoxSMM.Location = new System.Drawing.Point(6, 6);
+            this.groupBoxSMM.Name = "groupBoxSMM";
+            this.groupBoxSMM.Size = new System.Drawing.Size(370, 250);
+            this.groupBoxSMM.Text = "Serbest Meslek Makbuzu";
+            // 
+            // tableLayoutPanel1
+            // 
+            this.tableLayoutPanel1.ColumnCount = 2;
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel1.Controls.Add(this.label62, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSMMAd, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.label63, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSMMAdres, 1, 1);
+            this.tableLayoutPanel1.Controls.Add(this.label64, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSMMVergiDairesi, 1, 2);
+            this.tableLayoutPanel1.Controls.Add(this.label65, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSMMTCKN_VKN, 1, 3);
+            this.tableLayoutPanel1.Controls.Add(this.label66, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSMMUnvan, 1, 4);
+            this.tableLayoutPanel1.Controls.Add(this.label67, 0, 5);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxSMMStopajOrani, 1, 5);
+            this.tableLayoutPanel1.Controls.Add(this.label68, 0, 6);
+            this.tableLayoutPanel1.Controls.Add(this.comboBoxSMMTevkifat, 1, 6);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(6, 18);
+            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.RowCount = 7;
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(358, 186);
+            // 
+            // label62
+            // 
+            this.label62.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label62.AutoSize = true;
+            this.label62.Name = "label62";
+            this.label62.Text = "Adı Soyadı";
+            // 
+            // textBoxSMMAd
+            // 
+            this.textBoxSMMAd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSMMAd.Name = "textBoxSMMAd";
+            // 
+            // label63
+            // 
+            this.label63.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label63.AutoSize = true;
+            this.label63.Name = "label63";
+            this.label63.Text = "Adres";
+            // 
+            // textBoxSMMAdres
+            // 
+            this.textBoxSMMAdres.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSMMAdres.Name = "textBoxSMMAdres";
+            // 
+            // label64
+            // 
+            this.label64.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label64.AutoSize = true;
+            this.label64.Name = "label64";
+            this.label64.Text = "Vergi Dairesi";
+            // 
+            // textBoxSMMVergiDairesi
+            // 
+            this.textBoxSMMVergiDairesi.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSMMVergiDairesi.Name = "textBoxSMMVergiDairesi";
+            // 
+            // label65
+            // 
+            this.label65.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label65.AutoSize = true;
+            this.label65.Name = "label65";
+            this.label65.Text = "TCKN / VKN";
+            // 
+            // textBoxSMMTCKN_VKN
+            // 
+            this.textBoxSMMTCKN_VKN.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSMMTCKN_VKN.Name = "textBoxSMMTCKN_VKN";
+            // 
+            // label66
+            // 
+            this.label66.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label66.AutoSize = true;
+            this.label66.Name = "label66";
+            this.label66.Text = "Ünvan";
+            // 
+            // textBoxSMMUnvan
+            // 
+            this.textBoxSMMUnvan.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSMMUnvan.Name = "textBoxSMMUnvan";
+            // 
+            // label67
+            // 
+            this.label67.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label67.AutoSize = true;
+            this.label67.Name = "label67";
+            this.label67.Text = "Stopaj Oranı (%)";
+            // 
+            // textBoxSMMStopajOrani
+            // 
+            this.textBoxSMMStopajOrani.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxSMMStopajOrani.Name = "textBoxSMMStopajOrani";
+            // 
+            // label68
+            // 
+            this.label68.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label68.AutoSize = true;
+            this.label68.Name = "label68";
+            this.label68.Text = "Tevkifat Oranı";
+            // 
+            // comboBoxSMMTevkifat
+            // 
+            this.comboBoxSMMTevkifat.Items.AddRange(new object[] {
+            "Yok",
+            "1/10",
+            "2/10",
+            "3/10",
+            "4/10",
+            "5/10",
+            "6/10",
+            "7/10",
+            "8/10",
+            "9/10",
+            "10/10"});
+            this.comboBoxSMMTevkifat.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.comboBoxSMMTevkifat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxSMMTevkifat.Name = "comboBoxSMMTevkifat";
+            // 
+            // buttonSMMSend
+            // 
+            this.buttonSMMSend.Location = new System.Drawing.Point(264, 212);
+            this.buttonSMMSend.Name = "buttonSMMSend";
+            this.buttonSMMSend.Size = new System.Drawing.Size(100, 28);
+            this.buttonSMMSend.Text = "Gönder";
+            this.buttonSMMSend.Click += new System.EventHandler(this.buttonSMMSend_Click);
+            // 
+            // groupBox18
+            // 
+            this.groupBox18.Controls.Add(this.tableLayoutPanel2);
+            this.groupBox18.Controls.Add(this.label77);
+            this.groupBox18.Controls.Add(this.textBoxGPStopajOrani);
+            this.groupBox18.Controls.Add(this.label76);
+            this.groupBox18.Controls.Add(this.checkBoxGPKDVDahil);
+            this.groupBox18.Controls.Add(this.buttonGPSend);
+            this.groupBox18.Location = new System.Drawing.Point(6, 262);
+            this.groupBox18.Name = "groupBox18";
+            this.groupBox18.Size = new System.Drawing.Size(370, 282);
+            this.groupBox18.Text = "Gider Pusulası";
+            // 
+            // tableLayoutPanel2
+            // 
+            this.tableLayoutPanel2.ColumnCount = 2;
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel2.Controls.Add(this.label69, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.textBoxGPAliciAdSoyad, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.label70, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.textBoxGPUnvan, 1, 1);
+            this.tableLayoutPanel2.Controls.Add(this.label71, 0, 2);
+            this.tableLayoutPanel2.Controls.Add(this.textBoxGPAdres, 1, 2);
+            this.tableLayoutPanel2.Controls.Add(this.label72, 0, 3);
+            this.tableLayoutPanel2.Controls.Add(this.textBoxGPSaticiAdSoyad, 1, 3);
+            this.tableLayoutPanel2.Controls.Add(this.label73, 0, 4);
+            this.tableLayoutPanel2.Controls.Add(this.textBoxGPFaturaSeri, 1, 4);
+            this.tableLayoutPanel2.Controls.Add(this.label74, 0, 5);
+            this.tableLayoutPanel2.Controls.Add(this.textBoxGPFaturaSira, 1, 5);
+            this.tableLayoutPanel2.Controls.Add(this.label75, 0, 6);
+            this.tableLayoutPanel2.Controls.Add(this.dateTimePickerGPFaturaTarih, 1, 6);
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(6, 18);
+            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            this.tableLayoutPanel2.RowCount = 7;
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(358, 186);
+            // 
+            // label69
+            // 
+            this.label69.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label69.AutoSize = true;
+            this.label69.Name = "label69";
+            this.label69.Text = "Alıcı Adı Soyadı";
+            // 
+            // textBoxGPAliciAdSoyad
+            // 
+            this.textBoxGPAliciAdSoyad.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxGPAliciAdSoyad.Name = "textBoxGPAliciAdSoyad";
+            // 
+            // label70
+            // 
+            this.label70.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label70.AutoSize = true;
+            this.label70.Name = "label70";
+            this.label70.Text = "Alıcı Ünvanı";
+            // 
+            // textBoxGPUnvan
+            // 
+            this.textBoxGPUnvan.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxGPUnvan.Name = "textBoxGPUnvan";
+            // 
+            // label71
+            // 
+            this.label71.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label71.AutoSize = true;
+            this.label71.Name = "label71";
+            this.label71.Text = "Alıcı Adresi";
+            // 
+            // textBoxGPAdres
+            // 
+            this.textBoxGPAdres.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxGPAdres.Name = "textBoxGPAdres";
+            // 
+            // label72
+            // 
+            this.label72.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label72.AutoSize = true;
+            this.label72.Name = "label72";
+            this.label72.Text = "Satıcı Adı Soyadı";
+            // 
+            // textBoxGPSaticiAdSoyad
+            // 
+            this.textBoxGPSaticiAdSoyad.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxGPSaticiAdSoyad.Name = "textBoxGPSaticiAdSoyad";
+            // 
+            // label73
+            // 
+            this.label73.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label73.AutoSize = true;
+            this.label73.Name = "label73";
+            this.label73.Text = "Fatura Seri";
+            // 
+            // textBoxGPFaturaSeri
+            // 
+            this.textBoxGPFaturaSeri.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxGPFaturaSeri.Name = "textBoxGPFaturaSeri";
+            // 
+            // label74
+            // 
+            this.label74.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label74.AutoSize = true;
+            this.label74.Name = "label74";
+            this.label74.Text = "Fatura Sıra";
+            // 
+            // textBoxGPFaturaSira
+            // 
+            this.textBoxGPFaturaSira.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.textBoxGPFaturaSira.Name = "textBoxGPFaturaSira";
+            // 
+            // label75
+            // 
+            this.label75.Anchor = System.Windows.Forms.AnchorStyles.Left;
+            this.label75.AutoSize = true;
+            this.label75.Name = "label75";
+            this.label75.Text = "Fatura Tarihi";
+            // 
+            // dateTimePickerGPFaturaTarih
+            // 
+            this.dateTimePickerGPFaturaTarih.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dateTimePickerGPFaturaTarih.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePickerGPFaturaTarih.Name = "dateTimePickerGPFaturaTarih";
+            // 
+            // label77
+            // 
+            this.label77.AutoSize = true;
+            this.label77.Location = new System.Drawing.Point(10, 215);
+            this.label77.Name = "label77";
+            this.label77.Text = "Stopaj Oranı";
+            // 
+            // textBoxGPStopajOrani
+            // 
+            this.textBoxGPStopajOrani.Location = new System.Drawing.Point(116, 212);
+            this.textBoxGPStopajOrani.Name = "textBoxGPStopajOrani";
+            this.textBoxGPStopajOrani.Size = new System.Drawing.Size(50, 20);
+            // 
+            // label76
+            // 
+            this.label76.AutoSize = true;
+            this.label76.Location = new System.Drawing.Point(170, 215);
+            this.label76.Name = "label76";
+            this.label76.Text = "%";
+            // 
+            // checkBoxGPKDVDahil
+            // 
+            this.checkBoxGPKDVDahil.Location = new System.Drawing.Point(200, 214);
+            this.checkBoxGPKDVDahil.Name = "checkBoxGPKDVDahil";
+            this.checkBoxGPKDVDahil.Size = new System.Drawing.Size(87, 20);
+            this.checkBoxGPKDVDahil.Text = "KDV Dahil";
+            // 
+            // buttonGPSend
+            // 
+            this.buttonGPSend.Location = new System.Drawing.Point(264, 244);
+            this.buttonGPSend.Name = "buttonGPSend";
+            this.buttonGPSend.Size = new System.Drawing.Size(100, 28);
+            this.buttonGPSend.Text = "Gönder";
+            this.buttonGPSend.Click += new System.EventHandler(this.buttonGPSend_Click);
+            // 
+            // tabPageEBiletBilgi
+            // 
+            this.tabPageEBiletBilgi.Controls.Add(this.groupBox19);
+            this.tabPageEBiletBilgi.Name = "tabPageEBiletBilgi";
+            this.tabPageEBiletBilgi.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageEBiletBilgi.Text = "E-Bilet";
+            // 
+            // groupBox19
+            // 
+            this.groupBox19.Controls.Add(this.label79);
+            this.groupBox19.Controls.Add(this.textBoxETBiletBelgeNo);
+            this.groupBox19.Controls.Add(this.label80);
+            this.groupBox19.Controls.Add(this.textBoxEBiletInfoETTN);
+            this.groupBox19.Controls.Add(this.label78);
+            this.groupBox19.Controls.Add(this.comboBoxEBiletTip);
+            this.groupBox19.Controls.Add(this.label81);
+            this.groupBox19.Controls.Add(this.textBoxEBiletFilmAdi);
+            this.groupBox19.Controls.Add(this.label82);
+            this.groupBox19.Controls.Add(this.comboBoxEBiletDepartment);
+            this.groupBox19.Controls.Add(this.label83);
+            this.groupBox19.Controls.Add(this.textBoxEBiletBelediye);
+            this.groupBox19.Controls.Add(this.label84);
+            this.groupBox19.Controls.Add(this.textBoxEBiletSinemaAdi);
+            this.groupBox19.Controls.Add(this.label85);
+            this.groupBox19.Controls.Add(this.textBoxEBiletSalonAdi);
+            this.groupBox19.Controls.Add(this.label86);
+            this.groupBox19.Controls.Add(this.textBoxEBiletKoltuk);
+            this.groupBox19.Controls.Add(this.label87);
+            this.groupBox19.Controls.Add(this.dateTimePickerEBiletTarih);
+            this.groupBox19.Controls.Add(this.comboBoxEBiletHour);
+            this.groupBox19.Controls.Add(this.label88);
+            this.groupBox19.Controls.Add(this.comboBoxEBiletMinutes);
+            this.groupBox19.Controls.Add(this.label89);
+            this.groupBox19.Controls.Add(this.textBoxEBiletTutar);
+            this.groupBox19.Controls.Add(this.buttonEBiletGönder);
+            this.groupBox19.Location = new System.Drawing.Point(6, 6);
+            this.groupBox19.Name = "groupBox19";
+            this.groupBox19.Size = new System.Drawing.Size(370, 340);
+            this.groupBox19.Text = "E-Bilet Bilgileri";
+            // 
+            // label79
+            // 
+            this.label79.AutoSize = true;
+            this.label79.Location = new System.Drawing.Point(6, 21);
+            this.label79.Name = "label79";
+            this.label79.Text = "Belge No";
+            // 
+            // textBoxETBiletBelgeNo
+            // 
+            this.textBoxETBiletBelgeNo.Location = new System.Drawing.Point(110, 18);
+            this.textBoxETBiletBelgeNo.Name = "textBoxETBiletBelgeNo";
+            this.textBoxETBiletBelgeNo.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label80
+            // 
+            this.label80.AutoSize = true;
+            this.label80.Location = new System.Drawing.Point(6, 47);
+            this.label80.Name = "label80";
+            this.label80.Text = "ETTN";
+            // 
+            // textBoxEBiletInfoETTN
+            // 
+            this.textBoxEBiletInfoETTN.Location = new System.Drawing.Point(110, 44);
+            this.textBoxEBiletInfoETTN.Name = "textBoxEBiletInfoETTN";
+            this.textBoxEBiletInfoETTN.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label78
+            // 
+            this.label78.AutoSize = true;
+            this.label78.Location = new System.Drawing.Point(6, 73);
+            this.label78.Name = "label78";
+            this.label78.Text = "Tip";
+            // 
+            // comboBoxEBiletTip
+            // 
+            this.comboBoxEBiletTip.Items.AddRange(new object[] {
+            "Sinema",
+            "Tiyatro",
+            "Konser",
+            "Müze"});
+            this.comboBoxEBiletTip.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEBiletTip.Location = new System.Drawing.Point(110, 70);
+            this.comboBoxEBiletTip.Name = "comboBoxEBiletTip";
+            this.comboBoxEBiletTip.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label81
+            // 
+            this.label81.AutoSize = true;
+            this.label81.Location = new System.Drawing.Point(6, 99);
+            this.label81.Name = "label81";
+            this.label81.Text = "Film Adı";
+            // 
+            // textBoxEBiletFilmAdi
+            // 
+            this.textBoxEBiletFilmAdi.Location = new System.Drawing.Point(110, 96);
+            this.textBoxEBiletFilmAdi.Name = "textBoxEBiletFilmAdi";
+            this.textBoxEBiletFilmAdi.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label82
+            // 
+            this.label82.AutoSize = true;
+            this.label82.Location = new System.Drawing.Point(6, 125);
+            this.label82.Name = "label82";
+            this.label82.Text = "Departman";
+            // 
+            // comboBoxEBiletDepartment
+            // 
+            this.comboBoxEBiletDepartment.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEBiletDepartment.Location = new System.Drawing.Point(110, 122);
+            this.comboBoxEBiletDepartment.Name = "comboBoxEBiletDepartment";
+            this.comboBoxEBiletDepartment.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label83
+            // 
+            this.label83.AutoSize = true;
+            this.label83.Location = new System.Drawing.Point(6, 151);
+            this.label83.Name = "label83";
+            this.label83.Text = "Belediye";
+            // 
+            // textBoxEBiletBelediye
+            // 
+            this.textBoxEBiletBelediye.Location = new System.Drawing.Point(110, 148);
+            this.textBoxEBiletBelediye.Name = "textBoxEBiletBelediye";
+            this.textBoxEBiletBelediye.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label84
+            // 
+            this.label84.AutoSize = true;
+            this.label84.Location = new System.Drawing.Point(6, 177);
+            this.label84.Name = "label84";
+            this.label84.Text = "Sinema Adı";
+            // 
+            // textBoxEBiletSinemaAdi
+            // 
+            this.textBoxEBiletSinemaAdi.Location = new System.Drawing.Point(110, 174);
+            this.textBoxEBiletSinemaAdi.Name = "textBoxEBiletSinemaAdi";
+            this.textBoxEBiletSinemaAdi.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label85
+            // 
+            this.label85.AutoSize = true;
+            this.label85.Location = new System.Drawing.Point(6, 203);
+            this.label85.Name = "label85";
+            this.label85.Text = "Salon Adı";
+            // 
+            // textBoxEBiletSalonAdi
+            // 
+            this.textBoxEBiletSalonAdi.Location = new System.Drawing.Point(110, 200);
+            this.textBoxEBiletSalonAdi.Name = "textBoxEBiletSalonAdi";
+            this.textBoxEBiletSalonAdi.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label86
+            // 
+            this.label86.AutoSize = true;
+            this.label86.Location = new System.Drawing.Point(6, 229);
+            this.label86.Name = "label86";
+            this.label86.Text = "Koltuk No";
+            // 
+            // textBoxEBiletKoltuk
+            // 
+            this.textBoxEBiletKoltuk.Location = new System.Drawing.Point(110, 226);
+            this.textBoxEBiletKoltuk.Name = "textBoxEBiletKoltuk";
+            this.textBoxEBiletKoltuk.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label87
+            // 
+            this.label87.AutoSize = true;
+            this.label87.Location = new System.Drawing.Point(6, 255);
+            this.label87.Name = "label87";
+            this.label87.Text = "Seans";
+            // 
+            // dateTimePickerEBiletTarih
+            // 
+            this.dateTimePickerEBiletTarih.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePickerEBiletTarih.Location = new System.Drawing.Point(110, 252);
+            this.dateTimePickerEBiletTarih.Name = "dateTimePickerEBiletTarih";
+            this.dateTimePickerEBiletTarih.Size = new System.Drawing.Size(130, 20);
+            // 
+            // comboBoxEBiletHour
+            // 
+            this.comboBoxEBiletHour.Items.AddRange(new object[] {
+            "00",
+            "01",
+            "02",
+            "03",
+            "04",
+            "05",
+            "06",
+            "07",
+            "08",
+            "09",
+            "10",
+            "11",
+            "12",
+            "13",
+            "14",
+            "15",
+            "16",
+            "17",
+            "18",
+            "19",
+            "20",
+            "21",
+            "22",
+            "23"});
+            this.comboBoxEBiletHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEBiletHour.Location = new System.Drawing.Point(246, 252);
+            this.comboBoxEBiletHour.Name = "comboBoxEBiletHour";
+            this.comboBoxEBiletHour.Size = new System.Drawing.Size(50, 21);
+            // 
+            // label88
+            // 
+            this.label88.AutoSize = true;
+            this.label88.Location = new System.Drawing.Point(298, 255);
+            this.label88.Name = "label88";
+            this.label88.Text = ":";
+            // 
+            // comboBoxEBiletMinutes
+            // 
+            this.comboBoxEBiletMinutes.Items.AddRange(new object[] {
+            "00",
+            "05",
+            "10",
+            "15",
+            "20",
+            "25",
+            "30",
+            "35",
+            "40",
+            "45",
+            "50",
+            "55"});
+            this.comboBoxEBiletMinutes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEBiletMinutes.Location = new System.Drawing.Point(312, 252);
+            this.comboBoxEBiletMinutes.Name = "comboBoxEBiletMinutes";
+            this.comboBoxEBiletMinutes.Size = new System.Drawing.Size(52, 21);
+            // 
+            // label89
+            // 
+            this.label89.AutoSize = true;
+            this.label89.Location = new System.Drawing.Point(6, 281);
+            this.label89.Name = "label89";
+            this.label89.Text = "Tutar";
+            // 
+            // textBoxEBiletTutar
+            // 
+            this.textBoxEBiletTutar.Location = new System.Drawing.Point(110, 278);
+            this.textBoxEBiletTutar.Name = "textBoxEBiletTutar";
+            this.textBoxEBiletTutar.Size = new System.Drawing.Size(100, 20);
+            // 
+            // buttonEBiletGönder
+            // 
+            this.buttonEBiletGönder.Location = new System.Drawing.Point(264, 308);
+            this.buttonEBiletGönder.Name = "buttonEBiletGönder";
+            this.buttonEBiletGönder.Size = new System.Drawing.Size(100, 28);
+            this.buttonEBiletGönder.Text = "Gönder";
+            this.buttonEBiletGönder.Click += new System.EventHandler(this.buttonEBiletGönder_Click);
+            // 
+            // tabPageIrsaliyeBilgi
+            // 
+            this.tabPageIrsaliyeBilgi.Controls.Add(this.groupBox20);
+            this.tabPageIrsaliyeBilgi.Name = "tabPageIrsaliyeBilgi";
+            this.tabPageIrsaliyeBilgi.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageIrsaliyeBilgi.Text = "E-İrsaliye";
+            // 
+            // groupBox20
+            // 
+            this.groupBox20.Controls.Add(this.label101);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeNo);
+            this.groupBox20.Controls.Add(this.label94);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeETTN);
+            this.groupBox20.Controls.Add(this.label98);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeCustomerName);
+            this.groupBox20.Controls.Add(this.label99);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeCustomerTCKN);
+            this.groupBox20.Controls.Add(this.label102);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeCustomerAddress);
+            this.groupBox20.Controls.Add(this.label96);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeDriverName);
+            this.groupBox20.Controls.Add(this.label97);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeDriverTCKN);
+            this.groupBox20.Controls.Add(this.label95);
+            this.groupBox20.Controls.Add(this.textBoxEIrsaliyeVehiclePlate);
+            this.groupBox20.Controls.Add(this.label93);
+            this.groupBox20.Controls.Add(this.dateTimePickerEIrsaliye);
+            this.groupBox20.Controls.Add(this.comboBoxEIrsaliyeHour);
+            this.groupBox20.Controls.Add(this.label91);
+            this.groupBox20.Controls.Add(this.comboBoxEIrsaliyeMinutes);
+            this.groupBox20.Controls.Add(this.buttonEIrsaliyeSend);
+            this.groupBox20.Location = new System.Drawing.Point(6, 6);
+            this.groupBox20.Name = "groupBox20";
+            this.groupBox20.Size = new System.Drawing.Size(370, 300);
+            this.groupBox20.Text = "E-İrsaliye Bilgileri";
+            // 
+            // label101
+            // 
+            this.label101.AutoSize = true;
+            this.label101.Location = new System.Drawing.Point(6, 21);
+            this.label101.Name = "label101";
+            this.label101.Text = "İrsaliye No";
+            // 
+            // textBoxEIrsaliyeNo
+            // 
+            this.textBoxEIrsaliyeNo.Location = new System.Drawing.Point(120, 18);
+            this.textBoxEIrsaliyeNo.Name = "textBoxEIrsaliyeNo";
+            this.textBoxEIrsaliyeNo.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label94
+            // 
+            this.label94.AutoSize = true;
+            this.label94.Location = new System.Drawing.Point(6, 47);
+            this.label94.Name = "label94";
+            this.label94.Text = "ETTN";
+            // 
+            // textBoxEIrsaliyeETTN
+            // 
+            this.textBoxEIrsaliyeETTN.Location = new System.Drawing.Point(120, 44);
+            this.textBoxEIrsaliyeETTN.Name = "textBoxEIrsaliyeETTN";
+            this.textBoxEIrsaliyeETTN.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label98
+            // 
+            this.label98.AutoSize = true;
+            this.label98.Location = new System.Drawing.Point(6, 73);
+            this.label98.Name = "label98";
+            this.label98.Text = "Müşteri Adı";
+            // 
+            // textBoxEIrsaliyeCustomerName
+            // 
+            this.textBoxEIrsaliyeCustomerName.Location = new System.Drawing.Point(120, 70);
+            this.textBoxEIrsaliyeCustomerName.Name = "textBoxEIrsaliyeCustomerName";
+            this.textBoxEIrsaliyeCustomerName.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label99
+            // 
+            this.label99.AutoSize = true;
+            this.label99.Location = new System.Drawing.Point(6, 99);
+            this.label99.Name = "label99";
+            this.label99.Text = "Müşteri TCKN / VKN";
+            // 
+            // textBoxEIrsaliyeCustomerTCKN
+            // 
+            this.textBoxEIrsaliyeCustomerTCKN.Location = new System.Drawing.Point(120, 96);
+            this.textBoxEIrsaliyeCustomerTCKN.Name = "textBoxEIrsaliyeCustomerTCKN";
+            this.textBoxEIrsaliyeCustomerTCKN.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label102
+            // 
+            this.label102.AutoSize = true;
+            this.label102.Location = new System.Drawing.Point(6, 125);
+            this.label102.Name = "label102";
+            this.label102.Text = "Müşteri Adresi";
+            // 
+            // textBoxEIrsaliyeCustomerAddress
+            // 
+            this.textBoxEIrsaliyeCustomerAddress.Location = new System.Drawing.Point(120, 122);
+            this.textBoxEIrsaliyeCustomerAddress.Name = "textBoxEIrsaliyeCustomerAddress";
+            this.textBoxEIrsaliyeCustomerAddress.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label96
+            // 
+            this.label96.AutoSize = true;
+            this.label96.Location = new System.Drawing.Point(6, 151);
+            this.label96.Name = "label96";
+            this.label96.Text = "Şoför Adı";
+            // 
+            // textBoxEIrsaliyeDriverName
+            // 
+            this.textBoxEIrsaliyeDriverName.Location = new System.Drawing.Point(120, 148);
+            this.textBoxEIrsaliyeDriverName.Name = "textBoxEIrsaliyeDriverName";
+            this.textBoxEIrsaliyeDriverName.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label97
+            // 
+            this.label97.AutoSize = true;
+            this.label97.Location = new System.Drawing.Point(6, 177);
+            this.label97.Name = "label97";
+            this.label97.Text = "Şoför TCKN";
+            // 
+            // textBoxEIrsaliyeDriverTCKN
+            // 
+            this.textBoxEIrsaliyeDriverTCKN.Location = new System.Drawing.Point(120, 174);
+            this.textBoxEIrsaliyeDriverTCKN.Name = "textBoxEIrsaliyeDriverTCKN";
+            this.textBoxEIrsaliyeDriverTCKN.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label95
+            // 
+            this.label95.AutoSize = true;
+            this.label95.Location = new System.Drawing.Point(6, 203);
+            this.label95.Name = "label95";
+            this.label95.Text = "Araç Plakası";
+            // 
+            // textBoxEIrsaliyeVehiclePlate
+            // 
+            this.textBoxEIrsaliyeVehiclePlate.Location = new System.Drawing.Point(120, 200);
+            this.textBoxEIrsaliyeVehiclePlate.Name = "textBoxEIrsaliyeVehiclePlate";
+            this.textBoxEIrsaliyeVehiclePlate.Size = new System.Drawing.Size(244, 20);
+            // 
+            // label93
+            // 
+            this.label93.AutoSize = true;
+            this.label93.Location = new System.Drawing.Point(6, 229);
+            this.label93.Name = "label93";
+            this.label93.Text = "Sevk Tarihi";
+            // 
+            // dateTimePickerEIrsaliye
+            // 
+            this.dateTimePickerEIrsaliye.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dateTimePickerEIrsaliye.Location = new System.Drawing.Point(120, 226);
+            this.dateTimePickerEIrsaliye.Name = "dateTimePickerEIrsaliye";
+            this.dateTimePickerEIrsaliye.Size = new System.Drawing.Size(120, 20);
+            // 
+            // comboBoxEIrsaliyeHour
+            // 
+            this.comboBoxEIrsaliyeHour.Items.AddRange(new object[] {
+            "00",
+            "01",
+            "02",
+            "03",
+            "04",
+            "05",
+            "06",
+            "07",
+            "08",
+            "09",
+            "10",
+            "11",
+            "12",
+            "13",
+            "14",
+            "15",
+            "16",
+            "17",
+            "18",
+            "19",
+            "20",
+            "21",
+            "22",
+            "23"});
+            this.comboBoxEIrsaliyeHour.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEIrsaliyeHour.Location = new System.Drawing.Point(246, 226);
+            this.comboBoxEIrsaliyeHour.Name = "comboBoxEIrsaliyeHour";
+            this.comboBoxEIrsaliyeHour.Size = new System.Drawing.Size(50, 21);
+            // 
+            // label91
+            // 
+            this.label91.AutoSize = true;
+            this.label91.Location = new System.Drawing.Point(298, 229);
+            this.label91.Name = "label91";
+            this.label91.Text = ":";
+            // 
+            // comboBoxEIrsaliyeMinutes
+            // 
+            this.comboBoxEIrsaliyeMinutes.Items.AddRange(new object[] {
+            "00",
+            "05",
+            "10",
+            "15",
+            "20",
+            "25",
+            "30",
+            "35",
+            "40",
+            "45",
+            "50",
+            "55"});
+            this.comboBoxEIrsaliyeMinutes.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxEIrsaliyeMinutes.Location = new System.Drawing.Point(312, 226);
+            this.comboBoxEIrsaliyeMinutes.Name = "comboBoxEIrsaliyeMinutes";
+            this.comboBoxEIrsaliyeMinutes.Size = new System.Drawing.Size(52, 21);
+            // 
+            // buttonEIrsaliyeSend
+            // 
+            this.buttonEIrsaliyeSend.Location = new System.Drawing.Point(264, 258);
+            this.buttonEIrsaliyeSend.Name = "buttonEIrsaliyeSend";
+            this.buttonEIrsaliyeSend.Size = new System.Drawing.Size(100, 28);
+            this.buttonEIrsaliyeSend.Text = "Gönder";
+            this.buttonEIrsaliyeSend.Click += new System.EventHandler(this.buttonEIrsaliyeSend_Click);
+            // 
+            // tabPage9
+            // 
+            this.tabPage9.Controls.Add(this.groupBox8);
+            this.tabPage9.Controls.Add(this.groupBox7);
+            this.tabPage9.Controls.Add(this.m_btnSendFunctionMessage);
+            this.tabPage9.Name = "tabPage9";
+            this.tabPage9.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage9.Text = "Fonksiyon";
+            // 
+            // groupBox8
+            // 
+            this.groupBox8.Controls.Add(this.radioButton01);
+            this.groupBox8.Controls.Add(this.radioButton02);
+            this.groupBox8.Controls.Add(this.radioButton03);
+            this.groupBox8.Controls.Add(this.radioButton04);
+            this.groupBox8.Controls.Add(this.radioButton06);
+            this.groupBox8.Controls.Add(this.radioButton07);
+            this.groupBox8.Controls.Add(this.radioButton38);
+            this.groupBox8.Controls.Add(this.radioButton_12);
+            this.groupBox8.Controls.Add(this.radioButtonNTP_Check_39);
+            this.groupBox8.Controls.Add(this.radioButtonPaperEject_40);
+            this.groupBox8.Controls.Add(this.radioButton37);
+            this.groupBox8.Controls.Add(this.radioButton15);
+            this.groupBox8.Controls.Add(this.radioButton16);
+            this.groupBox8.Controls.Add(this.radioButton017);
+            this.groupBox8.Controls.Add(this.radioButton028);
+            this.groupBox8.Controls.Add(this.radioButton036);
+            this.groupBox8.Controls.Add(this.radioButton019);
+            this.groupBox8.Controls.Add(this.radioButton020);
+            this.groupBox8.Controls.Add(this.radioButton022);
+            this.groupBox8.Controls.Add(this.radioButton023);
+            this.groupBox8.Controls.Add(this.radioButton025);
+            this.groupBox8.Controls.Add(this.radioButton_26);
+            this.groupBox8.Location = new System.Drawing.Point(6, 6);
+            this.groupBox8.Name = "groupBox8";
+            this.groupBox8.Size = new System.Drawing.Size(370, 264);
+            this.groupBox8.Text = "Fonksiyon";
+            // 
+            // radioButton01
+            // 
+            this.radioButton01.Location = new System.Drawing.Point(10, 18);
+            this.radioButton01.Name = "radioButton01";
+            this.radioButton01.Size = new System.Drawing.Size(129, 20);
+            this.radioButton01.Text = "Parametre Yükle";
+            // 
+            // radioButton02
+            // 
+            this.radioButton02.Location = new System.Drawing.Point(10, 40);
+            this.radioButton02.Name = "radioButton02";
+            this.radioButton02.Size = new System.Drawing.Size(80, 20);
+            this.radioButton02.Text = "Z Raporu";
+            // 
+            // radioButton03
+            // 
+            this.radioButton03.Location = new System.Drawing.Point(10, 62);
+            this.radioButton03.Name = "radioButton03";
+            this.radioButton03.Size = new System.Drawing.Size(80, 20);
+            this.radioButton03.Text = "X Raporu";
+            // 
+            // radioButton04
+            // 
+            this.radioButton04.Location = new System.Drawing.Point(10, 84);
+            this.radioButton04.Name = "radioButton04";
+            this.radioButton04.Size = new System.Drawing.Size(94, 20);
+            this.radioButton04.Text = "Mali Rapor";
+            // 
+            // radioButton06
+            // 
+            this.radioButton06.Location = new System.Drawing.Point(10, 106);
+            this.radioButton06.Name = "radioButton06";
+            this.radioButton06.Size = new System.Drawing.Size(122, 20);
+            this.radioButton06.Text = "Mali Kümülatif";
+            // 
+            // radioButton07
+            // 
+            this.radioButton07.Location = new System.Drawing.Point(10, 128);
+            this.radioButton07.Name = "radioButton07";
+            this.radioButton07.Size = new System.Drawing.Size(129, 20);
+            this.radioButton07.Text = "Z Raporu Gönder";
+            // 
+            // radioButton38
+            // 
+            this.radioButton38.Location = new System.Drawing.Point(10, 150);
+            this.radioButton38.Name = "radioButton38";
+            this.radioButton38.Size = new System.Drawing.Size(150, 20);
+            this.radioButton38.Text = "Aylık Rapor Gönder";
+            // 
+            // radioButton_12
+            // 
+            this.radioButton_12.Location = new System.Drawing.Point(10, 172);
+            this.radioButton_12.Name = "radioButton_12";
+            this.radioButton_12.Size = new System.Drawing.Size(94, 20);
+            this.radioButton_12.Text = "Çekmece Aç";
+            // 
+            // radioButtonNTP_Check_39
+            // 
+            this.radioButtonNTP_Check_39.Location = new System.Drawing.Point(10, 194);
+            this.radioButtonNTP_Check_39.Name = "radioButtonNTP_Check_39";
+            this.radioButtonNTP_Check_39.Size = new System.Drawing.Size(101, 20);
+            this.radioButtonNTP_Check_39.Text = "NTP Kontrol";
+            // 
+            // radioButtonPaperEject_40
+            // 
+            this.radioButtonPaperEject_40.Location = new System.Drawing.Point(10, 216);
+            this.radioButtonPaperEject_40.Name = "radioButtonPaperEject_40";
+            this.radioButtonPaperEject_40.Size = new System.Drawing.Size(101, 20);
+            this.radioButtonPaperEject_40.Text = "Kağıt Çıkar";
+            // 
+            // radioButton37
+            // 
+            this.radioButton37.Location = new System.Drawing.Point(10, 238);
+            this.radioButton37.Name = "radioButton37";
+            this.radioButton37.Size = new System.Drawing.Size(164, 20);
+            this.radioButton37.Text = "Ödeme Durumu Sorgula";
+            // 
+            // radioButton15
+            // 
+            this.radioButton15.Location = new System.Drawing.Point(190, 18);
+            this.radioButton15.Name = "radioButton15";
+            this.radioButton15.Size = new System.Drawing.Size(122, 20);
+            this.radioButton15.Text = "Banka Gün Sonu";
+            // 
+            // radioButton16
+            // 
+            this.radioButton16.Location = new System.Drawing.Point(190, 40);
+            this.radioButton16.Name = "radioButton16";
+            this.radioButton16.Size = new System.Drawing.Size(171, 20);
+            this.radioButton16.Text = "Banka Parametre Yükle";
+            // 
+            // radioButton017
+            // 
+            this.radioButton017.Location = new System.Drawing.Point(190, 62);
+            this.radioButton017.Name = "radioButton017";
+            this.radioButton017.Size = new System.Drawing.Size(94, 20);
+            this.radioButton017.Text = "Banka İade";
+            // 
+            // radioButton028
+            // 
+            this.radioButton028.Location = new System.Drawing.Point(190, 84);
+            this.radioButton028.Name = "radioButton028";
+            this.radioButton028.Size = new System.Drawing.Size(101, 20);
+            this.radioButton028.Text = "Banka İptal";
+            // 
+            // radioButton036
+            // 
+            this.radioButton036.Location = new System.Drawing.Point(190, 106);
+            this.radioButton036.Name = "radioButton036";
+            this.radioButton036.Size = new System.Drawing.Size(122, 20);
+            this.radioButton036.Text = "VAS Ödeme İade";
+            // 
+            // radioButton019
+            // 
+            this.radioButton019.Location = new System.Drawing.Point(190, 128);
+            this.radioButton019.Name = "radioButton019";
+            this.radioButton019.Size = new System.Drawing.Size(157, 20);
+            this.radioButton019.Text = "EKU Son Fiş Kopyası";
+            // 
+            // radioButton020
+            // 
+            this.radioButton020.Location = new System.Drawing.Point(190, 150);
+            this.radioButton020.Name = "radioButton020";
+            this.radioButton020.Size = new System.Drawing.Size(115, 20);
+            this.radioButton020.Text = "EKU Son Kopya";
+            // 
+            // radioButton022
+            // 
+            this.radioButton022.Location = new System.Drawing.Point(190, 172);
+            this.radioButton022.Name = "radioButton022";
+            this.radioButton022.Size = new System.Drawing.Size(157, 20);
+            this.radioButton022.Text = "EKU İki Tarih Arası";
+            // 
+            // radioButton023
+            // 
+            this.radioButton023.Location = new System.Drawing.Point(190, 194);
+            this.radioButton023.Name = "radioButton023";
+            this.radioButton023.Size = new System.Drawing.Size(129, 20);
+            this.radioButton023.Text = "EKU Fişten Fişe";
+            // 
+            // radioButton025
+            // 
+            this.radioButton025.Location = new System.Drawing.Point(190, 216);
+            this.radioButton025.Name = "radioButton025";
+            this.radioButton025.Size = new System.Drawing.Size(87, 20);
+            this.radioButton025.Text = "EKU Detay";
+            // 
+            // radioButton_26
+            // 
+            this.radioButton_26.Location = new System.Drawing.Point(190, 238);
+            this.radioButton_26.Name = "radioButton_26";
+            this.radioButton_26.Size = new System.Drawing.Size(80, 20);
+            this.radioButton_26.Text = "EKU Özet";
+            // 
+            // groupBox7
+            // 
+            this.groupBox7.Controls.Add(this.label15);
+            this.groupBox7.Controls.Add(this.m_ZNo_Start);
+            this.groupBox7.Controls.Add(this.label16);
+            this.groupBox7.Controls.Add(this.m_ZNo_Finish);
+            this.groupBox7.Controls.Add(this.label17);
+            this.groupBox7.Controls.Add(this.m_FNo_Start);
+            this.groupBox7.Controls.Add(this.label18);
+            this.groupBox7.Controls.Add(this.m_FNo_Finish);
+            this.groupBox7.Controls.Add(this.label19);
+            this.groupBox7.Controls.Add(this.m_EkuNo);
+            this.groupBox7.Controls.Add(this.checkBox1);
+            this.groupBox7.Controls.Add(this.label20);
+            this.groupBox7.Controls.Add(this.m_Date_Start);
+            this.groupBox7.Controls.Add(this.label21);
+            this.groupBox7.Controls.Add(this.m_Date_Finish);
+            this.groupBox7.Controls.Add(this.label48);
+            this.groupBox7.Controls.Add(this.comboBoxUniquId);
+            this.groupBox7.Location = new System.Drawing.Point(6, 274);
+            this.groupBox7.Name = "groupBox7";
+            this.groupBox7.Size = new System.Drawing.Size(370, 230);
+            this.groupBox7.Text = "Parametreler";
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(6, 21);
+            this.label15.Name = "label15";
+            this.label15.Text = "Z No Başlangıç";
+            // 
+            // m_ZNo_Start
+            // 
+            this.m_ZNo_Start.Location = new System.Drawing.Point(110, 18);
+            this.m_ZNo_Start.Name = "m_ZNo_Start";
+            this.m_ZNo_Start.Size = new System.Drawing.Size(60, 20);
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Location = new System.Drawing.Point(200, 21);
+            this.label16.Name = "label16";
+            this.label16.Text = "Bitiş";
+            // 
+            // m_ZNo_Finish
+            // 
+            this.m_ZNo_Finish.Location = new System.Drawing.Point(264, 18);
+            this.m_ZNo_Finish.Name = "m_ZNo_Finish";
+            this.m_ZNo_Finish.Size = new System.Drawing.Size(60, 20);
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(6, 47);
+            this.label17.Name = "label17";
+            this.label17.Text = "F No Başlangıç";
+            // 
+            // m_FNo_Start
+            // 
+            this.m_FNo_Start.Location = new System.Drawing.Point(110, 44);
+            this.m_FNo_Start.Name = "m_FNo_Start";
+            this.m_FNo_Start.Size = new System.Drawing.Size(60, 20);
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(200, 47);
+            this.label18.Name = "label18";
+            this.label18.Text = "Bitiş";
+            // 
+            // m_FNo_Finish
+            // 
+            this.m_FNo_Finish.Location = new System.Drawing.Point(264, 44);
+            this.m_FNo_Finish.Name = "m_FNo_Finish";
+            this.m_FNo_Finish.Size = new System.Drawing.Size(60, 20);
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(6, 73);
+            this.label19.Name = "label19";
+            this.label19.Text = "EKU No";
+            // 
+            // m_EkuNo
+            // 
+            this.m_EkuNo.Location = new System.Drawing.Point(110, 70);
+            this.m_EkuNo.Name = "m_EkuNo";
+            this.m_EkuNo.Size = new System.Drawing.Size(60, 20);
+            // 
+            // checkBox1
+            // 
+            this.checkBox1.Location = new System.Drawing.Point(110, 98);
+            this.checkBox1.Name = "checkBox1";
+            this.checkBox1.Size = new System.Drawing.Size(115, 20);
+            this.checkBox1.Text = "Tarih aralığı";
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(6, 125);
+            this.label20.Name = "label20";
+            this.label20.Text = "Başlangıç Tarihi";
+            // 
+            // m_Date_Start
+            // 
+            this.m_Date_Start.Enabled = false;
+            this.m_Date_Start.Location = new System.Drawing.Point(110, 122);
+            this.m_Date_Start.Name = "m_Date_Start";
+            this.m_Date_Start.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Location = new System.Drawing.Point(6, 151);
+            this.label21.Name = "label21";
+            this.label21.Text = "Bitiş Tarihi";
+            // 
+            // m_Date_Finish
+            // 
+            this.m_Date_Finish.Enabled = false;
+            this.m_Date_Finish.Location = new System.Drawing.Point(110, 148);
+            this.m_Date_Finish.Name = "m_Date_Finish";
+            this.m_Date_Finish.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label48
+            // 
+            this.label48.AutoSize = true;
+            this.label48.Location = new System.Drawing.Point(6, 187);
+            this.label48.Name = "label48";
+            this.label48.Text = "Unique ID";
+            // 
+            // comboBoxUniquId
+            // 
+            this.comboBoxUniquId.Location = new System.Drawing.Point(110, 184);
+            this.comboBoxUniquId.Name = "comboBoxUniquId";
+            this.comboBoxUniquId.Size = new System.Drawing.Size(254, 21);
+            this.comboBoxUniquId.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxUniquId_MouseClick);
+            // 
+            // m_btnSendFunctionMessage
+            // 
+            this.m_btnSendFunctionMessage.Location = new System.Drawing.Point(276, 510);
+            this.m_btnSendFunctionMessage.Name = "m_btnSendFunctionMessage";
+            this.m_btnSendFunctionMessage.Size = new System.Drawing.Size(100, 30);
+            this.m_btnSendFunctionMessage.Text = "Gönder";
+            this.m_btnSendFunctionMessage.Click += new System.EventHandler(this.m_btnFunctionMessage_Click);
+            // 
+            // tabPage8
+            // 
+            this.tabPage8.Controls.Add(this.m_txtUserMessage);
+            this.tabPage8.Controls.Add(this.m_btnAddUserMessage);
+            this.tabPage8.Controls.Add(this.groupBox3);
+            this.tabPage8.Controls.Add(this.groupBox4);
+            this.tabPage8.Controls.Add(this.groupBox6);
+            this.tabPage8.Controls.Add(this.groupBox5);
+            this.tabPage8.Controls.Add(this.m_lstUserMessage);
+            this.tabPage8.Controls.Add(this.m_btnCompleteUserMessage);
+            this.tabPage8.Controls.Add(this.m_ListBitmapFiles);
+            this.tabPage8.Controls.Add(this.m_btnGetBitmapFiles);
+            this.tabPage8.Controls.Add(this.m_btnDownloadBitmapFiles);
+            this.tabPage8.Controls.Add(this.m_btnRemoveBitmapFiles);
+            this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Text = "Kullanıcı Mesajı";
+            // 
+            // m_txtUserMessage
+            // 
+            this.m_txtUserMessage.Location = new System.Drawing.Point(6, 8);
+            this.m_txtUserMessage.Name = "m_txtUserMessage";
+            this.m_txtUserMessage.Size = new System.Drawing.Size(290, 20);
+            // 
+            // m_btnAddUserMessage
+            // 
+            this.m_btnAddUserMessage.Location = new System.Drawing.Point(302, 6);
+            this.m_btnAddUserMessage.Name = "m_btnAddUserMessage";
+            this.m_btnAddUserMessage.Size = new System.Drawing.Size(74, 24);
+            this.m_btnAddUserMessage.Text = "Ekle";
+            this.m_btnAddUserMessage.Click += new System.EventHandler(this.m_btnAddUserMessage_Click);
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.Controls.Add(this.radioButton1);
+            this.groupBox3.Controls.Add(this.radioButton3);
+            this.groupBox3.Controls.Add(this.radioButton2);
+            this.groupBox3.Controls.Add(this.radioButton17);
+            this.groupBox3.Location = new System.Drawing.Point(6, 34);
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(180, 106);
+            this.groupBox3.Text = "Tip";
+            // 
+            // radioButton1
+            // 
+            this.radioButton1.Location = new System.Drawing.Point(10, 18);
+            this.radioButton1.Name = "radioButton1";
+            this.radioButton1.Size = new System.Drawing.Size(59, 20);
+            this.radioButton1.Text = "Metin";
+            // 
+            // radioButton3
+            // 
+            this.radioButton3.Location = new System.Drawing.Point(10, 39);
+            this.radioButton3.Name = "radioButton3";
+            this.radioButton3.Size = new System.Drawing.Size(87, 20);
+            this.radioButton3.Text = "Link (QR)";
+            // 
+            // radioButton2
+            // 
+            this.radioButton2.Location = new System.Drawing.Point(10, 60);
+            this.radioButton2.Name = "radioButton2";
+            this.radioButton2.Size = new System.Drawing.Size(66, 20);
+            this.radioButton2.Text = "Barkod";
+            // 
+            // radioButton17
+            // 
+            this.radioButton17.Location = new System.Drawing.Point(10, 81);
+            this.radioButton17.Name = "radioButton17";
+            this.radioButton17.Size = new System.Drawing.Size(66, 20);
+            this.radioButton17.Text = "Bitmap";
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.Controls.Add(this.radioButton5);
+            this.groupBox4.Controls.Add(this.radioButton6);
+            this.groupBox4.Controls.Add(this.radioButton4);
+            this.groupBox4.Controls.Add(this.radioButton7);
+            this.groupBox4.Controls.Add(this.radioButton18);
+            this.groupBox4.Controls.Add(this.radioButton19);
+            this.groupBox4.Location = new System.Drawing.Point(192, 34);
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.Size = new System.Drawing.Size(184, 148);
+            this.groupBox4.Text = "Yazı";
+            // 
+            // radioButton5
+            // 
+            this.radioButton5.Location = new System.Drawing.Point(10, 18);
+            this.radioButton5.Name = "radioButton5";
+            this.radioButton5.Size = new System.Drawing.Size(94, 20);
+            this.radioButton5.Text = "Varsayılan";
+            // 
+            // radioButton6
+            // 
+            this.radioButton6.Location = new System.Drawing.Point(10, 39);
+            this.radioButton6.Name = "radioButton6";
+            this.radioButton6.Size = new System.Drawing.Size(129, 20);
+            this.radioButton6.Text = "Milimetre (0x1)";
+            // 
+            // radioButton4
+            // 
+            this.radioButton4.Location = new System.Drawing.Point(10, 60);
+            this.radioButton4.Name = "radioButton4";
+            this.radioButton4.Size = new System.Drawing.Size(45, 20);
+            this.radioButton4.Text = "0x2";
+            // 
+            // radioButton7
+            // 
+            this.radioButton7.Location = new System.Drawing.Point(10, 81);
+            this.radioButton7.Name = "radioButton7";
+            this.radioButton7.Size = new System.Drawing.Size(87, 20);
+            this.radioButton7.Text = "TLV (0x4)";
+            // 
+            // radioButton18
+            // 
+            this.radioButton18.Location = new System.Drawing.Point(10, 102);
+            this.radioButton18.Name = "radioButton18";
+            this.radioButton18.Size = new System.Drawing.Size(66, 20);
+            this.radioButton18.Text = "0x1000";
+            // 
+            // radioButton19
+            // 
+            this.radioButton19.Location = new System.Drawing.Point(10, 123);
+            this.radioButton19.Name = "radioButton19";
+            this.radioButton19.Size = new System.Drawing.Size(129, 20);
+            this.radioButton19.Text = "Ortala (0x2000)";
+            // 
+            // groupBox6
+            // 
+            this.groupBox6.Controls.Add(this.radioButton10);
+            this.groupBox6.Controls.Add(this.radioButton9);
+            this.groupBox6.Controls.Add(this.radioButton8);
+            this.groupBox6.Location = new System.Drawing.Point(6, 144);
+            this.groupBox6.Name = "groupBox6";
+            this.groupBox6.Size = new System.Drawing.Size(180, 84);
+            this.groupBox6.Text = "Yükseklik";
+            // 
+            // radioButton10
+            // 
+            this.radioButton10.Location = new System.Drawing.Point(10, 18);
+            this.radioButton10.Name = "radioButton10";
+            this.radioButton10.Size = new System.Drawing.Size(66, 20);
+            this.radioButton10.Text = "Normal";
+            // 
+            // radioButton9
+            // 
+            this.radioButton9.Location = new System.Drawing.Point(10, 39);
+            this.radioButton9.Name = "radioButton9";
+            this.radioButton9.Size = new System.Drawing.Size(164, 20);
+            this.radioButton9.Text = "Çift Yükseklik (0x8)";
+            // 
+            // radioButton8
+            // 
+            this.radioButton8.Location = new System.Drawing.Point(10, 60);
+            this.radioButton8.Name = "radioButton8";
+            this.radioButton8.Size = new System.Drawing.Size(52, 20);
+            this.radioButton8.Text = "0x40";
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.Controls.Add(this.radioButton13);
+            this.groupBox5.Controls.Add(this.radioButton12);
+            this.groupBox5.Controls.Add(this.radioButton11);
+            this.groupBox5.Location = new System.Drawing.Point(192, 186);
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.Size = new System.Drawing.Size(184, 84);
+            this.groupBox5.Text = "Stil";
+            // 
+            // radioButton13
+            // 
+            this.radioButton13.Location = new System.Drawing.Point(10, 18);
+            this.radioButton13.Name = "radioButton13";
+            this.radioButton13.Size = new System.Drawing.Size(66, 20);
+            this.radioButton13.Text = "Normal";
+            // 
+            // radioButton12
+            // 
+            this.radioButton12.Location = new System.Drawing.Point(10, 39);
+            this.radioButton12.Name = "radioButton12";
+            this.radioButton12.Size = new System.Drawing.Size(108, 20);
+            this.radioButton12.Text = "Kalın (0x10)";
+            // 
+            // radioButton11
+            // 
+            this.radioButton11.Location = new System.Drawing.Point(10, 60);
+            this.radioButton11.Name = "radioButton11";
+            this.radioButton11.Size = new System.Drawing.Size(101, 20);
+            this.radioButton11.Text = "Ters (0x20)";
+            // 
+            // m_lstUserMessage
+            // 
+            this.m_lstUserMessage.Location = new System.Drawing.Point(6, 276);
+            this.m_lstUserMessage.Name = "m_lstUserMessage";
+            this.m_lstUserMessage.Size = new System.Drawing.Size(370, 121);
+            this.m_lstUserMessage.SelectedIndexChanged += new System.EventHandler(this.m_lstUserMessage_SelectedIndexChanged);
+            // 
+            // m_btnCompleteUserMessage
+            // 
+            this.m_btnCompleteUserMessage.Location = new System.Drawing.Point(276, 402);
+            this.m_btnCompleteUserMessage.Name = "m_btnCompleteUserMessage";
+            this.m_btnCompleteUserMessage.Size = new System.Drawing.Size(100, 28);
+            this.m_btnCompleteUserMessage.Text = "Yazdır";
+            this.m_btnCompleteUserMessage.Click += new System.EventHandler(this.m_btnCompleteUserMessage_Click);
+            // 
+            // m_ListBitmapFiles
+            // 
+            this.m_ListBitmapFiles.Location = new System.Drawing.Point(6, 440);
+            this.m_ListBitmapFiles.Name = "m_ListBitmapFiles";
+            this.m_ListBitmapFiles.Size = new System.Drawing.Size(262, 160);
+            // 
+            // m_btnGetBitmapFiles
+            // 
+            this.m_btnGetBitmapFiles.Location = new System.Drawing.Point(276, 440);
+            this.m_btnGetBitmapFiles.Name = "m_btnGetBitmapFiles";
+            this.m_btnGetBitmapFiles.Size = new System.Drawing.Size(100, 28);
+            this.m_btnGetBitmapFiles.Text = "/HOST";
+            this.m_btnGetBitmapFiles.Click += new System.EventHandler(this.m_btnGetBitmapFiles_Click);
+            // 
+            // m_btnDownloadBitmapFiles
+            // 
+            this.m_btnDownloadBitmapFiles.Location = new System.Drawing.Point(276, 474);
+            this.m_btnDownloadBitmapFiles.Name = "m_btnDownloadBitmapFiles";
+            this.m_btnDownloadBitmapFiles.Size = new System.Drawing.Size(100, 28);
+            this.m_btnDownloadBitmapFiles.Text = "Yükle";
+            this.m_btnDownloadBitmapFiles.Click += new System.EventHandler(this.m_btnDownloadBitmapFiles_Click);
+            // 
+            // m_btnRemoveBitmapFiles
+            // 
+            this.m_btnRemoveBitmapFiles.Location = new System.Drawing.Point(276, 508);
+            this.m_btnRemoveBitmapFiles.Name = "m_btnRemoveBitmapFiles";
+            this.m_btnRemoveBitmapFiles.Size = new System.Drawing.Size(100, 28);
+            this.m_btnRemoveBitmapFiles.Text = "Sil";
+            this.m_btnRemoveBitmapFiles.Click += new System.EventHandler(this.m_btnRemoveBitmapFiles_Click);
+            // 
+            // tabPage6
+            // 
+            this.tabPage6.Controls.Add(this.m_listBatchCommand);
+            this.tabPage6.Controls.Add(this.m_btnClearList);
+            this.tabPage6.Controls.Add(this.m_btnSendOnCable);
+            this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage6.Text = "Batch";
+            // 
+            // m_listBatchCommand
+            // 
+            this.m_listBatchCommand.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader5,
+            this.columnHeader6,
+            this.columnHeader7,
+            this.Result});
+            this.m_listBatchCommand.FullRowSelect = true;
+            this.m_listBatchCommand.GridLines = true;
+            this.m_listBatchCommand.Location = new System.Drawing.Point(6, 6);
+            this.m_listBatchCommand.Name = "m_listBatchCommand";
+            this.m_listBatchCommand.Size = new System.Drawing.Size(370, 560);
+            this.m_listBatchCommand.View = System.Windows.Forms.View.Details;
+            // 
+            // m_btnClearList
+            // 
+            this.m_btnClearList.Location = new System.Drawing.Point(170, 572);
+            this.m_btnClearList.Name = "m_btnClearList";
+            this.m_btnClearList.Size = new System.Drawing.Size(100, 30);
+            this.m_btnClearList.Text = "Temizle";
+            this.m_btnClearList.Click += new System.EventHandler(this.m_btnClearList_Click);
+            // 
+            // m_btnSendOnCable
+            // 
+            this.m_btnSendOnCable.Location = new System.Drawing.Point(276, 572);
+            this.m_btnSendOnCable.Name = "m_btnSendOnCable";
+            this.m_btnSendOnCable.Size = new System.Drawing.Size(100, 30);
+            this.m_btnSendOnCable.Text = "Gönder";
+            this.m_btnSendOnCable.Click += new System.EventHandler(this.m_btnSendOnCable_Click);
+            // 
+            // tabPage7
+            // 
+            this.tabPage7.Controls.Add(this.m_chcJumpToEcrOptions);
+            this.tabPage7.Controls.Add(this.checkBox4);
+            this.tabPage7.Controls.Add(this.checkBox5);
+            this.tabPage7.Controls.Add(this.checkBox6);
+            this.tabPage7.Controls.Add(this.checkBox7);
+            this.tabPage7.Controls.Add(this.checkBox8);
+            this.tabPage7.Controls.Add(this.checkBox9);
+            this.tabPage7.Controls.Add(this.checkBox10);
+            this.tabPage7.Controls.Add(this.checkBox11);
+            this.tabPage7.Controls.Add(this.checkBox12);
+            this.tabPage7.Controls.Add(this.checkBox13);
+            this.tabPage7.Controls.Add(this.checkBox14);
+            this.tabPage7.Controls.Add(this.checkBox15);
+            this.tabPage7.Controls.Add(this.checkBox16);
+            this.tabPage7.Controls.Add(this.checkBox17);
+            this.tabPage7.Controls.Add(this.checkBox18);
+            this.tabPage7.Controls.Add(this.checkBox19);
+            this.tabPage7.Controls.Add(this.checkBox20);
+            this.tabPage7.Controls.Add(this.m_lblOptionSum);
+            this.tabPage7.Controls.Add(this.m_btnCompleteJumpToEcr);
+            this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Text = "Jump To ECR";
+            // 
+            // m_chcJumpToEcrOptions
+            // 
+            this.m_chcJumpToEcrOptions.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.m_chcJumpToEcrOptions.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.m_chcJumpToEcrOptions.Location = new System.Drawing.Point(6, 6);
+            this.m_chcJumpToEcrOptions.Name = "m_chcJumpToEcrOptions";
+            this.m_chcJumpToEcrOptions.Size = new System.Drawing.Size(336, 20);
+            this.m_chcJumpToEcrOptions.Text = "GMP3_OPTION_RETURN_AFTER_SINGLE_PAYMENT";
+            this.m_chcJumpToEcrOptions.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox4
+            // 
+            this.checkBox4.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox4.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox4.Location = new System.Drawing.Point(6, 27);
+            this.checkBox4.Name = "checkBox4";
+            this.checkBox4.Size = new System.Drawing.Size(352, 20);
+            this.checkBox4.Text = "GMP3_OPTION_RETURN_AFTER_COMPLETE_PAYMENT";
+            this.checkBox4.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox5
+            // 
+            this.checkBox5.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox5.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox5.Location = new System.Drawing.Point(6, 48);
+            this.checkBox5.Name = "checkBox5";
+            this.checkBox5.Size = new System.Drawing.Size(272, 20);
+            this.checkBox5.Text = "GMP3_OPTION_DONT_ALLOW_NEW_ITEM";
+            this.checkBox5.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox6
+            // 
+            this.checkBox6.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox6.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox6.Location = new System.Drawing.Point(6, 69);
+            this.checkBox6.Name = "checkBox6";
+            this.checkBox6.Size = new System.Drawing.Size(280, 20);
+            this.checkBox6.Text = "GMP3_OPTION_DONT_ALLOW_VOID_ITEM";
+            this.checkBox6.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox7
+            // 
+            this.checkBox7.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox7.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox7.Location = new System.Drawing.Point(6, 90);
+            this.checkBox7.Name = "checkBox7";
+            this.checkBox7.Size = new System.Drawing.Size(304, 20);
+            this.checkBox7.Text = "GMP3_OPTION_DONT_ALLOW_VOID_PAYMENT";
+            this.checkBox7.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox8
+            // 
+            this.checkBox8.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox8.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox8.Location = new System.Drawing.Point(6, 111);
+            this.checkBox8.Name = "checkBox8";
+            this.checkBox8.Size = new System.Drawing.Size(312, 20);
+            this.checkBox8.Text = "GMP3_OPTION_CONTINUE_IN_OFFLINE_MODE";
+            this.checkBox8.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox9
+            // 
+            this.checkBox9.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox9.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox9.Location = new System.Drawing.Point(6, 132);
+            this.checkBox9.Name = "checkBox9";
+            this.checkBox9.Size = new System.Drawing.Size(344, 20);
+            this.checkBox9.Text = "GMP3_OPTION_DONT_SEND_TRANSACTION_RESULT";
+            this.checkBox9.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox10
+            // 
+            this.checkBox10.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox10.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox10.Location = new System.Drawing.Point(6, 153);
+            this.checkBox10.Name = "checkBox10";
+            this.checkBox10.Size = new System.Drawing.Size(296, 20);
+            this.checkBox10.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT";
+            this.checkBox10.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox11
+            // 
+            this.checkBox11.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox11.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox11.Location = new System.Drawing.Point(6, 174);
+            this.checkBox11.Name = "checkBox11";
+            this.checkBox11.Size = new System.Drawing.Size(360, 20);
+            this.checkBox11.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_CASH_TL";
+            this.checkBox11.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox12
+            // 
+            this.checkBox12.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox12.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox12.Location = new System.Drawing.Point(6, 195);
+            this.checkBox12.Name = "checkBox12";
+            this.checkBox12.Size = new System.Drawing.Size(360, 20);
+            this.checkBox12.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_CASH_EXCHANGE";
+            this.checkBox12.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox13
+            // 
+            this.checkBox13.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox13.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox13.Location = new System.Drawing.Point(6, 216);
+            this.checkBox13.Name = "checkBox13";
+            this.checkBox13.Size = new System.Drawing.Size(360, 20);
+            this.checkBox13.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_BANKCARD";
+            this.checkBox13.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox14
+            // 
+            this.checkBox14.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox14.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox14.Location = new System.Drawing.Point(6, 237);
+            this.checkBox14.Name = "checkBox14";
+            this.checkBox14.Size = new System.Drawing.Size(360, 20);
+            this.checkBox14.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_YEMEKCEKI";
+            this.checkBox14.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox15
+            // 
+            this.checkBox15.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox15.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox15.Location = new System.Drawing.Point(6, 258);
+            this.checkBox15.Name = "checkBox15";
+            this.checkBox15.Size = new System.Drawing.Size(352, 20);
+            this.checkBox15.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_MOBILE";
+            this.checkBox15.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox16
+            // 
+            this.checkBox16.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox16.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox16.Location = new System.Drawing.Point(6, 279);
+            this.checkBox16.Name = "checkBox16";
+            this.checkBox16.Size = new System.Drawing.Size(360, 20);
+            this.checkBox16.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_HEDIYECEKI";
+            this.checkBox16.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox17
+            // 
+            this.checkBox17.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox17.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox17.Location = new System.Drawing.Point(6, 300);
+            this.checkBox17.Name = "checkBox17";
+            this.checkBox17.Size = new System.Drawing.Size(344, 20);
+            this.checkBox17.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_IKRAM";
+            this.checkBox17.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox18
+            // 
+            this.checkBox18.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox18.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox18.Location = new System.Drawing.Point(6, 321);
+            this.checkBox18.Name = "checkBox18";
+            this.checkBox18.Size = new System.Drawing.Size(360, 20);
+            this.checkBox18.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_ODEMESIZ";
+            this.checkBox18.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox19
+            // 
+            this.checkBox19.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox19.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox19.Location = new System.Drawing.Point(6, 342);
+            this.checkBox19.Name = "checkBox19";
+            this.checkBox19.Size = new System.Drawing.Size(352, 20);
+            this.checkBox19.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_KAPORA";
+            this.checkBox19.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // checkBox20
+            // 
+            this.checkBox20.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.checkBox20.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.checkBox20.Location = new System.Drawing.Point(6, 363);
+            this.checkBox20.Name = "checkBox20";
+            this.checkBox20.Size = new System.Drawing.Size(336, 20);
+            this.checkBox20.Text = "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT_PUAN";
+            this.checkBox20.CheckedChanged += new System.EventHandler(this.m_chcJumpToEcrOptions_CheckedChanged);
+            // 
+            // m_lblOptionSum
+            // 
+            this.m_lblOptionSum.AutoSize = true;
+            this.m_lblOptionSum.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.m_lblOptionSum.Location = new System.Drawing.Point(6, 400);
+            this.m_lblOptionSum.Name = "m_lblOptionSum";
+            this.m_lblOptionSum.Text = "0";
+            // 
+            // m_btnCompleteJumpToEcr
+            // 
+            this.m_btnCompleteJumpToEcr.Location = new System.Drawing.Point(276, 394);
+            this.m_btnCompleteJumpToEcr.Name = "m_btnCompleteJumpToEcr";
+            this.m_btnCompleteJumpToEcr.Size = new System.Drawing.Size(100, 30);
+            this.m_btnCompleteJumpToEcr.Text = "Gönder";
+            this.m_btnCompleteJumpToEcr.Click += new System.EventHandler(this.m_btnCompleteJumpToEcr_Click);
+            // 
+            // tabPage12
+            // 
+            this.tabPage12.Controls.Add(this.m_chcAskForMissingInputs);
+            this.tabPage12.Controls.Add(this.m_chcForcedSale);
+            this.tabPage12.Controls.Add(this.m_chcLoyaltyPointNotSupported);
+            this.tabPage12.Controls.Add(this.m_chcManualPanEntryNotAllowed);
+            this.tabPage12.Controls.Add(this.m_chcDoNotAskForMissingLoyaltyPoint);
+            this.tabPage12.Controls.Add(this.m_chcAllInputFromEcr);
+            this.tabPage12.Controls.Add(this.m_chcSaleWithoutCampaign);
+            this.tabPage12.Controls.Add(this.m_chcAuthorisationForInvoicePayment);
+            this.tabPage12.Controls.Add(this.m_chcTaxFreeActive2);
+            this.tabPage12.Name = "tabPage12";
+            this.tabPage12.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage12.Text = "Opsiyonlar";
+            // 
+            // m_chcAskForMissingInputs
+            // 
+            this.m_chcAskForMissingInputs.Location = new System.Drawing.Point(6, 6);
+            this.m_chcAskForMissingInputs.Name = "m_chcAskForMissingInputs";
+            this.m_chcAskForMissingInputs.Size = new System.Drawing.Size(178, 20);
+            this.m_chcAskForMissingInputs.Text = "Ask For Missing Inputs";
+            // 
+            // m_chcForcedSale
+            // 
+            this.m_chcForcedSale.Location = new System.Drawing.Point(6, 30);
+            this.m_chcForcedSale.Name = "m_chcForcedSale";
+            this.m_chcForcedSale.Size = new System.Drawing.Size(101, 20);
+            this.m_chcForcedSale.Text = "Forced Sale";
+            // 
+            // m_chcLoyaltyPointNotSupported
+            // 
+            this.m_chcLoyaltyPointNotSupported.Location = new System.Drawing.Point(6, 54);
+            this.m_chcLoyaltyPointNotSupported.Name = "m_chcLoyaltyPointNotSupported";
+            this.m_chcLoyaltyPointNotSupported.Size = new System.Drawing.Size(213, 20);
+            this.m_chcLoyaltyPointNotSupported.Text = "Loyalty Point Not Supported";
+            // 
+            // m_chcManualPanEntryNotAllowed
+            // 
+            this.m_chcManualPanEntryNotAllowed.Location = new System.Drawing.Point(6, 78);
+            this.m_chcManualPanEntryNotAllowed.Name = "m_chcManualPanEntryNotAllowed";
+            this.m_chcManualPanEntryNotAllowed.Size = new System.Drawing.Size(220, 20);
+            this.m_chcManualPanEntryNotAllowed.Text = "Manual PAN Entry Not Allowed";
+            // 
+            // m_chcDoNotAskForMissingLoyaltyPoint
+            // 
+            this.m_chcDoNotAskForMissingLoyaltyPoint.Location = new System.Drawing.Point(6, 102);
+            this.m_chcDoNotAskForMissingLoyaltyPoint.Name = "m_chcDoNotAskForMissingLoyaltyPoint";
+            this.m_chcDoNotAskForMissingLoyaltyPoint.Size = new System.Drawing.Size(276, 20);
+            this.m_chcDoNotAskForMissingLoyaltyPoint.Text = "Do Not Ask For Missing Loyalty Point";
+            // 
+            // m_chcAllInputFromEcr
+            // 
+            this.m_chcAllInputFromEcr.Location = new System.Drawing.Point(6, 126);
+            this.m_chcAllInputFromEcr.Name = "m_chcAllInputFromEcr";
+            this.m_chcAllInputFromEcr.Size = new System.Drawing.Size(150, 20);
+            this.m_chcAllInputFromEcr.Text = "All Input From ECR";
+            // 
+            // m_chcSaleWithoutCampaign
+            // 
+            this.m_chcSaleWithoutCampaign.Location = new System.Drawing.Point(6, 150);
+            this.m_chcSaleWithoutCampaign.Name = "m_chcSaleWithoutCampaign";
+            this.m_chcSaleWithoutCampaign.Size = new System.Drawing.Size(171, 20);
+            this.m_chcSaleWithoutCampaign.Text = "Sale Without Campaign";
+            // 
+            // m_chcAuthorisationForInvoicePayment
+            // 
+            this.m_chcAuthorisationForInvoicePayment.Location = new System.Drawing.Point(6, 174);
+            this.m_chcAuthorisationForInvoicePayment.Name = "m_chcAuthorisationForInvoicePayment";
+            this.m_chcAuthorisationForInvoicePayment.Size = new System.Drawing.Size(255, 20);
+            this.m_chcAuthorisationForInvoicePayment.Text = "Authorisation For Invoice Payment";
+            // 
+            // m_chcTaxFreeActive2
+            // 
+            this.m_chcTaxFreeActive2.Location = new System.Drawing.Point(6, 198);
+            this.m_chcTaxFreeActive2.Name = "m_chcTaxFreeActive2";
+            this.m_chcTaxFreeActive2.Size = new System.Drawing.Size(213, 20);
+            this.m_chcTaxFreeActive2.Text = "Tax Free Sale (Jump To ECR)";
+            // 
+            // tabPage10
+            // 
+            this.tabPage10.Controls.Add(this.m_listTax);
+            this.tabPage10.Controls.Add(this.dataGridView1);
+            this.tabPage10.Controls.Add(this.m_btnTaxAndDeptComplete);
+            this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage10.Text = "Vergi / Departman";
+            // 
+            // m_listTax
+            // 
+            this.m_listTax.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader12,
+            this.columnHeader13});
+            this.m_listTax.GridLines = true;
+            this.m_listTax.Location = new System.Drawing.Point(6, 6);
+            this.m_listTax.Name = "m_listTax";
+            this.m_listTax.Size = new System.Drawing.Size(370, 160);
+            this.m_listTax.View = System.Windows.Forms.View.Details;
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.Location = new System.Drawing.Point(6, 172);
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Size = new System.Drawing.Size(370, 390);
+            // 
+            // m_btnTaxAndDeptComplete
+            // 
+            this.m_btnTaxAndDeptComplete.Enabled = false;
+            this.m_btnTaxAndDeptComplete.Location = new System.Drawing.Point(276, 568);
+            this.m_btnTaxAndDeptComplete.Name = "m_btnTaxAndDeptComplete";
+            this.m_btnTaxAndDeptComplete.Size = new System.Drawing.Size(100, 30);
+            this.m_btnTaxAndDeptComplete.Text = "Tamamla";
+            // 
+            // tabPage4
+            // 
+            this.tabPage4.Controls.Add(this.groupBox1);
+            this.tabPage4.Controls.Add(this.label2);
+            this.tabPage4.Controls.Add(this.m_btnServiceComplete);
+            this.tabPage4.Controls.Add(this.m_lstUniqueID);
+            this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage4.Text = "TSM";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.label22);
+            this.groupBox1.Controls.Add(this.m_txtServiceUserName);
+            this.groupBox1.Controls.Add(this.label23);
+            this.groupBox1.Controls.Add(this.m_txtServicePassword);
+            this.groupBox1.Controls.Add(this.label24);
+            this.groupBox1.Controls.Add(this.m_txtServiceFirmCode);
+            this.groupBox1.Controls.Add(this.label25);
+            this.groupBox1.Controls.Add(this.m_txtServiceBranchCode);
+            this.groupBox1.Location = new System.Drawing.Point(6, 6);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(370, 130);
+            this.groupBox1.Text = "TSM Servis";
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.Location = new System.Drawing.Point(6, 21);
+            this.label22.Name = "label22";
+            this.label22.Text = "Kullanıcı Adı";
+            // 
+            // m_txtServiceUserName
+            // 
+            this.m_txtServiceUserName.Location = new System.Drawing.Point(110, 18);
+            this.m_txtServiceUserName.Name = "m_txtServiceUserName";
+            this.m_txtServiceUserName.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(6, 47);
+            this.label23.Name = "label23";
+            this.label23.Text = "Şifre";
+            // 
+            // m_txtServicePassword
+            // 
+            this.m_txtServicePassword.Location = new System.Drawing.Point(110, 44);
+            this.m_txtServicePassword.Name = "m_txtServicePassword";
+            this.m_txtServicePassword.PasswordChar = '*';
+            this.m_txtServicePassword.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label24
+            // 
+            this.label24.AutoSize = true;
+            this.label24.Location = new System.Drawing.Point(6, 73);
+            this.label24.Name = "label24";
+            this.label24.Text = "Firma Kodu";
+            // 
+            // m_txtServiceFirmCode
+            // 
+            this.m_txtServiceFirmCode.Location = new System.Drawing.Point(110, 70);
+            this.m_txtServiceFirmCode.Name = "m_txtServiceFirmCode";
+            this.m_txtServiceFirmCode.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(6, 99);
+            this.label25.Name = "label25";
+            this.label25.Text = "Şube Kodu";
+            // 
+            // m_txtServiceBranchCode
+            // 
+            this.m_txtServiceBranchCode.Location = new System.Drawing.Point(110, 96);
+            this.m_txtServiceBranchCode.Name = "m_txtServiceBranchCode";
+            this.m_txtServiceBranchCode.Size = new System.Drawing.Size(254, 20);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(6, 148);
+            this.label2.Name = "label2";
+            // 
+            // m_btnServiceComplete
+            // 
+            this.m_btnServiceComplete.Location = new System.Drawing.Point(276, 142);
+            this.m_btnServiceComplete.Name = "m_btnServiceComplete";
+            this.m_btnServiceComplete.Size = new System.Drawing.Size(100, 28);
+            this.m_btnServiceComplete.Text = "Unique ID Al";
+            this.m_btnServiceComplete.Click += new System.EventHandler(this.m_btnServiceComplete_Click);
+            // 
+            // m_lstUniqueID
+            // 
+            this.m_lstUniqueID.Location = new System.Drawing.Point(6, 176);
+            this.m_lstUniqueID.Name = "m_lstUniqueID";
+            this.m_lstUniqueID.Size = new System.Drawing.Size(370, 264);
+            this.m_lstUniqueID.SelectedIndexChanged += new System.EventHandler(this.m_lstUniqueID_SelectedIndexChanged);
+            // 
+            // tabPage16
+            // 
+            this.tabPage16.Controls.Add(this.label58);
+            this.tabPage16.Controls.Add(this.textBoxNumberOfItems);
+            this.tabPage16.Controls.Add(this.label61);
+            this.tabPage16.Controls.Add(this.textBoxRepetition);
+            this.tabPage16.Controls.Add(this.buttonTestSale);
+            this.tabPage16.Controls.Add(this.textBoxLog);
+            this.tabPage16.Controls.Add(this.buttonClearLog);
+            this.tabPage16.Controls.Add(this.buttonSaveLog);
+            this.tabPage16.Controls.Add(this.m_btnTest);
+            this.tabPage16.Name = "tabPage16";
+            this.tabPage16.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage16.Text = "Test";
+            // 
+            // label58
+            // 
+            this.label58.AutoSize = true;
+            this.label58.Location = new System.Drawing.Point(6, 9);
+            this.label58.Name = "label58";
+            this.label58.Text = "Ürün Adedi";
+            // 
+            // textBoxNumberOfItems
+            // 
+            this.textBoxNumberOfItems.Location = new System.Drawing.Point(100, 6);
+            this.textBoxNumberOfItems.Name = "textBoxNumberOfItems";
+            this.textBoxNumberOfItems.Size = new System.Drawing.Size(60, 20);
+            this.textBoxNumberOfItems.Text = "1";
+            // 
+            // label61
+            // 
+            this.label61.AutoSize = true;
+            this.label61.Location = new System.Drawing.Point(6, 35);
+            this.label61.Name = "label61";
+            this.label61.Text = "Tekrar Sayısı";
+            // 
+            // textBoxRepetition
+            // 
+            this.textBoxRepetition.Location = new System.Drawing.Point(100, 32);
+            this.textBoxRepetition.Name = "textBoxRepetition";
+            this.textBoxRepetition.Size = new System.Drawing.Size(60, 20);
+            this.textBoxRepetition.Text = "1";
+            // 
+            // buttonTestSale
+            // 
+            this.buttonTestSale.Location = new System.Drawing.Point(276, 6);
+            this.buttonTestSale.Name = "buttonTestSale";
+            this.buttonTestSale.Size = new System.Drawing.Size(100, 46);
+            this.buttonTestSale.Text = "Test Satış";
+            this.buttonTestSale.Click += new System.EventHandler(this.buttonTestSale_Click);
+            // 
+            // textBoxLog
+            // 
+            this.textBoxLog.Location = new System.Drawing.Point(6, 60);
+            this.textBoxLog.Multiline = true;
+            this.textBoxLog.Name = "textBoxLog";
+            this.textBoxLog.ReadOnly = true;
+            this.textBoxLog.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.textBoxLog.Size = new System.Drawing.Size(370, 500);
+            // 
+            // buttonClearLog
+            // 
+            this.buttonClearLog.Location = new System.Drawing.Point(6, 566);
+            this.buttonClearLog.Name = "buttonClearLog";
+            this.buttonClearLog.Size = new System.Drawing.Size(37, 37);
+            this.buttonClearLog.Text = "Sil";
+            this.buttonClearLog.Click += new System.EventHandler(this.buttonClearLog_Click);
+            // 
+            // buttonSaveLog
+            // 
+            this.buttonSaveLog.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.buttonSaveLog.Location = new System.Drawing.Point(49, 566);
+            this.buttonSaveLog.Name = "buttonSaveLog";
+            this.buttonSaveLog.Size = new System.Drawing.Size(37, 37);
+            this.buttonSaveLog.Text = "Kaydet";
+            this.buttonSaveLog.Click += new System.EventHandler(this.buttonSaveLog_Click);
+            // 
+            // m_btnTest
+            // 
+            this.m_btnTest.Location = new System.Drawing.Point(276, 566);
+            this.m_btnTest.Name = "m_btnTest";
+            this.m_btnTest.Size = new System.Drawing.Size(100, 30);
+            this.m_btnTest.Text = "Test";
+            this.m_btnTest.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // m_listPayment
+            // 
+            this.m_listPayment.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+            this.m_listPayment.Location = new System.Drawing.Point(786, 27);
+            this.m_listPayment.Name = "m_listPayment";
+            this.m_listPayment.Size = new System.Drawing.Size(482, 720);
+            // 
             // timer1
             // 
             this.timer1.Enabled = true;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // columnHeader5
+            // 
+            this.columnHeader5.Text = "No";
+            this.columnHeader5.Width = 36;
+            // 
+            // columnHeader6
+            // 
+            this.columnHeader6.Text = "Komut";
+            this.columnHeader6.Width = 140;
+            // 
+            // columnHeader7
+            // 
+            this.columnHeader7.Text = "Veri";
+            this.columnHeader7.Width = 200;
+            // 
+            // Result
+            // 
+            this.Result.Text = "Sonuç";
+            this.Result.Width = 160;
+            // 
+            // columnHeader12
+            // 
+            this.columnHeader12.Text = "Vergi Grubu";
+            this.columnHeader12.Width = 120;
+            // 
+            // columnHeader13
+            // 
+            this.columnHeader13.Text = "Oran";
+            this.columnHeader13.Width = 120;
             // 
             // GMPForm
             // 
@@ -1990,6 +5189,59 @@ namespace GmpSampleSim
             this.Text = "GMP Sample Simulator";
             this.Load += new System.EventHandler(this.Form1_Load);
             this.Shown += new System.EventHandler(this.GMPForm_Shown);
+            this.tabPage16.ResumeLayout(false);
+            this.tabPage16.PerformLayout();
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.tabPage4.ResumeLayout(false);
+            this.tabPage4.PerformLayout();
+            this.tabPage10.ResumeLayout(false);
+            this.tabPage12.ResumeLayout(false);
+            this.tabPage7.ResumeLayout(false);
+            this.tabPage7.PerformLayout();
+            this.tabPage6.ResumeLayout(false);
+            this.groupBox5.ResumeLayout(false);
+            this.groupBox6.ResumeLayout(false);
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox3.ResumeLayout(false);
+            this.tabPage8.ResumeLayout(false);
+            this.groupBox7.ResumeLayout(false);
+            this.groupBox7.PerformLayout();
+            this.groupBox8.ResumeLayout(false);
+            this.tabPage9.ResumeLayout(false);
+            this.groupBox20.ResumeLayout(false);
+            this.groupBox20.PerformLayout();
+            this.tabPageIrsaliyeBilgi.ResumeLayout(false);
+            this.groupBox19.ResumeLayout(false);
+            this.groupBox19.PerformLayout();
+            this.tabPageEBiletBilgi.ResumeLayout(false);
+            this.tableLayoutPanel2.ResumeLayout(false);
+            this.tableLayoutPanel2.PerformLayout();
+            this.groupBox18.ResumeLayout(false);
+            this.groupBox18.PerformLayout();
+            this.tableLayoutPanel1.ResumeLayout(false);
+            this.tableLayoutPanel1.PerformLayout();
+            this.groupBoxSMM.ResumeLayout(false);
+            this.tabPageOtherFiles.ResumeLayout(false);
+            this.tabPage2.ResumeLayout(false);
+            this.tabPage2.PerformLayout();
+            this.tabPage15.ResumeLayout(false);
+            this.tabPage15.PerformLayout();
+            this.tabPage14.ResumeLayout(false);
+            this.tabPage14.PerformLayout();
+            this.groupBox9.ResumeLayout(false);
+            this.groupBox9.PerformLayout();
+            this.groupBox11.ResumeLayout(false);
+            this.groupBox11.PerformLayout();
+            this.groupBox12.ResumeLayout(false);
+            this.groupBox12.PerformLayout();
+            this.groupBox15.ResumeLayout(false);
+            this.groupBox15.PerformLayout();
+            this.tabPage5.ResumeLayout(false);
+            this.groupBox17.ResumeLayout(false);
+            this.groupBox16.ResumeLayout(false);
+            this.tabPage3.ResumeLayout(false);
+            this.tabPage3.PerformLayout();
             this.tabPage13.ResumeLayout(false);
             this.m_CurrentInterfaceGroup.ResumeLayout(false);
             this.groupBox13.ResumeLayout(false);
@@ -2004,6 +5256,7 @@ namespace GmpSampleSim
             this.groupBox2.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_pbBaseInfo)).EndInit();
             this.ResumeLayout(false);
