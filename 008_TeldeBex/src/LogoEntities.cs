@@ -645,6 +645,8 @@ namespace TeldeBex
     {
         [Key]
         public int LOGICALREF { get; set; }
+        public short NR { get; set; }
+        public string NAME { get; set; }
     }
 
     [Table("L_CAPIWHOUSE")]

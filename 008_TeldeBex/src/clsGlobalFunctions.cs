@@ -1,19 +1,15 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using TeldeBex.database;
 using System.Windows.Forms;
 using System.Net;
-using BarcodeLib;
 using System.Net.NetworkInformation;
-using System.Management;
 using System.IO.Ports;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Data.SQLite;
 
 namespace TeldeBex
 {
@@ -119,7 +115,7 @@ namespace TeldeBex
         }
         public static async Task<JObject> getBem(string device_id = "", string akodu = "", string bayi = "", string application = "")
         {
-            var url = "http://license.vendor.example/mobile/getjsonresult?mykey=YOUR_LICENSE_KEY&progrestype=VALIDITYDATEWITHGUID";
+            var url = (System.Configuration.ConfigurationManager.AppSettings["LicenseServerUrl"] ?? "http://license.vendor.example") + "/mobile/getjsonresult?mykey=YOUR_LICENSE_KEY&progrestype=VALIDITYDATEWITHGUID";
 
             string dateStr = DateTime.Now.ToString("MM/dd/yyyy");
             var dataUrl = "&machine_id=" + device_id + "&Date=" + dateStr + "&extraQuery=" +
