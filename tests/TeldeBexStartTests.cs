@@ -1,0 +1,110 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using TeldeBex;
+using TeldeBex.Models;
+using Xunit;
+
+namespace EnterpriseApplications.Tests
+{
+    // Behind the licence check: the settings, rights and prices the program loads once its start
+    // has passed, on the SQL Server stand-in with 008_TeldeBex/Database's schema.
+    public class TeldeBexStartTests
+    {
+        [Fact]
+        public void GlobalParametersReadBackWhatTheSettingsFileHolds()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<Settings><workType>LOCAL</workType><Firmnr>2</Firmnr><PeriyodNr>3</PeriyodNr><UserName>KASA</UserName>" +
+                "<KeyCode></KeyCode><Priority>4</Priority><WeightedProductFlags>27;28</WeightedProductFlags><NumberOfDigitsForScales>2</NumberOfDigitsForScales>" +
+                "<ItemTwoNameView>TRUE</ItemTwoNameView><PavoLogWrite>FALSE</PavoLogWrite><LogoErpCloud><Active>TRUE</Active></LogoErpCloud>" +
+                "<Genius><Path>/tmp/genius</Path><VatRateDepartmentMatching>[{\"id\":1,\"logoVat\":\"20\",\"geniusDept\":\"3\"},{\"id\":2,\"logoVat\":\"\",\"geniusDept\":\"2\"}]</VatRateDepartmentMatching></Genius></Settings>");
+            var doc = new XmlDocument();
+            doc.Load(file);
+            File.Delete(file);
+            var p = new GlobalParameters(doc);
+            Assert.Equal(workType.LOCAL, p.WorkType);
+            Assert.Equal(new object[] { 2, 3, "KASA", 0, (short)4, "27;28", (byte)2, "/tmp/genius", true, false },
+                new object[] { p.Firmnr, p.PeriyodNr, p.UserName, p.KeyCode, p.Priority, p.WeightedProductFlags, p.getnumberOfDigitsForScales, p.getGeniusPath, p.ItemTwoNameView, p.PavoLogWrite });
+            Assert.Equal(new[] { 3, -1 }, new[] { p.getGeniusDeptNr(20), p.getGeniusDeptNr(10) });
+            Assert.Equal(new[] { "TRUE", "", "NAME", "-1", "" }, new[] { p.LogoCloudValues("Active"), p.LogoCloudValues("Username"), p.ViewName, p.BranchForSalons, p.ScaledPieceProductFlags });
+        }
+
+        [Fact]
+        public void RightsGrantAndDenyPerTheRightsTableForTheConfiguredUser()
+        {
+            // user START (nr 7) holds right 21 of the Pos kind; user 8 holds right 23
+            Assert.Equal(new[] { "2", "3", "S7", "True", "False", "False" }, Domain.Value.UserAndRights());
+        }
+
+        [Fact]
+        public void PriceSelectSinglePicksTheSalesPriceOfThePriorityAndDivision()
+        {
+            // priority 1 for division 0002: 10 (all divisions; 15 is division 0005's, 30 passive, 40 expired);
+            // priority 2: 20; priority 1 for division 0005: its own 15; priority 3: none
+            Assert.Equal(new[] { "10", "20", "15", "" }, Domain.Value.Prices());
+        }
+
+        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() =>
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
+            AppDomain domain = AppDomain.CreateDomain("Start", null, setup);
+            return (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
+        });
+
+        public class Worker : MarshalByRefObject
+        {
+            public Worker()
+            {
+                FormMain.globalParameters.WorkType = workType.SERVER;
+            }
+
+            public string[] UserAndRights()
+            {
+                using (var db = new DBEntities())
+                {
+                    db.L_Capiuser.Add(new L_Capiuser { NR = 7, NAME = "START" });
+                    db.L_Usersdef.Add(new L_Usersdef { USERNR = 7, FIRMNR = 1, DIVNR = 2, WHNR = 3 });
+                    db.Lg_slsman.Add(new Lg_slsman { USERID = 7, FIRMNR = 1, CODE = "S7", DEFINITION_ = "Satıcı 7" });
+                    db.L_Capidright.Add(new L_Capidright { TYP = (short)FormMain.eRight.Pos, OWNER = 7, ID = 21, ITEM = 0 });
+                    db.L_Capidright.Add(new L_Capidright { TYP = (short)FormMain.eRight.Pos, OWNER = 8, ID = 23, ITEM = 0 });
+                    db.SaveChanges();
+                }
+                FormMain.userInfo = UserInfo.Load("START", 1);
+                return new[] { FormMain.userInfo.UserDivnr.ToString(), FormMain.userInfo.UserWhnr.ToString(), FormMain.userInfo.SlsCode,
+                    FormMain.Rights(21, 0, false, FormMain.eRight.Pos).ToString(), FormMain.Rights(23, 0, false, FormMain.eRight.Pos).ToString(),
+                    FormMain.Rights(21, 1, false, FormMain.eRight.Pos).ToString() };
+            }
+
+            public string[] Prices()
+            {
+                const int item = 9001;
+                using (var db = new DBEntities())
+                {
+                    void Price(double price, short priority, short active, string division, int endDays)
+                    {
+                        var p = new Prclist { CODE = "START", CARDREF = item, PRICE = price, PTYPE = 2, PRIORITY = priority, ACTIVE = active,
+                            BEGDATE = DateTime.Today.AddDays(price == 15 ? -1 : -10), ENDDATE = DateTime.Today.AddDays(endDays) };
+                        db.Prclist.Add(p);
+                        db.SaveChanges();
+                        db.Prclstdiv.Add(new Prclstdiv { PARENTPRCREF = p.LOGICALREF, DIVCODES = division });
+                        db.SaveChanges();
+                    }
+                    Price(10, 1, 0, "-1", 30);
+                    Price(20, 2, 0, "-1", 30);
+                    Price(15, 1, 0, "0005", 30);
+                    Price(30, 1, 1, "-1", 30);
+                    Price(40, 1, 0, "-1", -1);
+                }
+                var main = new FormMain();
+                short fn = (short)FormMain.labelFunctions.GeniusPriceExport;
+                return new[] { main.PriceSelectSingle(item, fn, 1, "0002"), main.PriceSelectSingle(item, fn, 2, "0002"),
+                    main.PriceSelectSingle(item, fn, 1, "0005"), main.PriceSelectSingle(item, fn, 3, "0002") }
+                    .Select(p => p == null ? "" : p.PRICE.ToString()).ToArray();
+            }
+        }
+    }
+}
