@@ -230,8 +230,8 @@ namespace ParkApp_demo
 
             // Setting these raises the CheckStateChanged handlers, which store the flags. fp is
             // still null here, so ecr_connected applies them later.
-            cbGMP_Force.Checked = true;
-            cbGMP.Checked = true;
+            cbGMP_Force.CheckState = CheckState.Checked;
+            cbGMP.CheckState = CheckState.Checked;
 
             this.Size = new Size(400, 568);
             lblTitle.Text = "    DESKTOP POS DEMO";
