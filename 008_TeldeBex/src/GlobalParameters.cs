@@ -13,6 +13,12 @@ namespace TeldeBex
         public int Firmnr { get; set; } = 1;
         public int PeriyodNr { get; set; } = 1;
         public Dictionary<string, string> LogoErpCloud { get; } = new Dictionary<string, string>();
+        // scale barcodes (BarcodeInfo): ';'-separated prefixes of weight and of piece-count barcodes, decimals of the weight
+        public string WeightedProductFlags { get; set; }
+        public string ScaledPieceProductFlags { get; set; }
+        public byte getnumberOfDigitsForScales { get; set; } = 3;
+        // Colors/AllFormsBackColor, a Color.ToArgb value (Tools.myBackColor)
+        public string AllFormsBackColor { get; set; }
 
         /// <summary>
         /// The value of LogoErpCloud/key, or "" when the node is absent.

@@ -1,10 +1,8 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using TeldeBex.database;
 using System.Windows.Forms;
 using System.Net;
-using BarcodeLib;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.IO.Ports;
@@ -13,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using System.Threading.Tasks;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Data.SQLite;
 
 namespace TeldeBex
 {
