@@ -22,7 +22,7 @@ namespace TeldeBex
             Text = prompt;
             Width = 560;
             Height = 360;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -24,7 +24,7 @@ namespace TeldeBex
             Text = title;
             Width = 520;
             Height = 420;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;

@@ -25,7 +25,7 @@ namespace TeldeBex
             Text = title;
             Width = 600;
             Height = 600;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
             MinimizeBox = false;

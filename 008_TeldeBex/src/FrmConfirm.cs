@@ -20,7 +20,7 @@ namespace TeldeBex
             Text = "Onay";
             Width = 460;
             Height = 240;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;

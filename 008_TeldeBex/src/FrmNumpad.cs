@@ -18,7 +18,7 @@ namespace TeldeBex
         public FrmNumpad(string prompt, double initialValue, bool sifreli)
         {
             Text = prompt;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
@@ -43,7 +43,7 @@ namespace TeldeBex
             txtValue.Location = new Point(30, 85);
             txtValue.Size = new Size(320, 55);
             txtValue.ReadOnly = true;
-            if (sifreli) txtValue.PasswordChar = '●';
+            if (sifreli) txtValue.PasswordChar = '*';
             Controls.Add(txtValue);
 
             Panel btnPanel = new Panel();
