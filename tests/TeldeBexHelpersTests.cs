@@ -192,14 +192,23 @@ namespace EnterpriseApplications.Tests
                     db.SaveChanges();
                     db.Database.ExecuteSqlCommand("INSERT INTO LG_001_01_STINVTOT (STOCKREF, VARIANTREF, INVENNO, ONHAND, TEMPOUT, TEMPIN, RESERVED) VALUES (601, 602, -1, 4, 0, 0, 0)");
                 }
-                using (var form = new FrmVaryantSec(601, workType.LOCAL))
+                try
                 {
-                    form.Show();
-                    DataGridView grid = form.Controls.OfType<DataGridView>().Single();
-                    grid.CurrentCell = grid.Rows[1].Cells["CODE"];
-                    string stock = Convert.ToString(grid.Rows[1].Cells["REALSTOK"].Value, CultureInfo.InvariantCulture);
-                    Key(form, "SEÇ").PerformClick();
-                    return new[] { form.Id.ToString(), form.VariantName, stock };
+                    using (var form = new FrmVaryantSec(601, workType.LOCAL))
+                    {
+                        form.Show();
+                        DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+                        grid.CurrentCell = grid.Rows[1].Cells["CODE"];
+                        string stock = Convert.ToString(grid.Rows[1].Cells["REALSTOK"].Value, CultureInfo.InvariantCulture);
+                        Key(form, "SEÇ").PerformClick();
+                        return new[] { form.Id.ToString(), form.VariantName, stock };
+                    }
+                }
+                finally
+                {
+                    // The stock row leaves the other columns of Logo's stock totals empty, which the data tests read.
+                    using (var db = new DBEntities())
+                        db.Database.ExecuteSqlCommand("DELETE FROM LG_001_01_STINVTOT WHERE STOCKREF = 601");
                 }
             }
         }
