@@ -27,6 +27,8 @@ namespace TeldeBex
         public short Priority { get; set; }
         public string WeightedProductFlags { get; set; }
         public string ScaledPieceProductFlags { get; set; }
+        // Colors/AllFormsBackColor, a Color.ToArgb value (Tools.myBackColor)
+        public string AllFormsBackColor { get; set; }
         public byte getnumberOfDigitsForScales { get; set; } = 3;
         public string getGeniusPath { get; set; }
         public string ViewName { get; set; } = "NAME";
@@ -77,6 +79,7 @@ namespace TeldeBex
                 if (int.TryParse((string)row["logoVat"], out vat) && int.TryParse((string)row["geniusDept"], out dept) && !geniusDepartments.ContainsKey(vat))
                     geniusDepartments.Add(vat, dept);
             }
+            AllFormsBackColor = Value("Colors/AllFormsBackColor", "");
             ViewName = Value("ViewName", "NAME");
             ItemTwoNameView = Value("ItemTwoNameView", "").Contains("TRUE");
             SenderLabelCode = Value("SenderLabelCode", "");
