@@ -1,4 +1,3 @@
-using FastReport.Utils;
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -122,6 +121,49 @@ namespace TeldeBex
                 Settings["priceview"].InnerText = cbPriceView.Text.Contains("EVET") ? "TRUE" : "FALSE";
                 xDoc.Save("IconMenu.xml");
             }
+        }
+
+        /// <summary>
+        /// The settings file (XmlClass) and its document, loaded in the constructor and written by
+        /// btnSave_Click; visible is false when the screen opens without the scale port and type.
+        /// </summary>
+        private TeldeBex.Variables.XmlClass xmlClass;
+        private XmlDocument xmlDocument;
+        private bool visible;
+
+        /// <summary>
+        /// Sets the text of the node's child element name, adding the element when it is missing.
+        /// </summary>
+        private void SetOrUpdateChild(XmlDocument document, XmlNode parent, string name, string value)
+        {
+            XmlNode child = parent[name];
+            if (child == null)
+            {
+                child = document.CreateElement(name);
+                parent.AppendChild(child);
+            }
+            child.InnerText = value;
+        }
+
+        /// <summary>
+        /// Called first by btnSave_Click. Its body and the controls it worked on are not in the
+        /// repository, and no setting the screen holds waits on it, so it does nothing.
+        /// </summary>
+        private void mini()
+        {
+        }
+
+        /// <summary>
+        /// Called last by btnSave_Click, to save the payment fields to be warned about. The controls
+        /// that held them are not in the repository, so there is nothing for it to save.
+        /// </summary>
+        private void kaydetOdemeUyarilacakAlan()
+        {
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
         #endregion
     }

@@ -1180,7 +1180,7 @@ namespace TeldeBex
             // Bank pairs are collected for indexes 1 to 16, and only where the logo box exists.
             // The matching pavo box is assumed to exist too; if it does not, the [0] index throws.
             // Each entry is saved as JSON of the form
-            // {"id":1,"logoBankAccountCode":"...","pavoBankCode":"..."}.
+            // {"id":1,"logobanka":"...","pavobanka":"..."}, as the loader reads it.
             List<object> pavoBankMatchesItem = new List<object>();
             for (int i = 1; i <= 16; i++)
             {
@@ -1188,7 +1188,7 @@ namespace TeldeBex
                 {
                     string logo = this.Controls.Find("tblogobankakodu" + i.ToString(), true)[0].Text;
                     string pavo = this.Controls.Find("tbpavobankakodu" + i.ToString(), true)[0].Text;
-                    pavoBankMatchesItem.Add(new { id = i, logoBankAccountCode = logo, pavoBankCode = pavo });
+                    pavoBankMatchesItem.Add(new { id = i, logobanka = logo, pavobanka = pavo });
                 }
             }
 
@@ -1352,9 +1352,9 @@ namespace TeldeBex
                     string gd = this.Controls.Find("tbGeniusDept" + i.ToString(), true)[0].Text;
                     // A VAT value that is not numeric is stored as 0, and a department that is not
                     // numeric defaults to the row index. For example, row 2 with "18" and a blank
-                    // department gives {"id":2,"vat":18,"dep":2}. Convert.ToInt32 still throws on
+                    // department gives {"id":2,"logoVat":18,"geniusDept":2}. Convert.ToInt32 still throws on
                     // numeric text that does not fit in an Int32.
-                    _vatList.Add(new { id = i, vat = vl.isNumeric() ? Convert.ToInt32(vl) : 0, dep = gd.isNumeric() ? Convert.ToInt32(gd) : i });
+                    _vatList.Add(new { id = i, logoVat = vl.isNumeric() ? Convert.ToInt32(vl) : 0, geniusDept = gd.isNumeric() ? Convert.ToInt32(gd) : i });
                 }
             }
 

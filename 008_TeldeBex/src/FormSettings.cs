@@ -1,8 +1,6 @@
-using FastReport;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TeldeBex.Classes.Mukellef;
 using TeldeBex.Models;
 using TeldeBex.Models;
 using TeldeBex.Variables;
@@ -99,9 +97,7 @@ namespace TeldeBex
             catch { }
             try
             {
-                // cbReceiptPrint is overwritten further down from ReceiptPrint. This value only
-                // survives if that later line throws first, and that later line is unguarded.
-                cbReceiptPrint.Text = !string.IsNullOrEmpty(node["ReceipSelect"].InnerText) ? node["ReceipSelect"].InnerText.ToUpper().Contains("TRUE") ? "EVET" : "HAYIR" : "HAYIR";
+                cbReceipSelect.Text = !string.IsNullOrEmpty(node["ReceipSelect"].InnerText) ? node["ReceipSelect"].InnerText.ToUpper().Contains("TRUE") ? "EVET" : "HAYIR" : "HAYIR";
             }
             catch { }
             try
@@ -125,8 +121,6 @@ namespace TeldeBex
             tbDefaultCustomerCode.Text = node["CustomerCode"].InnerText;
             tbDiscounts.Text = node["Discounts"].InnerText;
             tbPriority.Text = !string.IsNullOrEmpty(node["Priority"].InnerText) ? node["Priority"].InnerText : "";
-            // This overrides the ReceipSelect value assigned above. Only ReceiptPrint decides what
-            // the combo box finally shows.
             cbReceiptPrint.Text = !string.IsNullOrEmpty(node["ReceiptPrint"].InnerText) ? node["ReceiptPrint"].InnerText.ToUpper().Contains("TRUE") ? "EVET" : "HAYIR" : "HAYIR";
             try
             {
@@ -306,7 +300,7 @@ namespace TeldeBex
             node = xmlDocument.SelectSingleNode("/Settings/ExtraSystemForPayment");
             cbExraSystemPayment.Text = (node != null ? node.InnerText.Contains("TRUE") ? "EVET" : "HAYIR" : "HAYIR");
 
-            node = xmlDocument.SelectSingleNode("/Settings/ExraSystemPaymentAction");
+            node = xmlDocument.SelectSingleNode("/Settings/ExtraSystemForPaymentAction");
             cbExraSystemPaymentAction.Text = (node != null ? node.InnerText : "GEREKLİ");
             // The action selector is only ever made visible here, never hidden. Its hidden state
             // comes from the designer.
