@@ -55,9 +55,7 @@ namespace TeldeBex
             x["ReceiptPrint"].InnerText = cbReceiptPrint.Text.ToUpper().Contains("HAYIR") ? "FALSE" : "TRUE";
             x["WindowsToolBar"].InnerText = cbWindowsToolBar.Text.ToUpper().Contains("HAYIR") ? "FALSE" : "TRUE";
 
-            // Each try/catch below creates the node on first save when it is missing. Some
-            // fallback paths store the raw combo text and not the mapped value. For example, a
-            // missing workType gets cbWorkType.Text instead of SERVER or LOCAL.
+            // Each try/catch below creates the node on first save when it is missing.
             try
             {
                 // "SERVER" is stored only when the text contains "Çevrimiçi"; any other selection
@@ -67,7 +65,7 @@ namespace TeldeBex
             catch
             {
                 XmlElement o = xmlDocument.CreateElement("workType");
-                o.InnerText = cbWorkType.Text;
+                o.InnerText = cbWorkType.Text.Contains("Çevrimiçi") ? "SERVER" : "LOCAL";
                 x.AppendChild(o);
             }
 
@@ -91,7 +89,7 @@ namespace TeldeBex
             catch
             {
                 XmlElement o = xmlDocument.CreateElement("ReceiptPrintSelect");
-                o.InnerText = cbReceiptPrintSelect.Text;
+                o.InnerText = cbReceiptPrintSelect.Text.ToUpper().Contains("HAYIR") ? "FALSE" : "TRUE";
                 x.AppendChild(o);
             }
 
