@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Microsoft.EntityFrameworkCore.Query;
 using Cloudforlogo;
 
 namespace TeldeBex
@@ -23,7 +22,10 @@ namespace TeldeBex
         /// request, such as a large document batch.
         /// </summary>
         private static readonly HttpClient _httpClient = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
-        private const string BaseUrl = "https://cloud.pos-vendor.example";
+        /// <summary>
+        /// The relay's address: app.config's LogoCloudRelayUrl, else the vendor's.
+        /// </summary>
+        private static readonly string BaseUrl = System.Configuration.ConfigurationManager.AppSettings["LogoCloudRelayUrl"] ?? "https://cloud.pos-vendor.example";
         private TokenResponse _currentToken;
         public TokenInfo TenantInfo { get; private set; }
 

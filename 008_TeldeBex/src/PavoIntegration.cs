@@ -15,7 +15,19 @@ namespace TeldeBex
     /// </summary>
     public class PavoIntegration
     {
-        private string baseUrl = "edonusumws.aktifbank.com.tr";
+        /// <summary>
+        /// The saved ServiceUrl of the Pavo settings, else app.config's AktifbankUrl, else the
+        /// provider's address; read on every call, as Authenticate reads the settings.
+        /// </summary>
+        private string baseUrl
+        {
+            get
+            {
+                string url = IntegratorParameters.GetProviderSettings(IntegratorType.Pavo)?.ServiceUrl;
+                return (!string.IsNullOrWhiteSpace(url) ? url.Trim()
+                    : System.Configuration.ConfigurationManager.AppSettings["AktifbankUrl"] ?? "https://edonusumws.aktifbank.com.tr").TrimEnd('/');
+            }
+        }
         private const string cloudDateFormat = "yyyy-MM-dd HH:mm:ss";
         private static readonly HttpClient _httpClient;
         static PavoIntegration()
@@ -54,7 +66,7 @@ namespace TeldeBex
             {
                 // parameters is inserted as is after "?", so callers must encode it; with none the
                 // URL ends in a bare "?".
-                string requestUrl = $"https://{baseUrl}/api/EInvoiceIntegration/{service}?{parameters}";
+                string requestUrl = $"{baseUrl}/api/EInvoiceIntegration/{service}?{parameters}";
                 using (var request = new HttpRequestMessage(HttpMethod.Get, requestUrl))
                 {
                     if (!string.IsNullOrEmpty(token))
@@ -105,7 +117,7 @@ namespace TeldeBex
         {
             try
             {
-                string requestUrl = $"https://{baseUrl}/api/EInvoiceIntegration/{service}?{parameters}";
+                string requestUrl = $"{baseUrl}/api/EInvoiceIntegration/{service}?{parameters}";
                 using (var request = new HttpRequestMessage(HttpMethod.Get, requestUrl))
                 {
                     if (!string.IsNullOrEmpty(token))
@@ -145,7 +157,7 @@ namespace TeldeBex
                     Encoding.UTF8,
                     "application/json"
                 );
-                var response = await _httpClient.PostAsync($"https://{baseUrl}/api/Authenticate/Login", content);
+                var response = await _httpClient.PostAsync($"{baseUrl}/api/Authenticate/Login", content);
                 // Throws on a non-success status, which the catch turns into the error shape with
                 // the exception message.
                 response.EnsureSuccessStatusCode();
@@ -183,7 +195,7 @@ namespace TeldeBex
         {
             try
             {
-                string requestUrl = $"https://{baseUrl}/api/EInvoiceIntegration/DownloadIncomingInvoice?invoiceId={invoiceId}&format=PDF";
+                string requestUrl = $"{baseUrl}/api/EInvoiceIntegration/DownloadIncomingInvoice?invoiceId={invoiceId}&format=PDF";
                 using (var request = new HttpRequestMessage(HttpMethod.Get, requestUrl))
                 {
                     if (!string.IsNullOrEmpty(token))
@@ -225,7 +237,7 @@ namespace TeldeBex
         {
             try
             {
-                string requestUrl = $"https://{baseUrl}/api/EInvoiceIntegration/DownloadIncomingInvoice?invoiceId={invoiceId}&format={format}";
+                string requestUrl = $"{baseUrl}/api/EInvoiceIntegration/DownloadIncomingInvoice?invoiceId={invoiceId}&format={format}";
                 using (var request = new HttpRequestMessage(HttpMethod.Get, requestUrl))
                 {
                     if (!string.IsNullOrEmpty(token))

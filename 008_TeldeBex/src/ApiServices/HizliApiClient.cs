@@ -1,4 +1,3 @@
-using GmpSampleSim.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TeldeBex.Integrator;
@@ -224,6 +223,11 @@ namespace TeldeBex.ApiServices
         /// The trailing slash is needed because endpoint names are appended directly.
         /// </summary>
         private const string BaseUrl = "https://econnect.hizliteknoloji.com.tr/HizliApi/RestApi/";
+        /// <summary>
+        /// The saved ServiceUrl of the HizliBilisim settings, else app.config's HizliApiUrl, else
+        /// BaseUrl.
+        /// </summary>
+        private readonly string baseUrl;
 
         private readonly string _apiKey;
         private readonly string _secretKey;
@@ -256,6 +260,8 @@ namespace TeldeBex.ApiServices
 
             // Settings are read only once here, so later changes need a new client.
             hizliSettings = IntegratorParameters.GetProviderSettings(IntegratorType.HizliBilisim);
+            baseUrl = !string.IsNullOrWhiteSpace(hizliSettings?.ServiceUrl) ? hizliSettings.ServiceUrl.Trim()
+                : System.Configuration.ConfigurationManager.AppSettings["HizliApiUrl"] ?? BaseUrl;
         }
         /// <summary>
         /// Token geçerli mi kontrol eder.
@@ -479,7 +485,7 @@ namespace TeldeBex.ApiServices
         // POST işlemi (Sabit tipte objeden dönen)
         private async Task<T> SendPostAsync<T>(string endpoint, object requestBody, bool includeAuthToken)
         {
-            string url = BaseUrl + endpoint;
+            string url = baseUrl + endpoint;
             // Serialized with default Json.NET settings, so the JSON field names are the C#
             // property names exactly as declared.
             string jsonBody = JsonConvert.SerializeObject(requestBody);
@@ -534,7 +540,7 @@ namespace TeldeBex.ApiServices
             bool includeAuthToken,
             Dictionary<string, string> parameters = null)
         {
-            string url = BaseUrl + endpoint;
+            string url = baseUrl + endpoint;
 
             if (parameters != null && parameters.Count > 0)
             {
