@@ -99,7 +99,10 @@ namespace GmpSampleSim
         }
     }
 
-    /// <summary>Sets the texts the main form takes from the chosen language.</summary>
+    /// <summary>
+    /// Sets the texts of the main form's controls that the code writes from the chosen language
+    /// later on: the total and subtotal keys and the flight mode menu item.
+    /// </summary>
     public class LocalizationClass
     {
         public static GMPForm gmpUI;
@@ -108,6 +111,7 @@ namespace GmpSampleSim
         {
             gmpUI.m_btn_031.Text = Localization.Total;
             gmpUI.m_btn_032.Text = Localization.SubTotal;
+            gmpUI.flightModeToolStripMenuItem.Text = Localization.FlightMode;
         }
     }
 

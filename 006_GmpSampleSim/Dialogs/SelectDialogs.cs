@@ -142,10 +142,23 @@ namespace GmpSampleSim
         }
     }
 
-    /// <summary>Picks one of the ECR's currency profiles.</summary>
+    /// <summary>Picks one of the ECR's currency profiles; OK makes it the one new transactions use.</summary>
     public class FormProfilesSelection : ListSelectForm
     {
-        public FormProfilesSelection() : base("Döviz Profili", new string[0]) { }
+        public FormProfilesSelection() : base("Döviz Profili", new string[0])
+        {
+            FormClosing += (s, e) =>
+            {
+                if (DialogResult != DialogResult.OK || list.SelectedIndex < 0)
+                    return;
+                ST_EXCHANGE_PROFILE[] profiles = new ST_EXCHANGE_PROFILE[4];
+                uint retCode = Json_GMPSmartDLL.FP3_GetCurrencyProfile(GMPForm.CurrentInterface, ref profiles);
+                if (retCode == 0)
+                    retCode = Json_GMPSmartDLL.FP3_SetCurrencyProfileIndex(GMPForm.CurrentInterface,
+                        (byte)Array.FindIndex(profiles, p => p != null && p.ProfileName == (string)list.SelectedItem), 10000);
+                ErrorClass.DisplayErrorMessage(retCode);
+            };
+        }
 
         public void SetProfileNames(IList<string> names)
         {

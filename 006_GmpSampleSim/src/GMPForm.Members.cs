@@ -79,20 +79,43 @@ namespace GmpSampleSim
         }
 
         /// <summary>
-        /// Finishes the document TeldeBex sent: what is left to pay on the ticket is paid in cash,
-        /// or, for a return (trcode 2 or 3), given back in cash; GetPayment then prints and closes
-        /// the ticket. The result goes back to TeldeBex.
+        /// Finishes the document TeldeBex sent, in batch mode as WndProc left it: what is left on the
+        /// ticket is paid in cash (Trcode 7, a receipt or invoice) or paid out in cash (any other
+        /// Trcode, an expense slip), the totals, the footer and the fiscal mark are printed and the
+        /// ticket is closed. TeldeBex gets "Successful" or the text of the first refused command.
         /// </summary>
         private void sendToSelectedType(short trcode)
         {
             ST_TICKET stTicket = new ST_TICKET();
-            uint result = Json_GMPSmartDLL.FP3_GetTicket(CurrentInterface, GetTransactionHandle(CurrentInterface), ref stTicket, 10000);
-            if (result == 0)
+            ulong trxHandle = GetTransactionHandle(CurrentInterface);
+            uint result = Json_GMPSmartDLL.FP3_GetTicket(CurrentInterface, trxHandle, ref stTicket, 10000);
+            if (result != 0)
             {
-                double rest = (stTicket.TotalReceiptAmount - stTicket.TotalReceiptPayment) / 100.0;
-                result = (trcode == 2 || trcode == 3) ? DoCashPayment(rest, (ulong)EPaymentMethod.REVERSE_PAYMENT_CASH) : DoCashPayment(rest);
+                HandleErrorCode(result);
+                ReceiptMsg(erMessage(result));
+                return;
             }
-            ReceiptMsg(result == 0 ? "OK" : erMessage(result));
+            bool payOut = trcode != 7;
+            uint rest = stTicket.TotalReceiptAmount - (payOut ? stTicket.TotalReceiptReversedPayment : stTicket.TotalReceiptPayment);
+            m_txtInputData.Text = "";
+            if (rest != 0)
+                result = DoCashPayment(rest / 100.0, payOut ? (ulong)EPaymentMethod.REVERSE_PAYMENT_CASH : (ulong)EPaymentMethod.PAYMENT_CASH_TL);
+            string response = result == 0 ? "" : erMessage(result);
+            if (result == 0 && m_rbBatchMode.Checked)
+            {
+                m_printTotalMenuItem_Click(null, null);
+                m_printBeforeMfMenuItem_Click(null, null);
+                m_printMfMenuItem_Click(null, null);
+                m_closeHandleMenuItem_Click(null, null);
+                response = processBatch();
+                if (string.IsNullOrEmpty(response))
+                {
+                    ClearTransactionUniqueId(CurrentInterface);
+                    DeleteTrxHandles(CurrentInterface, trxHandle);
+                    ACTIVE_TRX_HANDLE = 0;
+                }
+            }
+            ReceiptMsg(string.IsNullOrEmpty(response) ? "Successful" : response);
         }
 
         /// <summary>Waits while the device answers busy, so the unfinished transaction can be read.</summary>

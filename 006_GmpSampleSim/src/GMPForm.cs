@@ -375,7 +375,7 @@ namespace GmpSampleSim
         private CheckBox m_chcDoNotAskForMissingLoyaltyPoint;
         private CheckBox m_chcAllInputFromEcr;
         private ToolStripMenuItem m_startPairingMenuItem;
-        private ToolStripMenuItem flightModeToolStripMenuItem;
+        public ToolStripMenuItem flightModeToolStripMenuItem;
         private ToolStripMenuItem checkConnStatusToolStripMenuItem;
         private ToolStripMenuItem setTicketLimitToolStripMenuItem;
         public CheckBox m_chcTaxFreeActive2;

@@ -102,12 +102,11 @@ namespace GmpSampleSim
             return r;
         }
 
-        public static uint FP3_FunctionOpenDrawer(uint h) => Ecr.CheckIface(h) is var r && r != 0 ? r : Count(ref Ecr.DrawerOpened);
+        public static uint FP3_FunctionOpenDrawer(uint h) { uint r = Ecr.CheckIface(h); if (r == 0) { Ecr.DrawerOpen = true; Ecr.DrawerOpened++; } return r; }
         public static uint FP3_FunctionNTP_Check(uint h) { uint r = Ecr.CheckIface(h); if (r == 0) Ecr.LastNtp = DateTime.Now; return r; }
         public static uint FP3_FunctionPaperEject(uint h) => Ecr.CheckIface(h) is var r && r != 0 ? r : Ecr.AnyOpen(h) ? Err.BUSY : Err.OK;
         public static uint FP3_FunctionBankingParameter(uint h, uint timeout) => LoadParameters(h, "BANKA", Ecr.BankApps.Select(a => a.Name));
         public static uint FP3_FunctionEcrParameter(uint h, uint timeout) => LoadParameters(h, "OKC", new[] { Ecr.Serial });
-        static uint Count(ref uint counter) { counter++; return Err.OK; }
 
         static uint LoadParameters(uint h, string what, IEnumerable<string> names)
         {
@@ -143,6 +142,7 @@ namespace GmpSampleSim
                 bool flight = Ecr.Tlv[Ecr.TagFlight][0] == 1; int s = Ecr.Tlv[Ecr.TagScenario][0];
                 v = new[] { (byte)((flight ? 1 : 0) | (!flight && s >= 2 ? 2 : 0) | (s != 2 ? 4 : 0)) };
             }
+            else if (tag == Ecr.TagDrawer) v = new[] { (byte)(Ecr.DrawerOpen ? 1 : 0) };
             else if (!Ecr.Tlv.TryGetValue(tag, out v)) return Err.TLV_TAG;
             if (v.Length > max || v.Length > data.Length) return Err.PARAM;
             Array.Copy(v, data, v.Length);
@@ -162,7 +162,12 @@ namespace GmpSampleSim
                 case Ecr.TagScenario: ok = len == 1 && v[0] >= 1 && v[0] <= 3; break;
                 case Ecr.TagStandby: ok = len == 2; break;
                 case Ecr.TagLimit: ok = len == 6 && Ecr.Hex(v).All(char.IsDigit); break;
-                case Ecr.TagConn: return Err.NOT_ALLOWED;
+                case Ecr.TagPciReset: ok = len == 2 && Ecr.Hex(v).All(char.IsDigit) && v[0] < 0x24 && v[1] < 0x60; break;
+                case Ecr.TagRestrict: ok = len == 1 && v[0] < 32; break;
+                case Ecr.TagSlipCopies: ok = len == 1 && v[0] <= 3; break;
+                case Ecr.TagSlipText: ok = len <= 128 && Ecr.Str(v).Split('\n').All(l => l.Length <= Ecr.Width); break;
+                case Ecr.TagUserData: ok = len <= 256; break;
+                case Ecr.TagConn: case Ecr.TagDrawer: return Err.NOT_ALLOWED;
                 default: return Err.TLV_TAG;
             }
             if (!ok) return Err.PARAM;
@@ -771,6 +776,73 @@ namespace GmpSampleSim
             return Err.OK;
         }
 
+        /// <summary>Sets the profile whose rates new transactions use; not while a transaction is open.</summary>
+        public static uint FP3_SetCurrencyProfileIndex(uint h, byte index, uint timeout)
+        {
+            uint r = Ecr.CheckIface(h);
+            if (r != 0) return r;
+            if (index >= Ecr.Profiles.Length || string.IsNullOrWhiteSpace(Ecr.Profiles[index].ProfileName)) return Err.PARAM;
+            if (Ecr.AnyOpen()) return Err.UNFINISHED;
+            Ecr.ActiveProfile = index;
+            return Err.OK;
+        }
+
+        /// <summary>The cashier table (no passwords); isActive marks the cashier logged in.</summary>
+        public static uint FP3_GetCashierTable(uint h, ref ST_CASHIER[] cashiers, ref byte count, uint timeout)
+        {
+            uint r = Ecr.CheckIface(h);
+            if (r != 0) return r;
+            cashiers = Ecr.Cashiers.OrderBy(c => c.index).Select(c => new ST_CASHIER { index = c.index, name = c.name, isActive = c.index == Ecr.ActiveCashier }).ToArray();
+            count = (byte)cashiers.Length;
+            return Err.OK;
+        }
+
+        /// <summary>Defines or renames cashier 1-8 with a four-digit password of its own; needs the supervisor password.</summary>
+        public static uint FP3_SetCashier(uint h, string supervisor, ref ST_CASHIER cashier, string password, uint timeout)
+        {
+            uint r = Ecr.CheckIface(h);
+            if (r != 0) return r;
+            if ((r = Ecr.Pass(supervisor)) != 0) return r;
+            var c = cashier;
+            if (c == null || c.index < 1 || c.index > 8 || string.IsNullOrWhiteSpace(c.name) || c.name.Length > 20 || password == null || password.Length != 4
+                || !password.All(char.IsDigit) || Ecr.CashierPasswords.Any(p => p.Key != c.index && p.Value == password)) return Err.PARAM;
+            Ecr.Cashiers.RemoveAll(x => x.index == c.index);
+            Ecr.Cashiers.Add(new ST_CASHIER { index = c.index, name = c.name.Trim() });
+            Ecr.CashierPasswords[c.index] = password;
+            return Err.OK;
+        }
+
+        /// <summary>The PLU table from record first on, up to max records.</summary>
+        public static uint FP3_GetPLUList(uint h, ushort first, ref ST_PLU_RECORD[] list, ushort max, ref ushort total, ref ushort received, uint timeout)
+        {
+            uint r = Ecr.CheckIface(h);
+            if (r != 0) return r;
+            list = Ecr.Plus.Skip(first).Take(max).Select(p => new ST_PLU_RECORD { barcode = p.barcode, name = p.name, deptIndex = p.deptIndex, unitType = p.unitType,
+                lastModified = p.lastModified, flag = p.flag, currency = (ushort[])p.currency.Clone(), amount = (uint[])p.amount.Clone() }).ToArray();
+            total = (ushort)Ecr.Plus.Count; received = (ushort)list.Length;
+            return Err.OK;
+        }
+
+        /// <summary>Adds a PLU or changes the one with its barcode; needs the supervisor password and no open transaction.</summary>
+        public static uint FP3_SetPLU(uint h, string password, ref ST_PLU_RECORD plu, uint timeout)
+        {
+            uint r = Ecr.CheckIface(h);
+            if (r != 0) return r;
+            if ((r = Ecr.Pass(password)) != 0) return r;
+            var p = plu;
+            if (p == null || string.IsNullOrEmpty(p.barcode) || p.barcode.Length > 20 || !p.barcode.All(char.IsDigit) || string.IsNullOrWhiteSpace(p.name)
+                || p.name.Length > 20 || p.amount == null || p.amount.Length < 1 || p.amount[0] == 0) return Err.PARAM;
+            if (p.deptIndex >= Ecr.Depts.Length) return Err.DEPT;
+            if (Ecr.AnyOpen()) return Err.UNFINISHED;
+            var old = Ecr.Plus.FindIndex(x => x.barcode == p.barcode);
+            var rec = new ST_PLU_RECORD { barcode = p.barcode, name = p.name.Trim(), deptIndex = p.deptIndex, unitType = p.unitType, flag = p.flag,
+                lastModified = uint.Parse(DateTime.Now.ToString("yyyyMMdd"), System.Globalization.NumberStyles.HexNumber),
+                currency = p.currency != null && p.currency.Length == 3 ? (ushort[])p.currency.Clone() : new ushort[] { 949, 0, 0 },
+                amount = p.amount.Length == 3 ? (uint[])p.amount.Clone() : new[] { p.amount[0], 0u, 0u } };
+            if (old < 0) Ecr.Plus.Add(rec); else Ecr.Plus[old] = rec;
+            return Err.OK;
+        }
+
         static ST_TICKET_HEADER Copy(ST_TICKET_HEADER s, ushort index) => new ST_TICKET_HEADER { index = index, szMerchName1 = s.szMerchName1, szMerchName2 = s.szMerchName2,
             szMerchAddr1 = s.szMerchAddr1, szMerchAddr2 = s.szMerchAddr2, szMerchAddr3 = s.szMerchAddr3, VATOffice = s.VATOffice, VATNumber = s.VATNumber,
             MersisNo = s.MersisNo, TicariSicilNo = s.TicariSicilNo, WebAddress = s.WebAddress };
@@ -852,7 +924,7 @@ namespace GmpSampleSim
         {
             if (!Ecr.Ifaces.TryGetValue(h, out var i)) return Err.INTERFACE;
             echo = new ST_ECHO { ecrStatus = (uint)((i.Paired ? 1 : 0) | (Ecr.AnyOpen(h) ? 2 : 0) | (Ecr.Tlv[Ecr.TagFlight][0] == 1 ? 4 : 0)), ecrMode = 1,
-                activeCashierIndex = 1, activeCashier = "KASIYER 1", ZNo = Ecr.ZNo, FNo = Ecr.FNo, EJNo = Ecr.EJNo, szDate = DateTime.Now.ToString("ddMMyy"),
+                activeCashierIndex = Ecr.ActiveCashier, activeCashier = Ecr.Cashiers.FirstOrDefault(c => c.index == Ecr.ActiveCashier)?.name ?? "", ZNo = Ecr.ZNo, FNo = Ecr.FNo, EJNo = Ecr.EJNo, szDate = DateTime.Now.ToString("ddMMyy"),
                 szTime = DateTime.Now.ToString("HHmmss"), szEcrSerialNumber = Ecr.Serial };
             return Err.OK;
         }

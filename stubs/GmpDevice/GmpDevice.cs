@@ -2,7 +2,7 @@
 // process. It holds the interfaces and their pairing, the tax/department/currency/PLU tables, the
 // ticket header, transactions with their items, payments and printed lines, the fiscal counters
 // (Z, receipt and EKU numbers), the Z reports, the electronic journal (EKU), a bank terminal log,
-// files and TLV settings. GMPSmartDLL.cs calls into it.
+// files, the cashiers, the cash drawer and TLV settings. GMPSmartDLL.cs calls into it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +11,7 @@ using TeldeBex.GmpSampleSim;
 
 namespace GmpSampleSim
 {
-    /// <summary>Result codes the simulated device answers with, and their texts.</summary>
+    /// <summary>Result codes the simulated device answers with, and their texts (success is TRAN_RESULT_OK, the text the batch runner looks for).</summary>
     internal static class Err
     {
         public const uint OK = 0, GMP3 = 2050, HANDLE = 2051, PARAM = 2052, DEPT = 2053, PAYMENT_STARTED = 2054, CAN_NOT_TOTAL = 2055,
@@ -22,7 +22,7 @@ namespace GmpSampleSim
             SALE_NOT_FOUND = 2302, INTERFACE = 0xF00A, COMMON = 0xF00B;
         static readonly Dictionary<uint, string> Texts = new Dictionary<uint, string>
         {
-            {OK, "İŞLEM BAŞARILI"}, {GMP3, "GMP3 HATASI"}, {HANDLE, "GEÇERSİZ İŞLEM NUMARASI"}, {PARAM, "GEÇERSİZ PARAMETRE"},
+            {OK, "TRAN_RESULT_OK"}, {GMP3, "GMP3 HATASI"}, {HANDLE, "GEÇERSİZ İŞLEM NUMARASI"}, {PARAM, "GEÇERSİZ PARAMETRE"},
             {DEPT, "GEÇERSİZ DEPARTMAN"}, {PAYMENT_STARTED, "ÖDEMEYE GEÇİLDİ, İŞLEM YAPILAMAZ"}, {CAN_NOT_TOTAL, "FİŞTE SATIŞ YOK, TOPLAM ALINAMAZ"},
             {NOT_PAID, "ÖDEME TAMAMLANMADI"}, {OVERPAY, "ÖDEME KALAN TUTARI AŞIYOR"}, {AMOUNT, "GEÇERSİZ TUTAR"},
             {ITEM_INDEX, "GEÇERSİZ ÜRÜN SIRASI"}, {NOT_ALLOWED, "BU BELGEDE BU İŞLEM YAPILAMAZ"}, {PAYMENT_INDEX, "GEÇERSİZ ÖDEME SIRASI"},
@@ -129,6 +129,10 @@ namespace GmpSampleSim
         public static readonly Dictionary<string, ST_ONLINE_INVIOCE_INFO> Taxpayers = new Dictionary<string, ST_ONLINE_INVIOCE_INFO>();
         public static readonly List<string> FrontStation = new List<string>(), Display = new List<string>();
         public static uint ZNo = 1, FNo, EJNo, UidCounter, DrawerOpened, ParamLoads;
+        public static readonly List<ST_CASHIER> Cashiers = new List<ST_CASHIER>();
+        public static readonly Dictionary<byte, string> CashierPasswords = new Dictionary<byte, string>();
+        public static byte ActiveCashier = 1;
+        public static bool DrawerOpen;
         public static DateTime LastZ = DateTime.Now, LastNtp = DateTime.Now;
         public static Day Today = new Day();
         public static readonly List<ST_Z_REPORT> ZReports = new List<ST_Z_REPORT>();
@@ -136,6 +140,13 @@ namespace GmpSampleSim
         public static long CumAmount, CumTax;
 
         public const uint TagFlight = 0xDFEE69, TagConn = 0xDFEE6B, TagScenario = 0xDFEE6C, TagStandby = 0xDFEE6D, TagLimit = 0xDFED54;
+        /// <summary>
+        /// The stand-in's further settings: the daily PCI reset time of the payment terminal (BCD hhmm), the operations the
+        /// operator forbids (a bit each, Restrict*), the bank slip copies printed (bit 1 customer, bit 2 merchant), the text lines
+        /// of the slip's foot (UTF-8, lines split by \n), the user data area (up to 256 bytes), and the drawer (1 open; read only).
+        /// </summary>
+        public const uint TagPciReset = 0xDFEE6E, TagRestrict = 0xDFEE6F, TagSlipCopies = 0xDFEE70, TagSlipText = 0xDFEE71, TagUserData = 0xDFEE72, TagDrawer = 0xDFEE73;
+        public const byte RestrictRefund = 1, RestrictVoidItem = 2, RestrictVoidAll = 4, RestrictDiscount = 8, RestrictVoidPayment = 16;
 
         static Ecr()
         {
@@ -178,6 +189,9 @@ namespace GmpSampleSim
             }
             Tlv[TagFlight] = new byte[] { 0 }; Tlv[TagScenario] = new byte[] { 3 };
             Tlv[TagStandby] = BitConverter.GetBytes((ushort)300); Tlv[TagLimit] = Bcd("000000500000");
+            Tlv[TagPciReset] = Bcd("0300"); Tlv[TagRestrict] = new byte[] { 0 }; Tlv[TagSlipCopies] = new byte[] { 3 };
+            Tlv[TagSlipText] = new byte[0]; Tlv[TagUserData] = new byte[0];
+            for (byte c = 1; c <= 2; c++) { Cashiers.Add(new ST_CASHIER { index = c, name = "KASIYER " + c }); CashierPasswords[c] = new string((char)('0' + c), 4); }
         }
 
         static void AddIface(uint h, string id, bool tcp)
@@ -235,6 +249,7 @@ namespace GmpSampleSim
         public static uint Pass(string password) => password == Supervisor ? Err.OK : Err.PASSWORD;
         public static bool AnyOpen(uint h = 0) => Handles.Values.Any(t => !t.Done && !t.Empty && (h == 0 || t.Iface == h));
         public static uint ReceiptLimit => uint.Parse(Hex(Tlv[TagLimit]));
+        public static bool Restricted(byte operation) => (Tlv[TagRestrict][0] & operation) != 0;
         #endregion
 
         #region interfaces and transactions
@@ -278,6 +293,7 @@ namespace GmpSampleSim
                 var open = Handles.Values.FirstOrDefault(t => t.Iface == h && !t.Background && !t.Done && !t.Empty);
                 if (open != null) { handle = open.Handle; return Err.UNFINISHED; }
             }
+            DrawerOpen = false;   // the cashier has shut the drawer before the next sale
             var x = new Trx { Handle = NextHandle++, Iface = h, Background = background != 0, TicketOptions = options & 0xFFFFFF00,
                 Profile = ActiveProfile, Flags = (uint)ETransactionFlags.FLG_XTRANS_GMP3 };
             if (given) Array.Copy(uid, x.Uid, 24);
@@ -303,6 +319,7 @@ namespace GmpSampleSim
         {
             if (x.HeaderPrinted) return x.Type == type ? Err.HEADER_PRINTED : Err.TICKET_TYPE;
             if (!Enum.IsDefined(typeof(TTicketType), type)) return Err.TICKET_TYPE;
+            if (type == (int)TTicketType.TRefund && Restricted(RestrictRefund)) return Err.NOT_ALLOWED;
             x.Type = type; x.HeaderPrinted = true; x.Time = DateTime.Now;
             x.Flags |= (uint)ETransactionFlags.FLG_XTRANS_TICKET_HEADER_PRINTED;
             var hd = Headers.Last();
@@ -399,6 +416,7 @@ namespace GmpSampleSim
             if (x.TotalsPrinted || x.Payments.Count > 0) return Err.PAYMENT_STARTED;
             var items = itemNo == 0xFFFF ? x.Items.Where(i => i.Net > 0).ToList() : itemNo < x.Items.Count ? new List<Item> { x.Items[itemNo] } : null;
             if (items == null) return Err.ITEM_INDEX;
+            if (sign < 0 && Restricted(RestrictDiscount)) return Err.NOT_ALLOWED;
             long baseAmount = items.Sum(i => i.Net);
             if (baseAmount <= 0) return Err.CAN_NOT_TOTAL;
             if (percent) { if (rate == 0 || rate > 99) return Err.PARAM; amount = (int)(baseAmount * rate / 100); }
@@ -420,6 +438,7 @@ namespace GmpSampleSim
         {
             if (x.TotalsPrinted || x.Payments.Count > 0) return Err.PAYMENT_STARTED;
             if (index >= x.Items.Count) return Err.ITEM_INDEX;
+            if (Restricted(RestrictVoidItem)) return Err.NOT_ALLOWED;
             var it = x.Items[index];
             int step = Item.Pow10(it.S.ItemCountPrecision), q = qty == 0 ? it.Count - it.Voided : (int)Math.Min((ulong)(it.Count - it.Voided), qty * (ulong)step);
             if (q <= 0) return Err.ITEM_INDEX;
@@ -435,6 +454,7 @@ namespace GmpSampleSim
         public static uint VoidAll(Trx x)
         {
             if (x.Done) return Err.COMPLETED;
+            if (x.HeaderPrinted && Restricted(RestrictVoidAll)) return Err.NOT_ALLOWED;
             foreach (var p in x.Payments.Where(p => p.stBankPayment.authorizeCode != ""))
             {
                 var b = BankLog.FirstOrDefault(l => l.Auth == p.stBankPayment.authorizeCode && l.Stan == p.stBankPayment.stanNo);
@@ -504,7 +524,21 @@ namespace GmpSampleSim
             if (p.stBankPayment.bankName != "")
                 Print(x, p.stBankPayment.bankName + " " + p.stBankPayment.stCard.pan, Row("ONAY KODU: " + p.stBankPayment.authorizeCode,
                     p.stBankPayment.numberOfInstallments > 1 ? p.stBankPayment.numberOfInstallments + " TAKSIT" : ""));
+            if (bankApp != null && vasApp == null) Slips(x, p);
             return Err.OK;
+        }
+
+        /// <summary>The bank slip copies the setting asks for, each ending with the slip's text lines.</summary>
+        static void Slips(Trx x, ST_PAYMENT_INFO p)
+        {
+            string[] copies = { "MUSTERI NUSHASI", "ISYERI NUSHASI" };
+            for (int c = 0; c < copies.Length; c++)
+                if ((Tlv[TagSlipCopies][0] & (1 << c)) != 0)
+                {
+                    Print(x, Center("-- " + copies[c] + " --"), p.stBankPayment.bankName, p.stBankPayment.stCard.pan,
+                        Row("ONAY KODU: " + p.stBankPayment.authorizeCode, Money(p.payAmount)));
+                    foreach (var line in Str(Tlv[TagSlipText]).Split('\n').Where(l => l.Trim() != "")) Print(x, Center(line.Trim()));
+                }
         }
 
         /// <summary>The bank terminal: approves within the application's limit.</summary>
@@ -610,6 +644,7 @@ namespace GmpSampleSim
             Print(x, Row("Z NO: " + x.ZNo.ToString("0000"), "EKU NO: " + x.EJNo.ToString("0000")), Center(IsFiscal(x.Type) ? "MF " + Serial : "MALI DEGERI YOKTUR"));
             x.MF = true;
             x.Flags |= (uint)ETransactionFlags.FLG_XTRANS_TICKET_FOOTER_MF_PRINTED;
+            if (x.Payments.Any(p => p.typeOfPayment == (ulong)EPaymentMethod.PAYMENT_CASH_TL || p.typeOfPayment == (ulong)EPaymentMethod.REVERSE_PAYMENT_CASH)) { DrawerOpen = true; DrawerOpened++; }
             Today.Add(x);
             Archive(x);
             return Err.OK;
@@ -762,6 +797,14 @@ namespace GmpSampleSim
                     ZReports.Add(z);
                     CumAmount = z.cumulativeAmount; CumTax = z.cumulativeTax;
                     ZNo++; FNo = 0; Today = new Day(); LastZ = DateTime.Now;
+                    return Err.OK;
+                case FunctionFlags.GMP_EXT_DEVICE_FUNC_BIT_KASIYER_SEC:
+                    var cashier = Cashiers.FirstOrDefault(c => CashierPasswords[c.index] == p.Password.cashier);
+                    if (cashier == null) return Err.PASSWORD;
+                    ActiveCashier = cashier.index;
+                    return Err.OK;
+                case FunctionFlags.GMP_EXT_DEVICE_FUNC_BIT_KASIYER_LOGOUT:
+                    ActiveCashier = 0;
                     return Err.OK;
                 case FunctionFlags.GMP_EXT_DEVICE_FUNC_BIT_X_RAPOR:
                     Journal(code, ReportLines("X RAPORU", Summary(Today)));

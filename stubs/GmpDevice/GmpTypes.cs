@@ -293,6 +293,7 @@ namespace GmpSampleSim
         public string szMerchName1 = "", szMerchName2 = "", szMerchAddr1 = "", szMerchAddr2 = "", szMerchAddr3 = "", VATOffice = "",
             VATNumber = "", MersisNo = "", TicariSicilNo = "", WebAddress = "";
     }
+    public class ST_CASHIER { public byte index; public string name = ""; public bool isActive; }
     public class ST_DEPARTMENT { public string szDeptName = ""; public byte u8TaxIndex; public uint u32MaxPrice; }
     public struct ST_EXCHANGE { public ushort code; public string prefix, sign; public uint rate; public byte numberOfCentDigit; }
     public class ST_EXCHANGE_PROFILE { public string ProfileName = ""; public ST_EXCHANGE[] ExchangeRecords = new ST_EXCHANGE[0]; }
