@@ -40,6 +40,8 @@ namespace GmpSampleSim
             ClientSize = new Size(width, height);
             StartPosition = FormStartPosition.CenterParent;
             MinimizeBox = MaximizeBox = false;
+            KeyPreview = true;
+            KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Controls.Add(status);
             Controls.Add(buttons);
         }
@@ -103,6 +105,7 @@ namespace GmpSampleSim
             edit.Controls.AddRange(new Control[] { new Label { Text = "No", AutoSize = true }, index, new Label { Text = Localization.Name, AutoSize = true }, name,
                 new Label { Text = "Şifre", AutoSize = true }, password });
             Controls.Add(edit);
+            edit.BringToFront();
             Controls.Add(list);
             list.BringToFront();
             list.SelectedIndexChanged += (s, e) =>
@@ -186,6 +189,7 @@ namespace GmpSampleSim
             FlowLayoutPanel edit = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 30 };
             edit.Controls.AddRange(new Control[] { barcode, name, new Label { Text = "Dept", AutoSize = true }, dept, new Label { Text = "TL", AutoSize = true }, price });
             Controls.AddRange(new Control[] { edit, grid, filter });
+            edit.BringToFront();
             grid.BringToFront();
             AddButton("Kaydet", Save);
             Reload();
