@@ -38,12 +38,14 @@ namespace DataGridViewTextButton.DataGridViewElements
                 TextButton.Draw(graphics, TextButton.Bounds(cellBounds));
         }
 
-        public override Rectangle PositionEditingPanel(Rectangle cellBounds, Rectangle cellClip, DataGridViewCellStyle cellStyle, bool singleVerticalBorderAdded,
-            bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
+        // PositionEditingControl rather than PositionEditingPanel: Mono's grid places the editing box here
+        // and never asks for the panel.
+        public override void PositionEditingControl(bool setLocation, bool setSize, Rectangle cellBounds, Rectangle cellClip, DataGridViewCellStyle cellStyle,
+            bool singleVerticalBorderAdded, bool singleHorizontalBorderAdded, bool isFirstDisplayedColumn, bool isFirstDisplayedRow)
         {
             cellBounds.Width -= TextButton.Width;
             cellClip.Width = Math.Max(0, Math.Min(cellClip.Width, cellBounds.Width));
-            return base.PositionEditingPanel(cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
+            base.PositionEditingControl(setLocation, setSize, cellBounds, cellClip, cellStyle, singleVerticalBorderAdded, singleHorizontalBorderAdded, isFirstDisplayedColumn, isFirstDisplayedRow);
         }
 
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
@@ -54,8 +56,13 @@ namespace DataGridViewTextButton.DataGridViewElements
             Rectangle cell = DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             Rectangle button = TextButton.Bounds(new Rectangle(0, 0, cell.Width, cell.Height));
             if (e.Button == MouseButtons.Left && button.Contains(e.Location))
+            {
+                // The open edit is committed first, so it cannot write its old text over what the handler
+                // puts into the row (Mono's grid commits an unchanged edit too).
+                DataGridView.EndEdit();
                 (OwningColumn as DataGridViewTextButtonColumn)?.ButtonClickHandler?.Invoke(DataGridView,
                     new TextButton.TextButtonEventArgs(e.RowIndex, e.ColumnIndex, Convert.ToString(Value)));
+            }
         }
     }
 
