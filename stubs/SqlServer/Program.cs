@@ -195,7 +195,7 @@ sealed class Session : IDisposable
     static long tranSeq;
     static int schema;
     int schemaSeen = -1;
-    Dictionary<string, string> colTypes;
+    Dictionary<string, List<(string Table, string Type)>> colTypes;
     readonly TcpClient client;
     readonly NetworkStream s;
     readonly SqliteConnection db;
@@ -244,19 +244,24 @@ sealed class Session : IDisposable
         return rx.IsMatch(value) ? 1 : 0;
     }
 
-    /// <summary>Declared type of a column of that name in any table (types SUM/MAX.. of a column).</summary>
-    string ColType(string name)
+    /// <summary>Declared type of a column of that name in a table the statement names, else in any table (types SUM/MAX.. of a column).</summary>
+    string ColType(string name, string sql)
     {
         if (schemaSeen != schema)
         {
             schemaSeen = schema;
             colTypes = new(StringComparer.OrdinalIgnoreCase);
             using var cmd = db.CreateCommand();
-            cmd.CommandText = "SELECT p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table', 'view')";
+            cmd.CommandText = "SELECT p.name, p.type, m.name FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table', 'view')";
             using var r = cmd.ExecuteReader();
-            while (r.Read()) colTypes.TryAdd(r.GetString(0), r.GetString(1));
+            while (r.Read())
+            {
+                if (!colTypes.TryGetValue(r.GetString(0), out var tables)) colTypes[r.GetString(0)] = tables = new();
+                tables.Add((r.GetString(2), r.GetString(1)));
+            }
         }
-        return colTypes.GetValueOrDefault(name);
+        var found = colTypes.GetValueOrDefault(name);
+        return found?.FirstOrDefault(x => Regex.IsMatch(sql, @"\b" + Regex.Escape(x.Table) + @"\b", RegexOptions.IgnoreCase)).Type ?? found?[0].Type;
     }
 
     public void Exec(string sql) { using var c = db.CreateCommand(); c.CommandText = sql; c.ExecuteNonQuery(); }
@@ -487,7 +492,7 @@ sealed class Session : IDisposable
         for (int i = 0; i < cols.Length; i++)
         {
             string name = r.GetName(i);
-            var c = cols[i] ??= (st.Casts.TryGetValue(name, out var ct) ? Col.Of(ct[0] == '@' ? ColType(ct[1..]) : ct) : null) ?? Col.Infer(rows, i, names[i]);
+            var c = cols[i] ??= (st.Casts.TryGetValue(name, out var ct) ? Col.Of(ct[0] == '@' ? ColType(ct[1..], st.Sql) : ct) : null) ?? Col.Infer(rows, i, names[i]);
             c.Name = name.Length > 0 && name.All(ch => char.IsLetterOrDigit(ch) || ch is '_' or ' ' or '#' or '$' or '@') && !char.IsDigit(name[0]) ? name : "";
             c.Max = rows.Any(x => x[i] is string v && v.Length > 4000 || x[i] is byte[] b && b.Length > 8000);
             c.Meta(o);
