@@ -31,6 +31,7 @@ namespace TeldeBex
             MainMenuStrip = menuStrip1;
             Controls.Add(menuStrip1);
             menuStrip1.Items.Add("XML'den Malzeme Aktarımı", null, (s, e) => new FormImportItemXml().Show());
+            menuStrip1.Items.Add("Özellikler", null, (s, e) => new FormCharset().Show());
         }
 
         /// <summary>
