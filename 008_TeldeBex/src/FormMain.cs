@@ -32,6 +32,7 @@ namespace TeldeBex
             Controls.Add(menuStrip1);
             menuStrip1.Items.Add("XML'den Malzeme Aktarımı", null, (s, e) => new FormImportItemXml().Show());
             menuStrip1.Items.Add("Ayarlar", null, (s, e) => new FormSettings().Show());
+            menuStrip1.Items.Add("Özellikler", null, (s, e) => new FormCharset().Show());
         }
 
         /// <summary>
