@@ -1,6 +1,3 @@
-using FastReport;
-using FastReport.Design;
-using FastReport.Export.Pdf;
 using TeldeBex.Models;
 using System;
 using System.Collections.Generic;

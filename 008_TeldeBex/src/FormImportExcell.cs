@@ -121,7 +121,9 @@ namespace TeldeBex
 
             try
             {
-                Type excelType = Type.GetTypeFromProgID("Excel.Application");
+                // Excel's COM class (ProgID "Excel.Application") cannot be activated under Mono: the interop
+                // stand-in's application class takes its place.
+                Type excelType = Type.GetType("Microsoft.Office.Interop.Excel.Application, Microsoft.Office.Interop.Excel");
                 // A null type means no Excel is registered. The finally block still runs, but
                 // every reference is still null.
                 if (excelType == null)

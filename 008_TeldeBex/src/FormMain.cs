@@ -31,6 +31,9 @@ namespace TeldeBex
             MainMenuStrip = menuStrip1;
             Controls.Add(menuStrip1);
             menuStrip1.Items.Add("XML'den Malzeme Aktarımı", null, (s, e) => new FormImportItemXml().Show());
+            menuStrip1.Items.Add("Hediye Çekleri", null, (s, e) => new FormGiftVoucher().Show());
+            menuStrip1.Items.Add("Genius Aktarımı", null, (s, e) => new FormGeniusExport().Show());
+            menuStrip1.Items.Add("Excel'den Malzeme Aktarımı", null, (s, e) => new FormImportExcell().Show());
         }
 
         /// <summary>
