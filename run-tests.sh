@@ -20,5 +20,11 @@ trap 'kill $sqlpid $webpid 2>/dev/null || true; rm -rf "$sqldir"' EXIT
 for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/18080) 2>/dev/null && break; sleep 0.2; done
 kill -0 $webpid
 
+# Printer stand-in (stubs/Printer: CUPS on a socket of its own, default queue "Kupon"), for TeldeBex's gift-voucher coupon
+prndir=$(mktemp -d)
+prnpid=$(stubs/Printer/printer.sh "$prndir")
+trap 'kill $sqlpid $webpid $prnpid 2>/dev/null || true; rm -rf "$sqldir" "$prndir"' EXIT
+export CUPS_SERVER=$prndir/cups.sock
+
 export MONO_IOMAP=all
 xvfb-run -a dotnet test EnterpriseApplications.sln

@@ -331,8 +331,8 @@ namespace TeldeBex
                             dgvGiftVoucherRow.ClearSelection();
                             dgvGiftVoucherRow.Rows[lastRowIndex].Selected = true;
 
-                            // İlk görünür kolonu bul
-                            var firstVisibleColumn = dgvGiftVoucherRow.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                            // İlk görünür kolonu bul (Mono's GetFirstColumn does not see a column's Visible state and finds none)
+                            var firstVisibleColumn = dgvGiftVoucherRow.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                             if (firstVisibleColumn != null)
                             {
                                 dgvGiftVoucherRow.CurrentCell = dgvGiftVoucherRow.Rows[lastRowIndex].Cells[firstVisibleColumn.Index];
