@@ -614,7 +614,7 @@ namespace TeldeBex
             this.btnStart.BackColor = System.Drawing.Color.White;
             this.btnStart.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnStart.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.btnStart.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.btnStart.ForeColor = System.Drawing.SystemColors.ControlText;
             this.btnStart.Location = new System.Drawing.Point(699, 468);
             this.btnStart.Name = "btnStart";
             this.btnStart.Size = new System.Drawing.Size(89, 36);
@@ -640,7 +640,7 @@ namespace TeldeBex
             this.btnExcellRead.BackColor = System.Drawing.Color.White;
             this.btnExcellRead.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnExcellRead.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.btnExcellRead.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.btnExcellRead.ForeColor = System.Drawing.SystemColors.ControlText;
             this.btnExcellRead.Location = new System.Drawing.Point(12, 468);
             this.btnExcellRead.Name = "btnExcellRead";
             this.btnExcellRead.Size = new System.Drawing.Size(137, 36);

@@ -28,7 +28,7 @@ namespace TeldeBex
             this.btnXMLRead.BackColor = System.Drawing.Color.White;
             this.btnXMLRead.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnXMLRead.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.btnXMLRead.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.btnXMLRead.ForeColor = System.Drawing.SystemColors.ControlText;
             this.btnXMLRead.Location = new System.Drawing.Point(12, 434);
             this.btnXMLRead.Name = "btnXMLRead";
             this.btnXMLRead.Size = new System.Drawing.Size(137, 36);
@@ -53,7 +53,7 @@ namespace TeldeBex
             this.btnStart.BackColor = System.Drawing.Color.White;
             this.btnStart.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnStart.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-            this.btnStart.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.btnStart.ForeColor = System.Drawing.SystemColors.ControlText;
             this.btnStart.Location = new System.Drawing.Point(699, 434);
             this.btnStart.Name = "btnStart";
             this.btnStart.Size = new System.Drawing.Size(89, 36);
