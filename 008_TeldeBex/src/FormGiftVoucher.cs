@@ -270,6 +270,8 @@ namespace TeldeBex
                         rec.ACTIVE = (short?)(cbActive.SelectedIndex == 0 ? 1 : 0);
                         rec.EXPLAIN = tbName.Text.Trim();
                         rec.TOTAL = Convert.ToDouble(tbTotal.Text);
+                        // Mono's grid keeps the values it read at binding until the list reports the change
+                        bindingGiftVoucherList.ResetItem(bindingGiftVoucherList.IndexOf(rec));
                     }
                     #endregion
                 }
