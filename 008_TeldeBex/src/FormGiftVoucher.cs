@@ -1,6 +1,3 @@
-using FastReport;
-using FastReport.Design;
-using FastReport.Export.Pdf;
 using TeldeBex.Models;
 using System;
 using System.Collections.Generic;
@@ -273,6 +270,8 @@ namespace TeldeBex
                         rec.ACTIVE = (short?)(cbActive.SelectedIndex == 0 ? 1 : 0);
                         rec.EXPLAIN = tbName.Text.Trim();
                         rec.TOTAL = Convert.ToDouble(tbTotal.Text);
+                        // Mono's grid keeps the values it read at binding until the list reports the change
+                        bindingGiftVoucherList.ResetItem(bindingGiftVoucherList.IndexOf(rec));
                     }
                     #endregion
                 }
@@ -334,8 +333,8 @@ namespace TeldeBex
                             dgvGiftVoucherRow.ClearSelection();
                             dgvGiftVoucherRow.Rows[lastRowIndex].Selected = true;
 
-                            // İlk görünür kolonu bul
-                            var firstVisibleColumn = dgvGiftVoucherRow.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                            // İlk görünür kolonu bul (Mono's GetFirstColumn does not see a column's Visible state and finds none)
+                            var firstVisibleColumn = dgvGiftVoucherRow.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                             if (firstVisibleColumn != null)
                             {
                                 dgvGiftVoucherRow.CurrentCell = dgvGiftVoucherRow.Rows[lastRowIndex].Cells[firstVisibleColumn.Index];
@@ -756,6 +755,9 @@ namespace TeldeBex
 
         private void hediyeÇekiDüzenleToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The coupon's layout was edited in FastReport's designer, which this build does not have: the coupon is
+            // drawn in code (Utility.CouponPrint), and print(false) shows it in the print preview.
+            MessageBox.Show("Kupon tasarımcısı (FastReport) bu sürümde yok, kupon düzeni değiştirilemez. Kupon baskı önizlemesinde gösterilecek.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
             print(false);
         }
 

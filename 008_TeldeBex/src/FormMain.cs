@@ -33,6 +33,9 @@ namespace TeldeBex
             menuStrip1.Items.Add("XML'den Malzeme Aktarımı", null, (s, e) => new FormImportItemXml().Show());
             menuStrip1.Items.Add("Ayarlar", null, (s, e) => new FormSettings().Show());
             menuStrip1.Items.Add("Özellikler", null, (s, e) => new FormCharset().Show());
+            menuStrip1.Items.Add("Hediye Çekleri", null, (s, e) => new FormGiftVoucher().Show());
+            menuStrip1.Items.Add("Genius Aktarımı", null, (s, e) => new FormGeniusExport().Show());
+            menuStrip1.Items.Add("Excel'den Malzeme Aktarımı", null, (s, e) => new FormImportExcell().Show());
         }
 
         /// <summary>
