@@ -23,7 +23,7 @@ kill -0 $webpid
 # Printer stand-in (stubs/Printer: CUPS on a socket of its own, default queue "Kupon"), for TeldeBex's gift-voucher coupon
 prndir=$(mktemp -d)
 prnpid=$(stubs/Printer/printer.sh "$prndir")
-trap 'kill $sqlpid $webpid $prnpid 2>/dev/null || true; rm -rf "$sqldir" "$prndir"' EXIT
+trap 'kill $sqlpid $webpid $prnpid 2>/dev/null || true; sleep 1; rm -rf "$sqldir" "$prndir" || true' EXIT
 export CUPS_SERVER=$prndir/cups.sock
 
 export MONO_IOMAP=all
