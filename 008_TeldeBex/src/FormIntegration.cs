@@ -1,10 +1,8 @@
-using BarcodeLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TeldeBex.ApiServices;
 using TeldeBex.Integrator;
 using TeldeBex.Models;
-using TeldeBex.PrinterClass;
 using Spire.Pdf;
 using System;
 using System.Collections.Generic;

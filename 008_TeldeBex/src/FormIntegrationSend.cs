@@ -41,7 +41,7 @@ namespace TeldeBex
             };
             // The title and the client are set only for the e-invoice integrator. For any other
             // integrator, _hizliApi stays unset.
-            if (IntegratorParameters.GetConfig().ActiveIntegrator == Integrator.IntegratorType.Hizlibilisim)
+            if (IntegratorParameters.GetConfig().ActiveIntegrator == Integrator.IntegratorType.HizliBilisim)
             {
                 this.Text = "Hizlibilişim ile gönder";
                 _hizliApi = new HizliApiClient();
@@ -311,7 +311,7 @@ namespace TeldeBex
             if (dataGridView1.Rows.Count == 0) return;
             // The e-invoice path needs a sender label code in the settings. Without it, nothing is
             // sent.
-            if (IntegratorParameters.GetConfig().ActiveIntegrator == Integrator.IntegratorType.Hizlibilisim && string.IsNullOrEmpty(FormMain.globalParameters.SenderLabelCode))
+            if (IntegratorParameters.GetConfig().ActiveIntegrator == Integrator.IntegratorType.HizliBilisim && string.IsNullOrEmpty(FormMain.globalParameters.SenderLabelCode))
             {
                 MessageBox.Show("Ayarlarda E-Devlet bağlığı altında gönderici etiket bilgileri girilmeli", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

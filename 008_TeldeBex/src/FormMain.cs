@@ -32,6 +32,9 @@ namespace TeldeBex
             Controls.Add(menuStrip1);
             menuStrip1.Items.Add("XML'den Malzeme Aktarımı", null, (s, e) => new FormImportItemXml().Show());
             menuStrip1.Items.Add("Ayarlar", null, (s, e) => new FormSettings().Show());
+            menuStrip1.Items.Add("Entegratör Ayarları", null, (s, e) => new FormIntegratorSetting().Show());
+            menuStrip1.Items.Add("Gelen e-Faturalar", null, (s, e) => new FormIntegration().Show());
+            menuStrip1.Items.Add("Giden e-Faturalar", null, (s, e) => new FormIntegrationSend().Show());
         }
 
         /// <summary>

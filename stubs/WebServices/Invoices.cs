@@ -225,6 +225,7 @@ static partial class Api
                 E("AllowanceTotalAmount", D(h, "AllowanceTotalAmount"), true), E("PayableAmount", d.Payable, true)),
             lines.Select(l => new XElement(Cac + "InvoiceLine", E("ID", S(l, "ID")), new XElement(Cbc + "InvoicedQuantity", new XAttribute("unitCode", S(l, "Quantity_Unit_User") ?? "C62"), D(l, "Quantity_Amount")),
                 E("LineExtensionAmount", (D(l, "Price_Total") ?? 0) - Sum(F(l, "lineAllowanceCharges"), "Amount"), true),
+                F(l, "lineTaxes") is JsonArray { Count: > 0 } lt ? new XElement(Cac + "TaxTotal", E("TaxAmount", D(lt[0], "Tax_Amnt"), true), new XElement(Cac + "TaxSubtotal", E("Percent", D(lt[0], "Tax_Perc")))) : null,
                 new XElement(Cac + "Item", E("Name", S(l, "Item_Name")), new XElement(Cac + "SellersItemIdentification", E("ID", S(l, "Item_ID_Seller")))), new XElement(Cac + "Price", E("PriceAmount", D(l, "Price_Amount"), true)))));
         return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n" + x;
     }
