@@ -337,9 +337,17 @@ namespace TeldeBex
                     // it. If that file is still open in a viewer, the write can fail.
                     string tempPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), uuid + ".pdf");
                     System.IO.File.WriteAllBytes(tempPath, pdfBytes);
-                    // UseShellExecute hands the file to the PDF application registered in Windows,
-                    // not to PdfViewerForm.
-                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(tempPath) { UseShellExecute = true });
+                    // UseShellExecute hands the file to the PDF application registered in Windows.
+                    // Where no application opens it (Mono runs only executable files this way),
+                    // PdfViewerForm shows it.
+                    try
+                    {
+                        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(tempPath) { UseShellExecute = true });
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
+                        new PdfViewerForm(tempPath).ShowDialog();
+                    }
                 }
                 else
                 {
