@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -66,6 +67,8 @@ namespace EnterpriseApplications.Tests
             const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             static readonly Random random = new Random();
             static string Digits(int n) => string.Concat(Enumerable.Range(0, n).Select(i => random.Next(1, 10)));
+            // The anonymous answers of PavoIntegration are internal to TeldeBex.
+            static object P(object o, string name) => o.GetType().GetProperty(name).GetValue(o);
 
             readonly List<string> shown = new List<string>();
             readonly Queue<Tuple<Type, Action<Form>>> steps = new Queue<Tuple<Type, Action<Form>>>();
@@ -234,7 +237,7 @@ namespace EnterpriseApplications.Tests
                         Until(() => ours.All(r => r() != null));
                         foreach (var r in ours) r().Cells["Sec"].Value = true;
                         C<Button>(form, "btnSend").PerformClick();
-                        Until(() => C<Button>(form, "btnSend").Enabled);
+                        Until(() => ours.All(r => r().Cells["STATUS"].Value != null) && C<Button>(form, "btnSend").Enabled);
                         status = ours.Select(r => (string)r().Cells["STATUS"].Value).ToArray();
                     }
                     using (var db = new DBEntities())
@@ -263,17 +266,18 @@ namespace EnterpriseApplications.Tests
                     invoiceLines = new List<InvoiceLine> { new InvoiceLine { ID = 1, Item_ID_Seller = "W-CAY", Item_Name = "Çay", Quantity_Amount = 2, Quantity_Unit_User = "KGM", Price_Amount = 100, Price_Total = 200,
                         lineTaxes = new List<TaxItem> { new TaxItem { Tax_Code = "0015", Tax_Name = "KDV", Tax_Base = 200, Tax_Perc = 20, Tax_Amnt = 40 } } } }
                 };
-                var sent = client.SendInvoiceAsync(new List<InvoiceRequestModel> { new InvoiceRequestModel { AppType = 1, LocalId = 1, InvoiceModel = model } }).Result;
+                // the clients' awaits come back to this thread's loop, so they are waited for off it
+                var sent = Task.Run(() => client.SendInvoiceAsync(new List<InvoiceRequestModel> { new InvoiceRequestModel { AppType = 1, LocalId = 1, InvoiceModel = model } })).Result;
                 Assert.True(sent[0].IsSucceeded, sent[0].Message);
                 Settings(type, receiver);
                 var row = new WelvanixInvoices { UUID = uuid, INVOICENO = model.invoiceheader.Invoice_ID, TAXNO = supplier, PARTYNAME = "SATICI", INVOICEDATE = DateTime.Today, GROSSTOTAL = 240, STATUS = "Gönderildi" };
                 if (type == IntegratorType.Pavo)
                 {
                     var aktifbank = PavoIntegration.pavointegration();
-                    string token = (string)((JObject)((dynamic)aktifbank.Authenticate().Result).Content)["token"];
-                    JArray list = ((dynamic)aktifbank.ApiMethod(token, "GetIncomingInvoiceList", "").Result).data;
+                    string token = (string)((JObject)P(Task.Run(() => aktifbank.Authenticate()).Result, "Content"))["token"];
+                    var list = (JArray)P(Task.Run(() => aktifbank.ApiMethod(token, "GetIncomingInvoiceList", "")).Result, "data");
                     row.INVOICEID = (int)list.Single(x => (string)x["uuid"] == uuid)["invoiceId"];
-                    row.INVOICEDATAXML = aktifbank.ApiMethodWithXml(token, "GetIncomingInvoice", "invoiceId=" + row.INVOICEID).Result;
+                    row.INVOICEDATAXML = Task.Run(() => aktifbank.ApiMethodWithXml(token, "GetIncomingInvoice", "invoiceId=" + row.INVOICEID)).Result;
                 }
                 else
                 {
