@@ -36,6 +36,9 @@ namespace TeldeBex
             menuStrip1.Items.Add("Hediye Çekleri", null, (s, e) => new FormGiftVoucher().Show());
             menuStrip1.Items.Add("Genius Aktarımı", null, (s, e) => new FormGeniusExport().Show());
             menuStrip1.Items.Add("Excel'den Malzeme Aktarımı", null, (s, e) => new FormImportExcell().Show());
+            menuStrip1.Items.Add("Entegratör Ayarları", null, (s, e) => new FormIntegratorSetting().Show());
+            menuStrip1.Items.Add("Gelen e-Faturalar", null, (s, e) => new FormIntegration().Show());
+            menuStrip1.Items.Add("Giden e-Faturalar", null, (s, e) => new FormIntegrationSend().Show());
         }
 
         /// <summary>
