@@ -9,6 +9,173 @@ namespace TeldeBex
 {
     public partial class FormCashReportSmart : Form
     {
+        private DateTime begDateTime;
+        private DateTime endDateTime;
+        private List<object> safesList;
+
+        public FormCashReportSmart()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lists the firm's active salesmen, the logged-in user's first, and sets the range to today.
+        /// </summary>
+        private void FormCashReportSmart_Load(object sender, EventArgs e)
+        {
+            short firmnr = (short)FormMain.globalParameters.Firmnr;
+            using (var db = new DBEntities())
+            {
+                cbSalesmanBegin.DisplayMember = "DEFINITION_";
+                cbSalesmanBegin.ValueMember = "LOGICALREF";
+                cbSalesmanBegin.DataSource = db.Lg_slsman.AsNoTracking()
+                    .Where(x => x.ACTIVE == 0 && (x.FIRMNR == firmnr || x.FIRMNR == -1))
+                    .OrderBy(x => x.CODE)
+                    .Select(x => new { x.LOGICALREF, DEFINITION_ = x.CODE + " - " + x.DEFINITION_, x.CODE })
+                    .ToList();
+            }
+            foreach (dynamic item in cbSalesmanBegin.Items)
+                if (item.CODE == FormMain.userInfo.SlsCode)
+                    cbSalesmanBegin.SelectedItem = item;
+            dtDateBegin.Value = dtDateEnd.Value = DateTime.Today;
+            dtTimeBegin.Value = DateTime.Today;
+            dtTimeEnd.Value = DateTime.Today.AddMinutes(23 * 60 + 59);
+        }
+
+        /// <summary>
+        /// Cash lines of the salesman: collections (KSLINES 11) as CREDIT, payments (12) as DEBIT.
+        /// </summary>
+        private dynamic GetCashTotals(string specode, int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
+        {
+            double? value = 0;
+            Expression<Func<Kslines, bool>> specodePredicate = PredicateBuilder.True<Kslines>();
+            // Any specode containing "MANUEL" restricts the rows to that exact SPECODE; any
+            // other value, including one without that text, keeps every row whose SPECODE is
+            // not exactly "MANUEL".
+            if (specode.Contains("MANUEL"))
+            {
+                specodePredicate = PredicateBuilder.And(specodePredicate, x => x.SPECODE == specode);
+            }
+            else
+            {
+                specodePredicate = PredicateBuilder.And(specodePredicate, x => x.SPECODE != "MANUEL");
+            }
+
+            dynamic totals = null;
+            using (var db = new DBEntities())
+            {
+                // TRCODE 11 rows feed CREDIT and TRCODE 12 rows feed DEBIT. Grouping by
+                // SALESMANREF after filtering on one salesman yields at most one group, so
+                // FirstOrDefault returns that group or null.
+                totals = db.Kslines.AsNoTracking()
+                    .Where(x => new short[] { 11, 12 }.Contains(x.TRCODE) && x.SALESMANREF.Equals(slsmanId))
+                    .Where(predicateForKslines)
+                    .Where(specodePredicate)
+                    .GroupBy(x => x.SALESMANREF)
+                    .Select(g => new
+                    {
+                        CREDIT = g.Sum(c => c.TRCODE.Equals(11) ? (double?)c.AMOUNT : value),
+                        DEBIT = g.Sum(c => c.TRCODE.Equals(12) ? (double?)c.AMOUNT : value)
+                    })
+                    .FirstOrDefault();
+
+                // No matching rows gives null rather than a zero group, so callers always get
+                // an object with CREDIT and DEBIT.
+                if (totals == null)
+                {
+                    totals = new { CREDIT = 0d, DEBIT = 0d };
+                }
+            }
+            return totals;
+        }
+
+        /// <summary>
+        /// The salesman's credit card slips that stand (CLFICHE 70 as CREDIT, refunds 71 as DEBIT), under the same
+        /// "MANUEL" special code rule as the cash lines.
+        /// </summary>
+        private IQueryable<Clfiche> CardSlips(DBEntities db, string specode, int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche)
+        {
+            var slips = db.Clfiche.AsNoTracking()
+                .Where(x => new short[] { 70, 71 }.Contains(x.TRCODE) && x.CANCELLED == 0 && x.SALESMANREF == slsmanId)
+                .Where(predicateForClfiche);
+            return specode.Contains("MANUEL") ? slips.Where(x => x.SPECCODE == specode) : slips.Where(x => x.SPECCODE != "MANUEL");
+        }
+
+        private dynamic GetAccountTotals(string specode, int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
+        {
+            using (var db = new DBEntities())
+            {
+                dynamic totals = CardSlips(db, specode, slsmanId, predicateForClfiche)
+                    .GroupBy(x => x.SALESMANREF)
+                    .Select(g => new
+                    {
+                        CREDIT = g.Sum(c => c.TRCODE == 70 ? c.CREDIT : 0),
+                        DEBIT = g.Sum(c => c.TRCODE == 71 ? c.DEBIT : 0)
+                    })
+                    .FirstOrDefault();
+                return totals ?? new { CREDIT = 0d, DEBIT = 0d };
+            }
+        }
+
+        /// <summary>
+        /// The card slips' totals per bank account (BANKACCREF, CREDIT, DEBIT).
+        /// </summary>
+        private dynamic GetBankAccList(string specode, int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
+        {
+            using (var db = new DBEntities())
+            {
+                return CardSlips(db, specode, slsmanId, predicateForClfiche)
+                    .GroupBy(x => x.BANKACCREF)
+                    .Select(g => new
+                    {
+                        BANKACCREF = g.Key,
+                        CREDIT = g.Sum(c => c.TRCODE == 70 ? c.CREDIT : 0),
+                        DEBIT = g.Sum(c => c.TRCODE == 71 ? c.DEBIT : 0)
+                    })
+                    .OrderBy(x => x.BANKACCREF)
+                    .ToList();
+            }
+        }
+
+        /// <summary>
+        /// Sums CREDIT and counts cancelled records with TRCODE 70 for the salesman.
+        /// CREDITCOUNT repeats the TRCODE filter, so it equals the group's row count.
+        /// </summary>
+        private dynamic GetCancelTotals(int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
+        {
+            dynamic totals = null;
+            using (var db = new DBEntities())
+            {
+                totals = db.Clfiche.AsNoTracking()
+                    .Where(x => new short[] { 70 }.Contains(x.TRCODE) && x.CANCELLED == 1 && x.SALESMANREF.Equals(slsmanId))
+                    .Where(predicateForClfiche)
+                    .GroupBy(x => x.SALESMANREF)
+                    .Select(g => new
+                    {
+                        CREDIT = g.Sum(c => c.CREDIT),
+                        CREDITCOUNT = g.Count(c => new short[] { 70 }.Contains(c.TRCODE))
+                    })
+                    .FirstOrDefault();
+
+                // Zero defaults keep CREDIT and CREDITCOUNT readable when no cancelled records
+                // match.
+                if (totals == null)
+                {
+                    totals = new { CREDIT = 0d, CREDITCOUNT = 0 };
+                }
+            }
+            return totals;
+        }
+
+        /// <summary>
+        /// Shows the invoice counts (sales and returns) and, of them, the cancelled ones; null counts none.
+        /// </summary>
+        private void RecordCount(dynamic cs, dynamic cx)
+        {
+            lblRecordCount.Text = string.Format("Satış Belgesi: {0}   İade Belgesi: {1}", cs == null ? 0 : cs.CREDITCOUNT, cs == null ? 0 : cs.DEBITCOUNT);
+            lblVoidDocument.Text = string.Format("İptal Satış: {0}   İptal İade: {1}", cx == null ? 0 : cx.CREDITCOUNT, cx == null ? 0 : cx.DEBITCOUNT);
+        }
+
         /// <summary>
         /// Builds the cash report grid for one salesperson: each row splits amounts into columns
         /// col2 to col6 by source, col7 is the row total, and a final total row sums the top-level
@@ -342,5 +509,19 @@ namespace TeldeBex
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// One row of the cash report: the title, the amounts by source (col2 to col6) and the row total (col7).
+    /// </summary>
+    public class gridCalc
+    {
+        public string col1 { get; set; }
+        public double col2 { get; set; }
+        public double col3 { get; set; }
+        public double col4 { get; set; }
+        public double col5 { get; set; }
+        public double col6 { get; set; }
+        public double col7 { get; set; }
     }
 }

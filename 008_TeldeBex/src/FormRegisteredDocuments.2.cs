@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
-using WaitWindow;
 using Newtonsoft.Json;
 using System.Transactions;
 using System.Drawing.Drawing2D;

@@ -8,6 +8,51 @@ namespace TeldeBex
 {
   public partial class FormRegisteredDocuments : Form
   {
+    // The flow where the shipment comes first and the receiving side then makes the outgoing slip actual; nothing
+    // in the program turns it on.
+    private bool zeki = false;
+
+    public FormRegisteredDocuments()
+    {
+      this.InitializeComponent();
+    }
+
+    private void FormRegisteredDocuments_Load(object sender, EventArgs e)
+    {
+      this.cbWhousTyp.SelectedIndex = 0;
+    }
+
+    /// <summary>
+    /// Lists the warehouse transfer slips (STFICHE 25) coming into the user's warehouse (Malzeme Giriş) or going out
+    /// of it (Malzeme Çıkış), all of them for a user without a warehouse; latest first. Warehouses show as "nr, name".
+    /// </summary>
+    private void btnRefresh_Click(object sender, EventArgs e)
+    {
+      short whnr = (short) FormMain.userInfo.UserWhnr;
+      short firmnr = (short) FormMain.globalParameters.Firmnr;
+      bool giris = this.cbWhousTyp.SelectedIndex == 0;
+      using (DBEntities db = new DBEntities())
+      {
+        Dictionary<short, string> ambarlar = db.L_Capiwhouse.AsNoTracking().Where(x => x.FIRMNR == firmnr).ToList().ToDictionary(x => x.NR, x => x.NAME);
+        Func<short, string> ambar = nr => nr + ", " + (ambarlar.ContainsKey(nr) ? ambarlar[nr] : "");
+        IQueryable<Stfiche> fisler = db.Stfiche.AsNoTracking().Where(x => x.TRCODE == 25);
+        if (whnr != -1)
+          fisler = giris ? fisler.Where(x => x.DESTINDEX == whnr) : fisler.Where(x => x.SOURCEINDEX == whnr);
+        this.dataGridView1.DataSource = fisler.OrderByDescending(x => x.DATE_).ThenByDescending(x => x.LOGICALREF).ToList().Select(x => new
+        {
+          ID = x.LOGICALREF,
+          FISNO = x.FICHENO,
+          TARIH = x.DATE_,
+          CIKIS_AMBARI = ambar(x.SOURCEINDEX),
+          GIRIS_AMBARI = ambar(x.DESTINDEX),
+          CIKIS_DURUMU = x.STATUS == 0 ? "Gerçek" : "Öneri",
+          GIRIS_DURUMU = x.DESTSTATUS == 0 ? "Gerçek" : "Öneri",
+          SEVKDURUMU = x.DISPSTATUS == 1 ? "Sevk Edildi" : "Sevk Edilmedi",
+          TUTAR = x.NETTOTAL
+        }).ToList();
+      }
+    }
+
     /// <summary>
     /// Changes a registered transfer document's status from proposal to actual, after checking the
     /// list mode, the row's current statuses, the user's warehouse and the Pos right; the write

@@ -1,4 +1,3 @@
-using welvanix_secon6;
 using TeldeBex.Models;
 using TeldeBex.Restaurant;
 using Newtonsoft.Json.Linq;
@@ -10,7 +9,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static TeldeBex.Data;
 
 namespace TeldeBex
 {

@@ -506,6 +506,14 @@ namespace TeldeBex
         public string SPECODE { get; set; }
         public string GENEXP3 { get; set; }
         public double NETTOTAL { get; set; }
+        // warehouse transfers (FormRegisteredDocuments): from SOURCEINDEX to DESTINDEX; STATUS and DESTSTATUS 0 actual,
+        // 1 proposal, on the way out and in; DISPSTATUS 1 shipped
+        public string FICHENO { get; set; }
+        public short SOURCEINDEX { get; set; }
+        public short DESTINDEX { get; set; }
+        public short STATUS { get; set; }
+        public short DESTSTATUS { get; set; }
+        public short DISPSTATUS { get; set; }
     }
 
     [Table("STLINE")]
@@ -541,6 +549,8 @@ namespace TeldeBex
         public short CANCELLED { get; set; }
         public double CREDIT { get; set; }
         public string SPECCODE { get; set; }
+        public double DEBIT { get; set; }
+        public int BANKACCREF { get; set; }
     }
 
     [Table("BNFICHE")]
@@ -654,6 +664,9 @@ namespace TeldeBex
     {
         [Key]
         public int LOGICALREF { get; set; }
+        public short FIRMNR { get; set; }
+        public short NR { get; set; }
+        public string NAME { get; set; }
     }
 
     [Table("L_LDOCNUM")]

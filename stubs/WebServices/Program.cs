@@ -3,7 +3,7 @@
 // (tables, restaurant desks, gift vouchers, special/person, BemCheck), the Ixsazo payment terminal, the Pavo payment
 // device and the licence server. State lives in memory while the process runs; every answer is computed from it and
 // from the request. The licence server and BemCheck always refuse.
-// Usage: WebServices [port]   (default 18080; listens on 127.0.0.1 only)
+// Usage: WebServices [port] [SQL Server address]   (default 18080, 127.0.0.1,14330; listens on 127.0.0.1 only)
 using System.Globalization;
 using System.Net;
 using System.Security.Cryptography;
@@ -12,6 +12,7 @@ using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
+using Microsoft.Data.SqlClient;
 
 namespace WebServices;
 
@@ -27,6 +28,7 @@ static partial class Api
     static void Main(string[] args)
     {
         Port = args.Length > 0 ? int.Parse(args[0]) : 18080;
+        if (args.Length > 1) SqlAddress = args[1];
         CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = Inv;
         var builder = WebApplication.CreateSlimBuilder();
         builder.Logging.SetMinimumLevel(LogLevel.Warning);
@@ -106,7 +108,9 @@ static partial class Api
         {
             string table = S(r.B, "Table");
             if (table == null || F(r.B, "Fields") is not JsonObject fields) return Fail("Table ve Fields gerekli.");
-            if (!Tables.TryGetValue(table, out var rows)) return Fail($"Geçersiz nesne adı '{table}'.");
+            if (!Tables.TryGetValue(table, out var rows))
+                try { return Ok(DbUpdate(table, I(r.B, "Id"), fields)); }
+                catch (Exception e) when (e is SqlException or ArgumentException) { return Fail(e.Message); }
             var hit = rows.Where(x => Key(x) == I(r.B, "Id")).ToList();
             foreach (var row in hit)
                 foreach (var f in fields)
@@ -121,6 +125,11 @@ static partial class Api
         On(app, "POST", "/api/Tools/Query", r =>
         {
             try { return Ok(Select(S(r.B, "Sql") ?? "", Tables)); }
+            catch (ArgumentException e) when (e.Message.StartsWith("Geçersiz nesne adı"))
+            {
+                try { return Ok(DbQuery(S(r.B, "Sql"))); }
+                catch (SqlException x) { return Fail(x.Message); }
+            }
             catch (ArgumentException e) { return Fail(e.Message); }
         });
         MapDesks(app);
