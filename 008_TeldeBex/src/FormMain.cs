@@ -32,6 +32,8 @@ namespace TeldeBex
             Controls.Add(menuStrip1);
             menuStrip1.Items.Add("XML'den Malzeme Aktarımı", null, (s, e) => new FormImportItemXml().Show());
             menuStrip1.Items.Add("Ayarlar", null, (s, e) => new FormSettings().Show());
+            menuStrip1.Items.Add("Kasa Raporu", null, (s, e) => new FormCashReportSmart().Show());
+            menuStrip1.Items.Add("Kayıtlı Belgeler", null, (s, e) => new FormRegisteredDocuments().Show());
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace TeldeBex
                             int targetDesk = (int)targetDeskInfo.LOGICALREF;      // Hedef masa logicalref
 
                             var h = new Dictionary<string, object>();
-                            h.Add("BDATA", JsonConvert.SerializeObject(deskInfo));
+                            h.Add("BDATA", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(deskInfo))));
                             // The target is written before the source is cleared, so if the second
                             // call fails, the transactions exist on both tables rather than on
                             // neither.

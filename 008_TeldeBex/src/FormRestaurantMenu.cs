@@ -1,13 +1,138 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json;
+using static TeldeBex.Transfer;
 
 namespace TeldeBex
 {
+    /// <summary>
+    /// Desk picker on the transfer server's desks (BS_EXPRESS_DESKS by salon): a plain click takes a free desk for
+    /// this terminal (LOCKED) and closes with it in Result; the mode buttons on the right give desk info, a
+    /// reservation (Result is then the reservation), reopening a paid desk, merging two desks and unlocking.
+    /// </summary>
     public partial class FormRestaurantMenu : Form
     {
+        private int ButtonSpaceHeight;
+        private int ButtonSpaceWidth;
+        public dynamic Result;
+        private readonly bool desckSelect;
+        private Button fnButton;
+        private dynamic sourceDeskInfo;
+        private dynamic targetDeskInfo;
+        private List<dynamic> dyn;
+        private int salonRef = -1;
+
+        /// <param name="desckSelect">only empty desks may be picked</param>
+        public FormRestaurantMenu(bool desckSelect)
+        {
+            InitializeComponent();
+            this.desckSelect = desckSelect;
+        }
+
+        /// <summary>
+        /// One button per salon; the first one's desks are shown, then refreshed by the timer.
+        /// </summary>
+        private void FormRestaurantMenu_Load(object sender, EventArgs e)
+        {
+            dynamic result = getResult("SELECT * FROM BS_EXPRESS_SALONS WITH (NOLOCK)");
+            if (result == null || result.message != "Successful")
+            {
+                MessageBox.Show("Hata Oluştu !\r\n" + (result == null ? "Sunucuya erişilemiyor" : result.message));
+                return;
+            }
+            foreach (dynamic salon in (IEnumerable)result.Data)
+            {
+                Button button = new Button
+                {
+                    Text = salon.NAME,
+                    Tag = (int)salon.LOGICALREF,
+                    Size = new Size(120, 50),
+                    BackColor = Color.FromArgb(81, 115, 164),
+                    ForeColor = Color.White,
+                    FlatStyle = FlatStyle.Flat,
+                    Font = new Font("Segoe UI", 11, FontStyle.Bold)
+                };
+                button.Click += (s, ev) =>
+                {
+                    foreach (Control c in flpSalons.Controls)
+                        c.BackColor = Color.FromArgb(81, 115, 164);
+                    ((Control)s).BackColor = Color.LightBlue;
+                    salonRef = (int)((Control)s).Tag;
+                    getDesks(salonRef);
+                };
+                flpSalons.Controls.Add(button);
+            }
+            if (flpSalons.Controls.Count > 0)
+                ((Button)flpSalons.Controls[0]).PerformClick();
+            timer1.Enabled = true;
+        }
+
+        private void FormRestaurantMenu_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timer1.Enabled = false;
+        }
+
+        /// <summary>
+        /// Reloads the desks of the salon shown; the timer is held while it runs.
+        /// </summary>
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            if (salonRef == -1)
+                return;
+            bool running = timer1.Enabled;
+            timer1.Enabled = false;
+            getDesks(salonRef);
+            timer1.Enabled = running;
+        }
+
+        /// <summary>
+        /// A mode button turns its mode on (orange; the others off) or, pressed again, off; the next desk click acts
+        /// in that mode.
+        /// </summary>
+        private void fnButton_Click(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            bool on = button.BackColor == Color.White;
+            foreach (Button b in new[] { btnDeskInfo, btnRezervation, btnDeskOpen, btnDeskMerge, btnLockOpen })
+                b.BackColor = Color.White;
+            sourceDeskInfo = null;
+            tbMessage.Visible = on && button == btnDeskMerge;
+            tbMessage.Text = "[Birleştirilecek Masa]'yı seçiniz !";
+            if (on)
+                button.BackColor = Color.Orange;
+            fnButton = on ? button : null;
+        }
+
+        /// <summary>
+        /// The desk's row: name, opening time, persons, note and the number of its order lines.
+        /// </summary>
+        private void desksInfo(dynamic desk)
+        {
+            int lines = 0;
+            if (!string.IsNullOrEmpty(desk.BDATA.ToString()))
+            {
+                dynamic data = JsonConvert.DeserializeObject(Utility.Base64Decode(desk.BDATA.ToString()));
+                lines = data?.TRANSACTION?.Count ?? 0;
+            }
+            MessageBox.Show("Masa: " + desk.NAME + "\r\nAçılış: " + desk.DATE_ + "\r\nKişi Sayısı: " + desk.FORHOWMANYPERSON +
+                "\r\nAçıklama: " + desk.GENEXP1 + "\r\nSatır Sayısı: " + lines, "Masa Bilgisi");
+        }
+
+        /// <summary>
+        /// Adds the lines of a desk's order data ({"TRANSACTION": [...]}) to dyn; none for an empty desk.
+        /// </summary>
+        private void addTransactions(dynamic data)
+        {
+            if (data == null || data.TRANSACTION == null)
+                return;
+            foreach (dynamic line in data.TRANSACTION)
+                dyn.Add(line);
+        }
+
         /// <summary>
         /// Rebuilds the desk buttons for one salon: clears the panel, then lays out one button per
         /// row returned, eight per row, each the size of btnForReferance.
