@@ -31,6 +31,7 @@ namespace TeldeBex
                 cbSalesmanBegin.DataSource = db.Lg_slsman.AsNoTracking()
                     .Where(x => x.ACTIVE == 0 && (x.FIRMNR == firmnr || x.FIRMNR == -1))
                     .OrderBy(x => x.CODE)
+                    .ToList()
                     .Select(x => new { x.LOGICALREF, DEFINITION_ = x.CODE + " - " + x.DEFINITION_, x.CODE })
                     .ToList();
             }

@@ -1,6 +1,7 @@
 using TeldeBex.Models;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -38,18 +39,18 @@ namespace TeldeBex
         IQueryable<Stfiche> fisler = db.Stfiche.AsNoTracking().Where(x => x.TRCODE == 25);
         if (whnr != -1)
           fisler = giris ? fisler.Where(x => x.DESTINDEX == whnr) : fisler.Where(x => x.SOURCEINDEX == whnr);
-        this.dataGridView1.DataSource = fisler.OrderByDescending(x => x.DATE_).ThenByDescending(x => x.LOGICALREF).ToList().Select(x => new
-        {
-          ID = x.LOGICALREF,
-          FISNO = x.FICHENO,
-          TARIH = x.DATE_,
-          CIKIS_AMBARI = ambar(x.SOURCEINDEX),
-          GIRIS_AMBARI = ambar(x.DESTINDEX),
-          CIKIS_DURUMU = x.STATUS == 0 ? "Gerçek" : "Öneri",
-          GIRIS_DURUMU = x.DESTSTATUS == 0 ? "Gerçek" : "Öneri",
-          SEVKDURUMU = x.DISPSTATUS == 1 ? "Sevk Edildi" : "Sevk Edilmedi",
-          TUTAR = x.NETTOTAL
-        }).ToList();
+        // a table, so the commands can set a row's new status in its cell
+        DataTable table = new DataTable();
+        table.Columns.Add("ID", typeof (int));
+        table.Columns.Add("FISNO");
+        table.Columns.Add("TARIH", typeof (DateTime));
+        foreach (string column in new string[] { "CIKIS_AMBARI", "GIRIS_AMBARI", "CIKIS_DURUMU", "GIRIS_DURUMU", "SEVKDURUMU" })
+          table.Columns.Add(column);
+        table.Columns.Add("TUTAR", typeof (double));
+        foreach (Stfiche x in fisler.OrderByDescending(x => x.DATE_).ThenByDescending(x => x.LOGICALREF).ToList())
+          table.Rows.Add(x.LOGICALREF, x.FICHENO, (object) x.DATE_ ?? DBNull.Value, ambar(x.SOURCEINDEX), ambar(x.DESTINDEX),
+            x.STATUS == 0 ? "Gerçek" : "Öneri", x.DESTSTATUS == 0 ? "Gerçek" : "Öneri", x.DISPSTATUS == 1 ? "Sevk Edildi" : "Sevk Edilmedi", x.NETTOTAL);
+        this.dataGridView1.DataSource = table;
       }
     }
 
