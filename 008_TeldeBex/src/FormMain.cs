@@ -39,6 +39,8 @@ namespace TeldeBex
             menuStrip1.Items.Add("Entegratör Ayarları", null, (s, e) => new FormIntegratorSetting().Show());
             menuStrip1.Items.Add("Gelen e-Faturalar", null, (s, e) => new FormIntegration().Show());
             menuStrip1.Items.Add("Giden e-Faturalar", null, (s, e) => new FormIntegrationSend().Show());
+            menuStrip1.Items.Add("Kasa Raporu", null, (s, e) => new FormCashReportSmart().Show());
+            menuStrip1.Items.Add("Kayıtlı Belgeler", null, (s, e) => new FormRegisteredDocuments().Show());
         }
 
         /// <summary>

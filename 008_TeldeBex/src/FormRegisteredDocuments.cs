@@ -1,6 +1,7 @@
 using TeldeBex.Models;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -8,6 +9,51 @@ namespace TeldeBex
 {
   public partial class FormRegisteredDocuments : Form
   {
+    // The flow where the shipment comes first and the receiving side then makes the outgoing slip actual; nothing
+    // in the program turns it on.
+    private bool zeki = false;
+
+    public FormRegisteredDocuments()
+    {
+      this.InitializeComponent();
+    }
+
+    private void FormRegisteredDocuments_Load(object sender, EventArgs e)
+    {
+      this.cbWhousTyp.SelectedIndex = 0;
+    }
+
+    /// <summary>
+    /// Lists the warehouse transfer slips (STFICHE 25) coming into the user's warehouse (Malzeme Giriş) or going out
+    /// of it (Malzeme Çıkış), all of them for a user without a warehouse; latest first. Warehouses show as "nr, name".
+    /// </summary>
+    private void btnRefresh_Click(object sender, EventArgs e)
+    {
+      short whnr = (short) FormMain.userInfo.UserWhnr;
+      short firmnr = (short) FormMain.globalParameters.Firmnr;
+      bool giris = this.cbWhousTyp.SelectedIndex == 0;
+      using (DBEntities db = new DBEntities())
+      {
+        Dictionary<short, string> ambarlar = db.L_Capiwhouse.AsNoTracking().Where(x => x.FIRMNR == firmnr).ToList().ToDictionary(x => x.NR, x => x.NAME);
+        Func<short, string> ambar = nr => nr + ", " + (ambarlar.ContainsKey(nr) ? ambarlar[nr] : "");
+        IQueryable<Stfiche> fisler = db.Stfiche.AsNoTracking().Where(x => x.TRCODE == 25);
+        if (whnr != -1)
+          fisler = giris ? fisler.Where(x => x.DESTINDEX == whnr) : fisler.Where(x => x.SOURCEINDEX == whnr);
+        // a table, so the commands can set a row's new status in its cell
+        DataTable table = new DataTable();
+        table.Columns.Add("ID", typeof (int));
+        table.Columns.Add("FISNO");
+        table.Columns.Add("TARIH", typeof (DateTime));
+        foreach (string column in new string[] { "CIKIS_AMBARI", "GIRIS_AMBARI", "CIKIS_DURUMU", "GIRIS_DURUMU", "SEVKDURUMU" })
+          table.Columns.Add(column);
+        table.Columns.Add("TUTAR", typeof (double));
+        foreach (Stfiche x in fisler.OrderByDescending(x => x.DATE_).ThenByDescending(x => x.LOGICALREF).ToList())
+          table.Rows.Add(x.LOGICALREF, x.FICHENO, (object) x.DATE_ ?? DBNull.Value, ambar(x.SOURCEINDEX), ambar(x.DESTINDEX),
+            x.STATUS == 0 ? "Gerçek" : "Öneri", x.DESTSTATUS == 0 ? "Gerçek" : "Öneri", x.DISPSTATUS == 1 ? "Sevk Edildi" : "Sevk Edilmedi", x.NETTOTAL);
+        this.dataGridView1.DataSource = table;
+      }
+    }
+
     /// <summary>
     /// Changes a registered transfer document's status from proposal to actual, after checking the
     /// list mode, the row's current statuses, the user's warehouse and the Pos right; the write
