@@ -40,14 +40,7 @@ namespace EnterpriseApplications.Tests
         public void ErrorAnswersReachTheCallersInTheShapeTheyRead() =>
             Assert.Equal(new[] { "ERROR", "Kişi bulunamadı.", "HTTP Hatası: 404 - Not Found", "False", "0", "True" }, Domain.Value.Errors());
 
-        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() =>
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
-            AppDomain domain = AppDomain.CreateDomain("clients", null, setup);
-            return (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
-        });
+        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() => TeldeBexDomain.Create<Worker>("clients"));
 
         public class Worker : MarshalByRefObject
         {

@@ -38,12 +38,7 @@ namespace EnterpriseApplications.Tests
         [InlineData(workType.LOCAL, "ITEMS")]
         public void DBEntitiesReadsEverySetAndWritesAnItemInEachWorkType(workType type, string table)
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
-            // Mono fails on creating a domain after unloading one, so each stays until the run ends.
-            AppDomain domain = AppDomain.CreateDomain(type.ToString(), null, setup);
-            var worker = (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
+            var worker = TeldeBexDomain.Create<Worker>(type.ToString());
             string[] read = worker.ReadAndWrite(type, table);
             Assert.Equal(type == workType.LOCAL, read[0] == "501");
             Assert.Equal(new[] { "1", DateTime.Today.ToString("yyyy-MM-dd") }, read.Skip(1));

@@ -151,11 +151,7 @@ namespace EnterpriseApplications.Tests
         [Fact]
         public void PredicatesRunOnTheDatabaseAndTheVariantPickerReturnsTheChosenVariantWithItsStock()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
-            AppDomain domain = AppDomain.CreateDomain("helpers", null, setup);
-            var worker = (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
+            var worker = TeldeBexDomain.Create<Worker>("helpers");
             Assert.Equal(new[] { "PB-1", "PB-3" }, worker.Filtered());
             Assert.Equal(new[] { "602", "Mavi", "4" }, worker.PickVariant());
         }

@@ -53,14 +53,7 @@ namespace EnterpriseApplications.Tests
         public void AnArchivedInvoiceLeavesTheList() =>
             Assert.Equal(new[] { "1", "True False", "0" }, Domain.Value.Archive());
 
-        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() =>
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
-            AppDomain domain = AppDomain.CreateDomain("screensC", null, setup);
-            return (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
-        });
+        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() => TeldeBexDomain.Create<Worker>("screensC"));
 
         public class Worker : MarshalByRefObject
         {

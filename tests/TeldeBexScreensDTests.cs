@@ -41,14 +41,7 @@ namespace EnterpriseApplications.Tests
         public void TheDeskPickerMergesTwoDesksOrdersAndLocksTheDeskPicked() =>
             Assert.Equal(new[] { "Çay Simit Su", " 0", "OK 11 1", "Masa Kilitli !" }, Domain.Value.RestaurantMenu());
 
-        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() =>
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
-            AppDomain domain = AppDomain.CreateDomain("screensD", null, setup);
-            return (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
-        });
+        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() => TeldeBexDomain.Create<Worker>("screensD"));
 
         public class Worker : MarshalByRefObject
         {

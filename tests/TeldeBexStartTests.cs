@@ -46,14 +46,7 @@ namespace EnterpriseApplications.Tests
             Assert.Equal(new[] { "10", "20", "15", "" }, Domain.Value.Prices());
         }
 
-        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() =>
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "EnterpriseApplications.sln"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(root, "008_TeldeBex", "App.config") };
-            AppDomain domain = AppDomain.CreateDomain("Start", null, setup);
-            return (Worker)domain.CreateInstanceAndUnwrap(typeof(Worker).Assembly.FullName, typeof(Worker).FullName);
-        });
+        static readonly Lazy<Worker> Domain = new Lazy<Worker>(() => TeldeBexDomain.Create<Worker>("Start"));
 
         public class Worker : MarshalByRefObject
         {
