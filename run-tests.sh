@@ -27,4 +27,6 @@ trap 'kill $sqlpid $webpid $prnpid 2>/dev/null || true; sleep 1; rm -rf "$sqldir
 export CUPS_SERVER=$prndir/cups.sock
 
 export MONO_IOMAP=all
-xvfb-run -a dotnet test EnterpriseApplications.sln
+# -noreset: Mono's forms close a first display connection and open the next at once; an X server that resets when
+# its last client leaves refuses a connection made during the reset, and the domain that made it has no display.
+xvfb-run -a -s -noreset dotnet test EnterpriseApplications.sln
