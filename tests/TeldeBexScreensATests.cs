@@ -35,6 +35,12 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
+        public void FormVariansSavesAnItemsFirstVariantThenANewOne()
+        {
+            Assert.Equal(new[] { "V-001:KIRMIZI,M:ADET=SA-V-001", "V-002:MAVI,M:ADET=SA-V-002", "2" }, Domain.Value.FirstVariants());
+        }
+
+        [Fact]
         public void FormVariansChangesAVariantOnlyWhileNoSalesLineUsesIt()
         {
             Assert.Equal(new[] { "Yeni ad|SAV0009:MAVI,S:ADET=SA-0001", "False" }, Domain.Value.ChangeVariant());
@@ -321,6 +327,34 @@ namespace EnterpriseApplications.Tests
                         Get<Button>(form, "btnSave").PerformClick();
                         Application.DoEvents();
                         return new[] { listed }.Concat(messages).Concat(new[] { Variant(code.Text), list.Rows.Count.ToString() }).ToArray();
+                    }
+                });
+            }
+
+            // On the item without its variant: V-001 saved, then Yeni and V-002 with its own barcode.
+            public string[] FirstVariants()
+            {
+                return Run(() =>
+                {
+                    using (var db = new DBEntities())
+                        db.Database.ExecuteSqlCommand("DELETE FROM LG_001_VARIANT WHERE LOGICALREF = @p0", variant);
+                    using (var form = new FormVarians(item))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        DataGridView list = Get<DataGridView>(form, "dgvVariant"), features = Get<DataGridView>(form, "dgvMalzemeOzellikleri");
+                        foreach (var (code, colour) in new[] { ("V-001", "KIRMIZI"), ("V-002", "MAVI") })
+                        {
+                            Get<Button>(form, "btnNew").PerformClick();
+                            Pick(features, 0, "OZELLIKCODE", colour);
+                            Pick(features, 1, "OZELLIKCODE", "M");
+                            Get<TextBox>(form, "tbCode").Text = code;
+                            Get<TextBox>(form, "tbName").Text = colour;
+                            Barcode(form, 0, "SA-" + code);
+                            Get<Button>(form, "btnSave").PerformClick();
+                            Application.DoEvents();
+                        }
+                        return messages.Concat(new[] { Variant("V-001"), Variant("V-002"), list.Rows.Count.ToString() }).ToArray();
                     }
                 });
             }

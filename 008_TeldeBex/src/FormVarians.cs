@@ -1310,7 +1310,8 @@ namespace TeldeBex
                         dgvVariant.ClearSelection();
                         dgvVariant.Rows[lastRow].Selected = true;
 
-                        var firstColumn = dgvVariant.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                        // Mono's GetFirstColumn does not see a column's Visible state and finds none
+                        var firstColumn = dgvVariant.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                         if (firstColumn != null)
                         {
                             dgvVariant.CurrentCell = dgvVariant.Rows[lastRow].Cells[firstColumn.Index];
