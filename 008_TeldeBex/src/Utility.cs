@@ -122,7 +122,21 @@ namespace TeldeBex
             using (PrintDocument document = new PrintDocument())
             {
                 document.DocumentName = "Hediye Çeki";
-                document.PrintPage += (s, e) => CouponDraw(e.Graphics, data);
+                // Mono's printer Graphics keeps only the first string drawn into a rectangle: the coupon is drawn on a
+                // bitmap, three pixels to the page's hundredth of an inch, and the page prints that image.
+                document.PrintPage += (s, e) =>
+                {
+                    using (Bitmap coupon = new Bitmap(840, 1200))
+                    {
+                        using (Graphics g = Graphics.FromImage(coupon))
+                        {
+                            g.Clear(Color.White);
+                            g.ScaleTransform(3, 3);
+                            CouponDraw(g, data);
+                        }
+                        e.Graphics.DrawImage(coupon, 0, 0, 280, 400);
+                    }
+                };
                 try
                 {
                     if (print)
