@@ -47,7 +47,7 @@ namespace EnterpriseApplications.Tests
 
         [Fact]
         public void AnIncomingInvoiceMatchedAndRecordedIsMarkedProcessed() =>
-            Assert.Equal(new[] { "Eşleşmedi Eşleşmedi Eşleşmedi", "0:W-CAY=I 4:KGM=KG 5:S=C", "True 1 240 I:0:2:200:20", "True", "" }, Domain.Value.Match());
+            Assert.Equal(new[] { "Eşleşmedi Eşleşmedi Eşleşmedi Eşleşmedi Eşleşmedi", "0:W-CAY=I 0:Şeker=I 4:KGM=KG 5:S=C", "True 2 288 I:0:2:200:20,I:0:1:40:20", "True", "" }, Domain.Value.Match());
 
         [Fact]
         public void AnArchivedInvoiceLeavesTheList() =>
@@ -240,8 +240,8 @@ namespace EnterpriseApplications.Tests
                 });
             }
 
-            // An e-invoice of 2 x 50 + 20% VAT (the seller's item code W-CAY, in KGM) sent through Hızlı by the supplier to the
-            // receiver; the settings are then the receiver's, of the integrator given, and its incoming invoice is in the table.
+            // An e-invoice of 2 x 100 (the seller's item code W-CAY) and 1 x 40 (no seller's code), in KGM, + 20% VAT, sent
+            // through Hızlı by the supplier to the receiver; the settings are then the receiver's, of the integrator given, and its incoming invoice is in the table.
             WelvanixInvoices Incoming(string supplier, IntegratorType type)
             {
                 string receiver = Digits(10), uuid;
@@ -252,12 +252,14 @@ namespace EnterpriseApplications.Tests
                     invoiceheader = new InvoiceHeader
                     {
                         UUID = uuid = client.GetUUID(), Invoice_ID = client.GetInvoiceId(random.Next(1000), "SCG"), ProfileID = "TEMELFATURA", InvoiceTypeCode = "SATIS",
-                        IssueDate = DateTime.Today.ToString("yyyy-MM-dd"), DocumentCurrencyCode = "TRY", LineExtensionAmount = 200, TaxInclusiveAmount = 240, PayableAmount = 240,
-                        Taxes = new List<TaxItem> { new TaxItem { Tax_Code = "0015", Tax_Name = "KDV", Tax_Base = 200, Tax_Perc = 20, Tax_Amnt = 40 } }
+                        IssueDate = DateTime.Today.ToString("yyyy-MM-dd"), DocumentCurrencyCode = "TRY", LineExtensionAmount = 240, TaxInclusiveAmount = 288, PayableAmount = 288,
+                        Taxes = new List<TaxItem> { new TaxItem { Tax_Code = "0015", Tax_Name = "KDV", Tax_Base = 240, Tax_Perc = 20, Tax_Amnt = 48 } }
                     },
                     customer = new Customer { IdentificationID = receiver, PartyName = "ALICI A.Ş." },
                     invoiceLines = new List<InvoiceLine> { new InvoiceLine { ID = 1, Item_ID_Seller = "W-CAY", Item_Name = "Çay", Quantity_Amount = 2, Quantity_Unit_User = "KGM", Price_Amount = 100, Price_Total = 200,
-                        lineTaxes = new List<TaxItem> { new TaxItem { Tax_Code = "0015", Tax_Name = "KDV", Tax_Base = 200, Tax_Perc = 20, Tax_Amnt = 40 } } } }
+                        lineTaxes = new List<TaxItem> { new TaxItem { Tax_Code = "0015", Tax_Name = "KDV", Tax_Base = 200, Tax_Perc = 20, Tax_Amnt = 40 } } },
+                        new InvoiceLine { ID = 2, Item_Name = "Şeker", Quantity_Amount = 1, Quantity_Unit_User = "KGM", Price_Amount = 40, Price_Total = 40,
+                        lineTaxes = new List<TaxItem> { new TaxItem { Tax_Code = "0015", Tax_Name = "KDV", Tax_Base = 40, Tax_Perc = 20, Tax_Amnt = 8 } } } }
                 };
                 // the clients' awaits come back to this thread's loop, so they are waited for off it
                 var sent = Task.Run(() => client.SendInvoiceAsync(new List<InvoiceRequestModel> { new InvoiceRequestModel { AppType = 1, LocalId = 1, InvoiceModel = model } })).Result;
@@ -357,7 +359,7 @@ namespace EnterpriseApplications.Tests
                 });
             }
 
-            // The Pavo invoice matched on FormMatching (supplier, item, unit picked), then recorded on FormInvoice: the rows first
+            // The Pavo invoice matched on FormMatching (supplier, each line's item and unit picked), then recorded on FormInvoice: the rows first
             // shown, the matches saved (TYP:code, S the supplier), the purchase invoice (its supplier, lines, total, line as
             // I item:type:amount:total:VAT), and the invoice marked processed.
             public string[] Match()
@@ -378,10 +380,13 @@ namespace EnterpriseApplications.Tests
                         more(f, 0);
                     });
                     Step<FormCustomers>(f => Pick(f, card.CODE));
-                    Step<FormMatching>(f => more(f, 1));
-                    Step<FormMaterials>(f => Pick(f, item.CODE));
-                    Step<FormMatching>(f => more(f, 2));
-                    Step<FormMultiGridSelect>(f => Pick(f, "KG"));
+                    foreach (int n in new[] { 1, 3 })
+                    {
+                        Step<FormMatching>(f => more(f, n));
+                        Step<FormMaterials>(f => Pick(f, item.CODE));
+                        Step<FormMatching>(f => more(f, n + 1));
+                        Step<FormMultiGridSelect>(f => Pick(f, "KG"));
+                    }
                     Step<FormMatching>(f => C<Button>(f, "btnSave").PerformClick());
                     Step<FormInvoice>(f => f.Controls.OfType<Panel>().SelectMany(p => p.Controls.OfType<Button>()).Single(b => b.Text == "KAYDET").PerformClick());
                     bool gone;

@@ -112,9 +112,8 @@ namespace TeldeBex
         }
 
         /// <summary>
-        /// The Hızlı JSON (with or without its JsonFile wrapper) in the parsed XML's shape, keyed as
-        /// FormIntegration keys it: the party by customer.IdentificationID, a line by its seller's
-        /// item code, else its name.
+        /// The Hızlı JSON (with or without its JsonFile wrapper) in the parsed XML's shape, the party
+        /// keyed as FormIntegration keys it, by customer.IdentificationID.
         /// </summary>
         private static PavoXmlParse FromJson(string json)
         {
@@ -131,11 +130,9 @@ namespace TeldeBex
                 PayableAmount = (double?)header?["PayableAmount"] ?? 0
             };
             foreach (JToken line in invoice["invoiceLines"] ?? new JArray())
-            {
-                string code = (string)line["Item_ID_Seller"];
                 result.Lines.Add(new PavoXmlParse.Line
                 {
-                    ItemCode = string.IsNullOrEmpty(code) ? (string)line["Item_Name"] : code,
+                    ItemCode = (string)line["Item_ID_Seller"],
                     ItemName = (string)line["Item_Name"],
                     UnitCode = (string)line["Quantity_Unit_User"] ?? "C62",
                     Quantity = (double?)line["Quantity_Amount"] ?? 0,
@@ -143,7 +140,6 @@ namespace TeldeBex
                     Total = ((double?)line["Price_Total"] ?? 0) - (line["lineAllowanceCharges"] ?? new JArray()).Sum(a => (double?)a["Amount"] ?? 0),
                     VatRate = (double?)line["lineTaxes"]?.FirstOrDefault()?["Tax_Perc"]
                 });
-            }
             foreach (JToken discount in invoice["allowanceCharges"] ?? new JArray())
                 result.Lines.Add(new PavoXmlParse.Line { ItemName = (string)discount["AllowanceChargeReason"], LineType = 2, GlobTrans = 1, Total = (double?)discount["Amount"] ?? 0 });
             return result;
@@ -151,7 +147,8 @@ namespace TeldeBex
 
         /// <summary>
         /// Looks up the supplier and each line's item or service (whichever type the match was saved
-        /// with) and unit, and shows them. The VAT is the document's, else the item card's.
+        /// with) and unit, and shows them. A line is keyed as FormIntegration matches it: by its
+        /// seller's item code, else its name. The VAT is the document's, else the item card's.
         /// </summary>
         private void Eslestir()
         {
@@ -164,11 +161,12 @@ namespace TeldeBex
                 supplier = cari == null ? null : context.Clcard.AsNoTracking().FirstOrDefault(x => x.CODE == cari);
                 foreach (var line in document.Lines)
                 {
-                    var satir = new Satir { Line = line, LineType = line.LineType, WebCode = line.ItemCode, Vat = line.VatRate ?? 0 };
+                    string code = string.IsNullOrEmpty(line.ItemCode) ? line.ItemName : line.ItemCode;
+                    var satir = new Satir { Line = line, LineType = line.LineType, WebCode = code, Vat = line.VatRate ?? 0 };
                     satirlar.Add(satir);
                     if (line.LineType == 2) continue;
                     var match = context.WelvanixMatching.AsNoTracking()
-                        .Where(x => (x.TYP == (short)Matching.Malzeme || x.TYP == (short)Matching.Hizmet) && x.PARTYCODE == party && x.COMMONCODE == line.ItemCode).FirstOrDefault();
+                        .Where(x => (x.TYP == (short)Matching.Malzeme || x.TYP == (short)Matching.Hizmet) && x.PARTYCODE == party && x.COMMONCODE == code).FirstOrDefault();
                     if (match != null && match.TYP == (short)Matching.Hizmet)
                     {
                         satir.LineType = 4;
