@@ -48,46 +48,7 @@ namespace TeldeBex
         /// </summary>
         private dynamic GetCashTotals(string specode, int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
         {
-            double? value = 0;
-            Expression<Func<Kslines, bool>> specodePredicate = PredicateBuilder.True<Kslines>();
-            // Any specode containing "MANUEL" restricts the rows to that exact SPECODE; any
-            // other value, including one without that text, keeps every row whose SPECODE is
-            // not exactly "MANUEL".
-            if (specode.Contains("MANUEL"))
-            {
-                specodePredicate = PredicateBuilder.And(specodePredicate, x => x.SPECODE == specode);
-            }
-            else
-            {
-                specodePredicate = PredicateBuilder.And(specodePredicate, x => x.SPECODE != "MANUEL");
-            }
-
-            dynamic totals = null;
-            using (var db = new DBEntities())
-            {
-                // TRCODE 11 rows feed CREDIT and TRCODE 12 rows feed DEBIT. Grouping by
-                // SALESMANREF after filtering on one salesman yields at most one group, so
-                // FirstOrDefault returns that group or null.
-                totals = db.Kslines.AsNoTracking()
-                    .Where(x => new short[] { 11, 12 }.Contains(x.TRCODE) && x.SALESMANREF.Equals(slsmanId))
-                    .Where(predicateForKslines)
-                    .Where(specodePredicate)
-                    .GroupBy(x => x.SALESMANREF)
-                    .Select(g => new
-                    {
-                        CREDIT = g.Sum(c => c.TRCODE.Equals(11) ? (double?)c.AMOUNT : value),
-                        DEBIT = g.Sum(c => c.TRCODE.Equals(12) ? (double?)c.AMOUNT : value)
-                    })
-                    .FirstOrDefault();
-
-                // No matching rows gives null rather than a zero group, so callers always get
-                // an object with CREDIT and DEBIT.
-                if (totals == null)
-                {
-                    totals = new { CREDIT = 0d, DEBIT = 0d };
-                }
-            }
-            return totals;
+            return new SalesmanTotalsQuery(slsmanId, predicateForClfiche, predicateForKslines).GetCashTotals(specode);
         }
 
         /// <summary>
@@ -144,28 +105,26 @@ namespace TeldeBex
         /// </summary>
         private dynamic GetCancelTotals(int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
         {
-            dynamic totals = null;
-            using (var db = new DBEntities())
-            {
-                totals = db.Clfiche.AsNoTracking()
-                    .Where(x => new short[] { 70 }.Contains(x.TRCODE) && x.CANCELLED == 1 && x.SALESMANREF.Equals(slsmanId))
-                    .Where(predicateForClfiche)
-                    .GroupBy(x => x.SALESMANREF)
-                    .Select(g => new
-                    {
-                        CREDIT = g.Sum(c => c.CREDIT),
-                        CREDITCOUNT = g.Count(c => new short[] { 70 }.Contains(c.TRCODE))
-                    })
-                    .FirstOrDefault();
+            return new SalesmanTotalsQuery(slsmanId, predicateForClfiche, predicateForKslines).GetCreditTotals();
+        }
 
-                // Zero defaults keep CREDIT and CREDITCOUNT readable when no cancelled records
-                // match.
-                if (totals == null)
-                {
-                    totals = new { CREDIT = 0d, CREDITCOUNT = 0 };
-                }
+        /// <summary>
+        /// One salesman's totals under the report's date or shift predicates; its queries are in
+        /// FormCashReportSmart.cs.cs. Rows outside a sum's TRCODE add value (0).
+        /// </summary>
+        private sealed partial class SalesmanTotalsQuery
+        {
+            private readonly int slsmanId;
+            private readonly Expression<Func<Clfiche, bool>> predicateForClfiche;
+            private readonly Expression<Func<Kslines, bool>> predicateForKslines;
+            private readonly double? value = 0;
+
+            internal SalesmanTotalsQuery(int slsmanId, Expression<Func<Clfiche, bool>> predicateForClfiche, Expression<Func<Kslines, bool>> predicateForKslines)
+            {
+                this.slsmanId = slsmanId;
+                this.predicateForClfiche = predicateForClfiche;
+                this.predicateForKslines = predicateForKslines;
             }
-            return totals;
         }
 
         /// <summary>

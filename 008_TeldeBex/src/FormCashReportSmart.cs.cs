@@ -5,15 +5,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Data.Entity;
-using EntityFramework.Extensions;
-using static TeldeBex.GlobalConstants;
-using System.Data.SQLite;
-using BarcodeLib;
-using ExtensionMethods;
-using TeldeBex.Managers;
-using THPRINTLib;
 using Cursor = System.Windows.Forms.Cursor;
 using System.Linq.Expressions;
 

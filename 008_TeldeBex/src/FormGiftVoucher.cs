@@ -755,9 +755,6 @@ namespace TeldeBex
 
         private void hediyeÇekiDüzenleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The coupon's layout was edited in FastReport's designer, which this build does not have: the coupon is
-            // drawn in code (Utility.CouponPrint), and print(false) shows it in the print preview.
-            MessageBox.Show("Kupon tasarımcısı (FastReport) bu sürümde yok, kupon düzeni değiştirilemez. Kupon baskı önizlemesinde gösterilecek.", "Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
             print(false);
         }
 
