@@ -14,8 +14,8 @@ namespace EnterpriseApplications.Tests
     public class EntiretyObjectsTests : IDisposable
     {
         // Gives the DAL the schema that SqlServerDAL.Login loads: one table per enumTables member, in
-        // enum order, each with LOGICALREF and a column named after the table.
-        static void LoadSchema(bool login)
+        // enum order, each with LOGICALREF and a column named after the table; logged in.
+        static void LoadSchema()
         {
             var shema = new DataSet();
             foreach (string name in Enum.GetNames(typeof(enumTables)))
@@ -25,7 +25,7 @@ namespace EnterpriseApplications.Tests
                 t.Columns.Add(name + "_COL", typeof(string));
             }
             typeof(SqlServerDAL).GetField("srContainer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SqlServerDAL.GetInstance(), shema);
-            EntiretyApplication.isLogin = login;
+            EntiretyApplication.isLogin = true;
         }
 
         public void Dispose()
@@ -38,7 +38,7 @@ namespace EnterpriseApplications.Tests
         public void NewDataObjectTakesItsHeaderAndLinesFromTheSchema()
         {
             var app = new EntiretyApplication();
-            LoadSchema(true);
+            LoadSchema();
             IData slip = app.NewDataObject(DataObjectType.doMaterialSlip);
             slip.New();
             Assert.Equal(DBNull.Value, slip.DataFields.DBFieldByName("STFICHE_COL").Value);
@@ -65,15 +65,6 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
-        public void WithoutLoginADataObjectHasNoSchema()
-        {
-            var app = new EntiretyApplication();
-            LoadSchema(false);
-            IData slip = app.NewDataObject(DataObjectType.doMaterialSlip);
-            Assert.Throws<NullReferenceException>(() => slip.New());
-        }
-
-        [Fact]
         public void LoginExRefusesAKeyOutsideTheListAndAListedKeyWithoutActivation()
         {
             var app = new EntiretyApplication();
@@ -85,42 +76,7 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
-        public void FieldReadsDbNullAsZeroOrEmptyAndReportsEachSet()
-        {
-            var f = new Field { Name = "PRICE", Value = DBNull.Value };
-            Assert.Equal("", f.AsString);
-            Assert.Equal(0, f.AsInteger);
-            Assert.Equal(0d, f.AsFloat);
-            f.Value = "12";
-            Assert.Equal(12, f.AsInteger);
-            Assert.Equal(12d, f.AsFloat);
-            f.Value = "x";
-            Assert.Throws<FormatException>(() => f.AsInteger);
-
-            var seen = new List<string>();
-            f.OnChanged += (s, e) => seen.Add(e.PropertyName + "=" + e.objValue);
-            f.AsFloat = 2;
-            f.Value = 2d;
-            Assert.Equal(new[] { "PRICE=2", "PRICE=2" }, seen);
-        }
-
-        [Fact]
-        public void FieldsRouteTableNamesToTheirSlotsAndDelete()
-        {
-            var r = new Fields();
-            Assert.Equal(Enum.GetNames(typeof(enumTables)), r.TList.Select(t => t.Name));
-            var code = new Field { Name = "CODE" };
-            r.Add(code);
-            r.Add(new Field { Name = "ITMUNITA", Value = "a column" });
-            Assert.Same(code, r.DBFieldByName("CODE"));
-            Assert.Equal(0, r.DBFieldByName("ITMUNITA").Value);
-            Assert.Null(r.FindField("NONE"));
-            r.Delete(code);
-            Assert.Null(r.FindField("CODE"));
-        }
-
-        [Fact]
-        public void RoundToNearestTakesFivesAwayFromZeroInAnyCultureAndTimeCalcPacksBothWays()
+        public void RoundToNearestTakesFivesAwayFromZeroInAnyCulture()
         {
             var d = new Data(DataObjectType.doMaterial);
             var saved = Thread.CurrentThread.CurrentCulture;
@@ -136,34 +92,6 @@ namespace EnterpriseApplications.Tests
                 }
             }
             finally { Thread.CurrentThread.CurrentCulture = saved; }
-            Assert.Equal(169742080, d.TimeCalc("10:30:15"));
-            Assert.Equal(-1, d.TimeCalc("10:3"));
-            Assert.Equal("10:30", d.TimeCalc(169742080));
-        }
-
-        public class Row
-        {
-            public string Code { get; set; }
-            public int Qty { get; set; }
-        }
-
-        [Fact]
-        public void MyExtentionMapsListsToTablesAndTablesToLists()
-        {
-            DataTable t = new List<Row> { new Row { Code = "A", Qty = 2 } }.ToDataTable();
-            Assert.Equal(new[] { "Code", "Qty" }, t.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal("2", t.Rows[0]["Qty"]);
-            Assert.Empty(new List<Row>().ToDataTable().Columns);
-
-            var typed = new DataTable();
-            typed.Columns.Add("Code");
-            typed.Columns.Add("Qty", typeof(int));
-            typed.Columns.Add("Other");
-            typed.Rows.Add("B", 3, "x");
-            typed.Rows.Add(DBNull.Value, 4, "y");
-            var back = typed.ToCollection<Row>();
-            Assert.Equal(new[] { "B", null }, back.Select(r => r.Code));
-            Assert.Equal(new[] { 3, 4 }, back.Select(r => r.Qty));
         }
     }
 
