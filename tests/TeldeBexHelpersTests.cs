@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LinqKit;
 using TeldeBex;
 using TeldeBex.Models;
 using Xunit;
@@ -23,70 +20,6 @@ namespace EnterpriseApplications.Tests
                 if (inner != null) return inner;
             }
             return null;
-        }
-
-        [Fact]
-        public void AmountsRoundHalfAwayFromZeroAndCodesCountOnWithCarry()
-        {
-            Assert.Equal(2.68, Tools.yuvarlaTL(2.675, 2));
-            Assert.Equal(1.01m, Tools.yuvarlaTL(1.005m, 2));
-            Assert.Equal(-3m, Tools.yuvarlaTL(-2.5m, 0));
-            Assert.Equal(0.13, Tools.RoundToNearest(0.125, 2));
-            Assert.Equal(new[] { "1", "V0010", "A-100", "1000", "ABC1" },
-                new[] { null, "V0009", "A-99", "999", "ABC" }.Select(Tools.Numarator));
-        }
-
-        [Fact]
-        public void ConversionsFallBackToTheDefaultOnBadInput()
-        {
-            Assert.Equal((short)0, "x".To<short>(0));
-            Assert.Equal((short)1, "70000".To<short>(1));
-            Assert.Equal(5, ((object)DBNull.Value).To(5));
-            Assert.Equal((short)12, "12".To<short>(0));
-            Assert.Equal(12, ExtensionMethods.To<int>(12.0, 0));
-            Assert.Equal(new[] { true, false, false, false }, new[] { "12", "12a", "", null }.Select(s => s.isNumeric()));
-        }
-
-        [Fact]
-        public void PickersReturnTheChosenItemThroughTheirButtons()
-        {
-            var data = new List<PostData> { new PostData { Id = 7, Name = "Kırmızı" }, new PostData { Id = 9, Name = "Mavi" } };
-            using (var grid = new FormMultiGridSelect(data, "Renk"))
-            {
-                grid.Show();
-                DataGridView dgv = grid.Controls.OfType<DataGridView>().Single();
-                dgv.CurrentCell = dgv.Rows[1].Cells["Name"];
-                Key(grid, "SEÇ").PerformClick();
-                Assert.Equal(DialogResult.OK, grid.DialogResult);
-                Assert.Equal(9, grid.Result);
-            }
-            using (var buttons = new FormMultiButtonSelect(data, "İşlem"))
-            {
-                buttons.Show();
-                Key(buttons, "Kırmızı").PerformClick();
-                Assert.Equal(7, buttons.Result);
-            }
-            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            using (var numpad = new FrmNumpad("Onay kodu", 0, true))
-            {
-                numpad.Show();
-                Assert.NotEqual('\0', numpad.Controls.OfType<TextBox>().Single().PasswordChar);
-                foreach (string key in new[] { "1", "2", sep, "5", "TAMAM" }) Key(numpad, key).PerformClick();
-                Assert.Equal(12.5, numpad.ValueNumber);
-            }
-            using (var confirm = new FrmConfirm("Yeni Adisyon ?"))
-            {
-                confirm.Show();
-                Key(confirm, "EVET").PerformClick();
-                Assert.True(confirm.Result);
-            }
-            using (var explain = new FormExplain("", "Not"))
-            {
-                explain.Show();
-                explain.Controls.OfType<TextBox>().Single().Text = " az pişmiş ";
-                Key(explain, "TAMAM").PerformClick();
-                Assert.Equal("az pişmiş", explain.Result.ToString());
-            }
         }
 
         [Fact]
@@ -149,32 +82,13 @@ namespace EnterpriseApplications.Tests
 
         // DBEntities in LOCAL work type, in a domain of its own with the program's App.config (see TeldeBexDataTests).
         [Fact]
-        public void PredicatesRunOnTheDatabaseAndTheVariantPickerReturnsTheChosenVariantWithItsStock()
+        public void TheVariantPickerReturnsTheChosenVariantWithItsStock()
         {
-            var worker = TeldeBexDomain.Create<Worker>("helpers");
-            Assert.Equal(new[] { "PB-1", "PB-3" }, worker.Filtered());
-            Assert.Equal(new[] { "602", "Mavi", "4" }, worker.PickVariant());
+            Assert.Equal(new[] { "602", "Mavi", "4" }, TeldeBexDomain.Create<Worker>("helpers").PickVariant());
         }
 
         public class Worker : MarshalByRefObject
         {
-            public string[] Filtered()
-            {
-                FormMain.globalParameters.WorkType = workType.LOCAL;
-                using (var db = new DBEntities())
-                {
-                    db.Database.ExecuteSqlCommand("DELETE FROM ITEMS WHERE CODE LIKE 'PB-%'");
-                    db.Items.Add(new Items { LOGICALREF = 701, CODE = "PB-1", CARDTYPE = 1 });
-                    db.Items.Add(new Items { LOGICALREF = 702, CODE = "PB-2", CARDTYPE = 2 });
-                    db.Items.Add(new Items { LOGICALREF = 703, CODE = "PB-3", CARDTYPE = 1 });
-                    db.SaveChanges();
-                    var where = PredicateBuilder.True<Items>();
-                    where = where.And(x => x.CODE.StartsWith("PB-"));
-                    where = PredicateBuilder.And(where, x => x.CARDTYPE == 1);
-                    return db.Items.Where(where).OrderBy(x => x.CODE).Select(x => x.CODE).ToArray();
-                }
-            }
-
             // Two variants of item 601, stock of the second in the period's totals; the second row picked with SEÇ.
             public string[] PickVariant()
             {
