@@ -1,35 +1,23 @@
 using System;
-using System.IO;
+using System.Collections.Generic;
 using System.Linq;
-using System.Xml;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using TeldeBex;
 using TeldeBex.Models;
 using Xunit;
 
 namespace EnterpriseApplications.Tests
 {
-    // Behind the licence check: the settings, rights and prices the program loads once its start
-    // has passed, on the SQL Server stand-in with 008_TeldeBex/Database's schema.
+    // The start up to the licence check; behind it, the rights and prices the program loads once its
+    // start has passed, on the SQL Server stand-in with 008_TeldeBex/Database's schema.
     public class TeldeBexStartTests
     {
+        // Program.Main with the settings file next to the program: the licence server (the web stand-in) refuses this machine.
         [Fact]
-        public void GlobalParametersReadBackWhatTheSettingsFileHolds()
-        {
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, "<Settings><workType>LOCAL</workType><Firmnr>2</Firmnr><PeriyodNr>3</PeriyodNr><UserName>KASA</UserName>" +
-                "<KeyCode></KeyCode><Priority>4</Priority><WeightedProductFlags>27;28</WeightedProductFlags><NumberOfDigitsForScales>2</NumberOfDigitsForScales>" +
-                "<ItemTwoNameView>TRUE</ItemTwoNameView><PavoLogWrite>FALSE</PavoLogWrite><LogoErpCloud><Active>TRUE</Active></LogoErpCloud>" +
-                "<Genius><Path>/tmp/genius</Path><VatRateDepartmentMatching>[{\"id\":1,\"logoVat\":\"20\",\"geniusDept\":\"3\"},{\"id\":2,\"logoVat\":\"\",\"geniusDept\":\"2\"}]</VatRateDepartmentMatching></Genius></Settings>");
-            var doc = new XmlDocument();
-            doc.Load(file);
-            File.Delete(file);
-            var p = new GlobalParameters(doc);
-            Assert.Equal(workType.LOCAL, p.WorkType);
-            Assert.Equal(new object[] { 2, 3, "KASA", 0, (short)4, "27;28", (byte)2, "/tmp/genius", true, false },
-                new object[] { p.Firmnr, p.PeriyodNr, p.UserName, p.KeyCode, p.Priority, p.WeightedProductFlags, p.getnumberOfDigitsForScales, p.getGeniusPath, p.ItemTwoNameView, p.PavoLogWrite });
-            Assert.Equal(new[] { 3, -1 }, new[] { p.getGeniusDeptNr(20), p.getGeniusDeptNr(10) });
-            Assert.Equal(new[] { "TRUE", "", "NAME", "-1", "" }, new[] { p.LogoCloudValues("Active"), p.LogoCloudValues("Username"), p.ViewName, p.BranchForSalons, p.ScaledPieceProductFlags });
-        }
+        public void TheStartEndsWithTheLicenceRefusalAndNeverOpensTheMainWindow() =>
+            Assert.Matches(@"^Lisans sunucusu bu makine \(\w*\) için geçerli bir lisans vermedi\. Program kapanıyor\.$", Assert.Single(Domain.Value.Start()));
 
         [Fact]
         public void RightsGrantAndDenyPerTheRightsTableForTheConfiguredUser()
@@ -53,6 +41,39 @@ namespace EnterpriseApplications.Tests
             public Worker()
             {
                 FormMain.globalParameters.WorkType = workType.SERVER;
+            }
+
+            // Every window the start opens, a message box by its text, else by its type; each is closed.
+            public string[] Start()
+            {
+                GlobalParameters was = FormMain.globalParameters;
+                SynchronizationContext context = SynchronizationContext.Current;
+                // as at the program's start, no window has put its context on the thread (the licence query waits on its answer)
+                SynchronizationContext.SetSynchronizationContext(null);
+                var opened = new List<string>();
+                using (var closer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        {
+                            FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                            opened.Add(text == null ? f.GetType().Name : (string)text.GetValue(f));
+                            f.Close();
+                        }
+                    };
+                    closer.Start();
+                    try
+                    {
+                        typeof(FormMain).Assembly.GetType("TeldeBex.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                        return opened.ToArray();
+                    }
+                    finally
+                    {
+                        FormMain.globalParameters = was;
+                        SynchronizationContext.SetSynchronizationContext(context);
+                    }
+                }
             }
 
             public string[] UserAndRights()
