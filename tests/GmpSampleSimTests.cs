@@ -171,6 +171,21 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
+        public void TsmUniqueIdPickedFromTheListIsTheNextReceiptsUniqueId()
+        {
+            using (var form = PairedForm())
+            {
+                form.m_getTSMUniqueIDMenuItem.PerformClick();
+                form.m_txtServiceBranchCode.Text = "34";
+                form.m_btnServiceComplete.PerformClick();
+                form.m_lstUniqueID.SelectedIndex = 0;
+                Press(form, form.m_btnK_017, "1000");
+                Assert.Equal(form.label2.Text, BitConverter.ToString(Ticket().uniqueId).Replace("-", ""));
+                form.m_btnVoidAllTicket_059.PerformClick();
+            }
+        }
+
+        [Fact]
         public void InvoiceSentFromTheDocumentTabOpensAnInvoiceTicket()
         {
             using (var form = PairedForm())
