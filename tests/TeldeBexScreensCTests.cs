@@ -51,7 +51,7 @@ namespace EnterpriseApplications.Tests
 
         [Fact]
         public void AnArchivedInvoiceLeavesTheList() =>
-            Assert.Equal(new[] { "1", "True False", "0" }, Domain.Value.Archive());
+            Assert.Equal(new[] { "1", "0", "True False", "0" }, Domain.Value.Archive());
 
         static readonly Lazy<Worker> Domain = new Lazy<Worker>(() => TeldeBexDomain.Create<Worker>("screensC"));
 
@@ -293,6 +293,10 @@ namespace EnterpriseApplications.Tests
                 return row;
             }
 
+            // An incoming invoice without its document, dated the given days after today, as an importer would put it.
+            WelvanixInvoices Listed(bool processed, int days = 0) => Add(new WelvanixInvoices { INVOICEID = random.Next(1000000, 9000000), UUID = Guid.NewGuid().ToString(),
+                INVOICENO = "SCA" + Digits(13), PARTYNAME = "SATICI", TAXNO = Digits(10), INVOICEDATE = DateTime.Today.AddDays(days), GROSSTOTAL = 10, STATUS = "Gönderildi", PROCESSED = processed });
+
             // FormIntegration listing the incoming invoices, with the given one current.
             static FormIntegration Incoming(WelvanixInvoices row)
             {
@@ -361,7 +365,7 @@ namespace EnterpriseApplications.Tests
 
             // The Pavo invoice matched on FormMatching (supplier, each line's item and unit picked), then recorded on FormInvoice: the rows first
             // shown, the matches saved (TYP:code, S the supplier), the purchase invoice (its supplier, lines, total, line as
-            // I item:type:amount:total:VAT), and the invoice marked processed.
+            // I item:type:amount:total:VAT), and the invoice marked processed and gone from the list, a later one still listed.
             public string[] Match()
             {
                 string supplier = Digits(10);
@@ -370,6 +374,7 @@ namespace EnterpriseApplications.Tests
                 return Screen(() =>
                 {
                     var row = Incoming(supplier, IntegratorType.Pavo);
+                    var later = Listed(false, 1);
                     guids.Add(row.UUID);
                     string first = null;
                     Action<Form, int> more = (f, n) => typeof(FormMatching).GetMethod("eev", Any).Invoke(f,
@@ -393,8 +398,9 @@ namespace EnterpriseApplications.Tests
                     using (var form = Incoming(row))
                     {
                         var grid = C<DataGridView>(form, "dataGridView1");
+                        Func<string, bool> shows = n => grid.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells["InvoiceReference"].Value == n);
                         C<Button>(form, "btnMatching").PerformClick();
-                        gone = Until(() => steps.Count == 0 && !grid.Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells["InvoiceReference"].Value == row.INVOICENO));
+                        gone = Until(() => steps.Count == 0 && !shows(row.INVOICENO)) && shows(later.INVOICENO);
                     }
                     using (var db = new DBEntities())
                     {
@@ -410,21 +416,22 @@ namespace EnterpriseApplications.Tests
                 });
             }
 
-            // A new incoming invoice and one already processed: the list shows the new one; archived, it leaves the list, marked.
+            // A new incoming invoice and one already processed, and a later one: the list shows the new one; archived, it leaves
+            // the list at once and after, marked.
             public string[] Archive()
             {
-                Func<bool, WelvanixInvoices> add = processed => Add(new WelvanixInvoices { INVOICEID = random.Next(1000000, 9000000), UUID = Guid.NewGuid().ToString(),
-                    INVOICENO = "SCA" + Digits(13), PARTYNAME = "SATICI", TAXNO = Digits(10), INVOICEDATE = DateTime.Today, GROSSTOTAL = 10, STATUS = "Gönderildi", PROCESSED = processed });
-                WelvanixInvoices fresh = add(false), done = add(true);
+                WelvanixInvoices fresh = Listed(false), done = Listed(true);
+                Listed(false, 1);
                 return Screen(() =>
                 {
                     Settings(IntegratorType.Pavo, Digits(10));
                     Func<DataGridView, int> listed = g => g.Rows.Cast<DataGridViewRow>().Count(r => new[] { fresh.INVOICENO, done.INVOICENO }.Contains((string)r.Cells["InvoiceReference"].Value));
-                    int before;
+                    int before, left;
                     using (var form = Incoming(fresh))
                     {
                         before = listed(C<DataGridView>(form, "dataGridView1"));
                         C<Button>(form, "btnArchive").PerformClick();
+                        left = listed(C<DataGridView>(form, "dataGridView1"));
                     }
                     using (var form = new FormIntegration())
                     {
@@ -434,7 +441,7 @@ namespace EnterpriseApplications.Tests
                         using (var db = new DBEntities())
                         {
                             var row = db.WelvanixInvoices.AsNoTracking().Single(x => x.ID == fresh.ID);
-                            return new[] { before.ToString(), row.ARCHIVE + " " + row.PROCESSED, listed(grid).ToString() };
+                            return new[] { before.ToString(), left.ToString(), row.ARCHIVE + " " + row.PROCESSED, listed(grid).ToString() };
                         }
                     }
                 });

@@ -632,10 +632,11 @@ namespace TeldeBex
                             }
 
                             // Removes the row locally instead of reloading from the database. It
-                            // relies on the current row still being the one that was processed.
+                            // relies on the current row still being the one that was processed. The item goes through the
+                            // grid's BindingSource (Mono's Rows.RemoveAt on a bound grid drops its last row instead).
                             if (dataGridView1.CurrentCell != null && dataGridView1.CurrentCell.RowIndex >= 0)
                             {
-                                dataGridView1.Rows.RemoveAt(dataGridView1.CurrentCell.RowIndex);
+                                ((BindingSource)dataGridView1.DataSource).RemoveAt(dataGridView1.CurrentCell.RowIndex);
                             }
                         }
                     }
@@ -669,7 +670,7 @@ namespace TeldeBex
                 }
             }
 
-            dataGridView1.Rows.RemoveAt(dataGridView1.CurrentCell.RowIndex);
+            ((BindingSource)dataGridView1.DataSource).RemoveAt(dataGridView1.CurrentCell.RowIndex);
         }
 
 
