@@ -12,6 +12,7 @@ namespace EnterpriseApplications.Tests
         static readonly string Root = FindRoot();
         static readonly string Scale = Path.Combine(Root, "stubs", "Serial", "scale.sh");
         readonly string dir = Path.Combine(Path.GetTempPath(), "digi" + Guid.NewGuid().ToString("N"));
+        string baudrate = "9600";
 
         static string FindRoot()
         {
@@ -52,7 +53,7 @@ namespace EnterpriseApplications.Tests
         string[] Serve(string scales, bool connectScale, params string[] readings)
         {
             var config = File.ReadAllText(Path.Combine(Root, "002_DigiDs700Service", "App.config"));
-            File.WriteAllText(Path.Combine(dir, "DigiDs700Service.exe.config"), config.Replace("value=\"DIGI\"", $"value=\"{scales}\""));
+            File.WriteAllText(Path.Combine(dir, "DigiDs700Service.exe.config"), config.Replace("value=\"DIGI\"", $"value=\"{scales}\"").Replace("value=\"9600\"", $"value=\"{baudrate}\""));
             if (connectScale) Run("bash", $"{Scale} start {dir} 1");
             string lockFile = Path.Combine(dir, "service.lock");
             Run("mono-service", $"-d:{dir} -l:{lockFile} DigiDs700Service.exe", Path.Combine(Path.GetDirectoryName(Scale), "ptyshim.so"));
@@ -94,6 +95,13 @@ namespace EnterpriseApplications.Tests
             var seen = Serve("DIGI", false);
             Assert.Contains("Hata:", seen[0]);
             Assert.DoesNotContain("Port Açıldı.", seen[0]);
+        }
+
+        [Fact]
+        public void InvalidBaudrateIsLoggedAndTheServiceRunsUntilStopped()
+        {
+            baudrate = "-1";
+            Assert.Contains("Hata:", Serve("DIGI", true)[0]);
         }
     }
 }

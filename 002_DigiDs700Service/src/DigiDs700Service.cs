@@ -130,12 +130,19 @@ namespace DigiDs700Service
             if (scales.Equals("CAS") || scales.Equals("TEM"))
             {
 
-                // Blocks until a full line arrives; an exception here is not caught inside the
+                // Blocks until a full line arrives; an exception here is logged inside the
                 // handler.
-                string data = serialPort1.ReadLine();
+                try
+                {
+                    string data = serialPort1.ReadLine();
 
 
-                WriteMessage(data);
+                    WriteMessage(data);
+                }
+                catch (Exception erro)
+                {
+                    WriteError(System.DateTime.Now.ToString().PadRight(10, ' ') + " Hata:" + erro.Message);
+                }
             }
 
 
@@ -145,8 +152,8 @@ namespace DigiDs700Service
 
         protected override void OnStop()
         {
-            // Throws if the constructor in newScale failed and left serialPort1 null.
-            if (serialPort1.IsOpen)
+            // Skipped if the constructor in newScale failed and left serialPort1 null.
+            if (serialPort1 != null && serialPort1.IsOpen)
                 serialPort1.Close();
             tekrar = false;
 
@@ -228,16 +235,18 @@ namespace DigiDs700Service
         /// </summary>
         private void sil()
         {
+            // Nothing to poll when the constructor in newScale failed and left serialPort1 null.
+            if (serialPort1 == null) return;
             do
             {
                 if (!serialPort1.IsOpen)
                 {
                     if (port != "")
                     {
-                        serialPort1.PortName = port;
-                        serialPort1.BaudRate = baudrate;
                         try
                         {
+                            serialPort1.PortName = port;
+                            serialPort1.BaudRate = baudrate;
                             serialPort1.Open();
                             WriteError(System.DateTime.Now.ToString().PadRight(10, ' ') + " Bağlantı Açık");
                         }
