@@ -276,6 +276,7 @@ namespace ParkApp_demo
         void ecr_connected(object sender, System.Net.Sockets.Socket cs)
         {
             if (bank.ReconnectExpected) bank.ReconnectStart();
+            if (!bank.Reconnecting) ecr_is_connected = false;
             // fp is created once and kept; each later connection only swaps its port.
             if (fp == null) fp = new Normevio.FP();
             Serv.TCP_Serial tcp_s = new Serv.TCP_Serial(cs);
@@ -633,11 +634,7 @@ namespace ParkApp_demo
                 FP.TPayType cash_pm = new FP.TPayType();
                 cash_pm.Number = 1;
 
-                try
-                {
-                    fp.TPayment(cash_pm, amount, false);
-                }
-                catch (FPException ex) { }
+                fp.TPayment(cash_pm, amount, false);
 
                 decimal remain = fp.TSubtotal(false, 0);
                 // The receipt is closed only when fully paid. A partial card payment leaves it
@@ -1640,7 +1637,8 @@ namespace ParkApp_demo
         void LastMessageToFile()
         {
             string path = ConfigurationSettings.AppSettings["JSONDocName"];
-            path = path.Substring(0, path.LastIndexOf("\\"));
+            try { path = path.Substring(0, path.LastIndexOf("\\")); }
+            catch { return; }
 
             Func<string> text = () =>
             {
@@ -1666,7 +1664,9 @@ namespace ParkApp_demo
                 }
                 return contents;
             };
-            var tmpMessage = text();
+            string tmpMessage;
+            try { tmpMessage = text(); }
+            catch { return; }
 
             //Connected Query
             if (tmpMessage.Contains("btnConnectedTest"))
@@ -1893,7 +1893,7 @@ namespace ParkApp_demo
                     #endregion Payments
                     // Closing goes through the cash-close handler, so buffered bank slips are
                     // handed over and the buffer is cleared there.
-                    if (salesSuccessful)
+                    if (salesSuccessful && fp.GetStatus().OpenFiscalReceipt)
                     {
                         buttonCloseReceipt_Click_1(null, null);
                     }
