@@ -1556,7 +1556,7 @@ namespace PosApp_PC
             // 
             // dtCarDate
             // 
-            this.dtCarDate.CustomFormat = "\"dd-MM-yyyy HH:MM\"";
+            this.dtCarDate.CustomFormat = "\"dd-MM-yyyy HH:mm\"";
             this.dtCarDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtCarDate.Location = new System.Drawing.Point(7, 136);
             this.dtCarDate.Margin = new System.Windows.Forms.Padding(4);
