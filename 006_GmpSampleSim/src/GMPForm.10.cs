@@ -735,7 +735,12 @@ namespace GmpSampleSim
             taxfreeInfo.City = m_txtTaxFreeCity.Text;
             taxfreeInfo.Country = m_txtTaxFreeCountry.Text;
             // Takes the first two characters of the selected entry as the country code. Fewer than
-            // two characters makes Substring throw.
+            // two characters stops here with a prompt.
+            if (m_cmbTaxFreeCountryCode.Text.Length < 2)
+            {
+                MessageBox.Show("Lütfen ülke kodunu seçiniz...");
+                return;
+            }
             taxfreeInfo.CountryCode = m_cmbTaxFreeCountryCode.Text.Substring(0, 2);
             taxfreeInfo.Ettn = m_txtTaxFreeETTN.Text;
             if (m_checkTaxFreeID.Checked)
