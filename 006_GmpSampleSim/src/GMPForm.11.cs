@@ -599,7 +599,17 @@ namespace GmpSampleSim
                 // selectedIndex indexes vasListAll, the same list whose names were shown in the
                 // dialog, so the chosen position maps to its app id.
                 ushort appid = vasListAll[selectedIndex].u16AppId;
-                Json_GMPSmartDLL.FP3_GetVasPaymentServiceInfo(CurrentInterface, ref appsNumber, ref appsNumber, ref vasList, appid);
+                retCode = Json_GMPSmartDLL.FP3_GetVasPaymentServiceInfo(CurrentInterface, ref appsNumber, ref appsNumber, ref vasList, appid);
+                if (retCode != ReturnCodes.RET_SUCCESS)
+                {
+                    HandleErrorCode(retCode);
+                    return;
+                }
+
+                if (m_comboBoxCurrency.SelectedIndex == -1)
+                {
+                    m_comboBoxCurrency.SelectedIndex = 0;
+                }
 
                 UInt32 paymentAmount = 0;
                 // The currency code is taken from the first three characters of the combo text, so
@@ -607,11 +617,6 @@ namespace GmpSampleSim
                 ushort paymentCurrency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
                 ST_PAYMENT_REQUEST[] payment = new ST_PAYMENT_REQUEST[1];
                 ST_EXCHANGE_PROFILE[] profiles = new ST_EXCHANGE_PROFILE[4];
-
-                if (m_comboBoxCurrency.SelectedIndex == -1)
-                {
-                    m_comboBoxCurrency.SelectedIndex = 0;
-                }
 
                 // A currency code of 0 falls back to TRY. Any other code besides TRY needs the
                 // ticket check below before paying.
