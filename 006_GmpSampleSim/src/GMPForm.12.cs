@@ -461,14 +461,18 @@ namespace GmpSampleSim
             var paymentType = new EPaymentTypes();
 
             uint u32Amount = Convert.ToUInt32(inAmount * 100);
-            // The currency is parsed from the combo text before the empty selection is handled, so
-            // an empty combo text throws at this point.
-            ushort currency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
+            // The currency is parsed from the combo text after the empty selection is handled.
+            ushort currency = 0;
             ST_PAYMENT_REQUEST[] paymentRequest = new ST_PAYMENT_REQUEST[1];
 
             if (m_comboBoxCurrency.SelectedIndex == -1)
             {
                 m_comboBoxCurrency.SelectedIndex = 0;
+            }
+
+            if (m_comboBoxCurrency.Text != "")
+            {
+                currency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
             }
 
             // A currency code of zero falls back to 949, the Turkish lira.
@@ -506,12 +510,17 @@ namespace GmpSampleSim
         private uint DoOpenAccountPayment(double inAmount, ulong EPaymentType = 8192UL)
         {
             uint u32Amount = Convert.ToUInt32(inAmount * 100);
-            ushort currency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
+            ushort currency = 0;
             ST_PAYMENT_REQUEST[] paymentRequest = new ST_PAYMENT_REQUEST[1];
 
             if (m_comboBoxCurrency.SelectedIndex == -1)
             {
                 m_comboBoxCurrency.SelectedIndex = 0;
+            }
+
+            if (m_comboBoxCurrency.Text != "")
+            {
+                currency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
             }
 
             if (currency == 0)
@@ -555,7 +564,7 @@ namespace GmpSampleSim
                 m_comboBoxCurrency.SelectedIndex = 0;
             }
 
-            ushort currency = (ushort)m_comboBoxCurrency.SelectedIndex;
+            ushort currency = m_comboBoxCurrency.Text != "" ? Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3)) : (ushort)0;
             uint Result = Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(CurrentInterface, ref numItems, ref status, ref paymentApplicationInfo, 24);
 
             if (Result != 0)
