@@ -438,12 +438,19 @@ namespace EnterpriseApplications.Tests
                 Json_GMPSmartDLL.FP3_FunctionReports(GMPForm.CurrentInterface, 2, ref z, 10000);
                 string json = "{'DynamicTax':'FALSE','Document':{'Source':'0','Trcode':'7','Ticket':'0'},'FiscalItems':["
                     + "{'Name':'ELMA','Quantity':'2','Price':'12.50','Flag':'0','DeptId':'1','LineType':'0'},"
-                    + "{'Name':'INDIRIM','Quantity':'1','Price':'5','Flag':'0','DeptId':'1','LineType':'1'}]}";
+                    + "{'Name':'INDIRIM','Quantity':'1','Price':'5.00','Flag':'0','DeptId':'1','LineType':'1'}]}";
                 var data = new MessageHelper.COPYDATASTRUCT { dwData = (IntPtr)100, lpData = json.Replace('\'', '"'), cbData = json.Length + 1 };
                 IntPtr lParam = Marshal.AllocHGlobal(Marshal.SizeOf(data));
                 Marshal.StructureToPtr(data, lParam, false);
-                typeof(GMPForm).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { Message.Create(form.Handle, MessageHelper.WM_COPYDATA, IntPtr.Zero, lParam) });
+                // on a Turkish machine, where a dot groups thousands, the document's prices keep their decimal point
+                var culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+                try
+                {
+                    typeof(GMPForm).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { Message.Create(form.Handle, MessageHelper.WM_COPYDATA, IntPtr.Zero, lParam) });
+                }
+                finally { CultureInfo.CurrentCulture = culture; }
                 Marshal.DestroyStructure(lParam, typeof(MessageHelper.COPYDATASTRUCT));
                 Marshal.FreeHGlobal(lParam);
 

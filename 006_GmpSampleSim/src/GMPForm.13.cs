@@ -60,7 +60,8 @@ namespace GmpSampleSim
 					// receipt/invoice path below rather than the expense slip path.
 					short otrcod = 7;
 					if(jsonData["Document"]["Trcode"]!=null)
-						short.TryParse(ParseSimple(jsonData["Document"]["Trcode"]), out otrcod);
+						if (!short.TryParse(ParseSimple(jsonData["Document"]["Trcode"]), out otrcod))
+							otrcod = 7;
 					
 					m_lblErrorCode.Text = "";
 					m_openHandleMenuItem_Click(null, null);
@@ -120,8 +121,8 @@ namespace GmpSampleSim
 						// Item names are cut to 20 characters.
 						itemName = itemName.Length > 20 ? itemName.Substring(0, 20) : itemName;
 						string barcode = "";
-						double quantity = double.Parse(ParseSimple(json["Quantity"]));
-						double salePrice = double.Parse(ParseSimple(json["Price"]));
+						double quantity = double.Parse(ParseSimple(json["Quantity"]), System.Globalization.CultureInfo.InvariantCulture);
+						double salePrice = double.Parse(ParseSimple(json["Price"]), System.Globalization.CultureInfo.InvariantCulture);
 						byte flag = byte.Parse(ParseSimple(json["Flag"]));
 						int deptNo = int.Parse(ParseSimple(json["DeptId"]));
 						byte lineType = byte.Parse(ParseSimple(json["LineType"]));
@@ -152,7 +153,7 @@ namespace GmpSampleSim
 							ushort producttobeatapplied = (lineType == 1 ? paymentwatch : ushort.MaxValue);
 							// Price is turned into an integer in hundredths, e.g. 12.345 becomes
 							// 1235 after Convert.ToInt32 rounding.
-							int discountAmount = Convert.ToInt32(double.Parse(ParseSimple(json["Price"])) * 100);
+							int discountAmount = Convert.ToInt32(double.Parse(ParseSimple(json["Price"]), System.Globalization.CultureInfo.InvariantCulture) * 100);
 							extraFunctions(producttobeatapplied, 1, 0, discountAmount, itemName);
 						}
 						// Every 20 lines the batch is flushed; the first non-empty response stops
@@ -194,7 +195,7 @@ namespace GmpSampleSim
 						OnBnClickedButtonVoidAll();
 						ClearTransactionUniqueId(CurrentInterface);
 						response = processBatch();
-						ReceiptMsg("DocumentCancellation");
+						ReceiptMsg(string.IsNullOrEmpty(response) ? "DocumentCancellation" : response);
 					}
 					else
 					{
