@@ -101,47 +101,47 @@ namespace GmpSampleSim
                 this.TransactionInfo(this.m_listTransaction, string.Format(Localization.Total.PadRight(30) + " : {0}.{1}", (object)(pstTicket.TotalReceiptAmount / 100).ToString(), (object)(pstTicket.TotalReceiptAmount % 100).ToString().PadLeft(2, '0')));
                 if (pstTicket.KatkiPayiAmount != 0)
                 {
-                    // Unlike the total lines, these interpolated lines do not pad the remainder.
-                    // For example, 1205 shows as "12.5".
-                    this.TransactionInfo(this.m_listTransaction, $"MATRAHSZ        : {pstTicket.KatkiPayiAmount / 100}.{pstTicket.KatkiPayiAmount % 100}");
+                    // Like the total lines, these interpolated lines pad the remainder to two digits.
+                    // For example, 1205 shows as "12.05".
+                    this.TransactionInfo(this.m_listTransaction, $"MATRAHSZ        : {pstTicket.KatkiPayiAmount / 100}.{pstTicket.KatkiPayiAmount % 100:D2}");
                 }
                 this.TransactionInfo(this.m_listTransaction, string.Format(Localization.TotalTax.PadRight(30) + " : {0}.{1}", (object)(pstTicket.TotalReceiptTax / 100), (object)(pstTicket.TotalReceiptTax % 100).ToString().PadLeft(2, '0')));
                 this.TransactionInfo(this.m_listTransaction, Localization.ItemTable.PadRight(30) + " : " + pstTicket.totalNumberOfItems);
                 if (pstTicket.TotalReceiptDiscount != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"TOTAL DISCOUNT  : {pstTicket.TotalReceiptDiscount / 100}.{pstTicket.TotalReceiptDiscount % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"TOTAL DISCOUNT  : {pstTicket.TotalReceiptDiscount / 100}.{pstTicket.TotalReceiptDiscount % 100:D2}");
                 }
                 if (pstTicket.TotalReceiptIncrement != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"TOTAL INCREAE   : {pstTicket.TotalReceiptIncrement / 100}.{pstTicket.TotalReceiptIncrement % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"TOTAL INCREAE   : {pstTicket.TotalReceiptIncrement / 100}.{pstTicket.TotalReceiptIncrement % 100:D2}");
                 }
                 if (pstTicket.TotalReceiptItemCancel != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"TOTAL VOID      : {pstTicket.TotalReceiptItemCancel / 100}.{pstTicket.TotalReceiptItemCancel % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"TOTAL VOID      : {pstTicket.TotalReceiptItemCancel / 100}.{pstTicket.TotalReceiptItemCancel % 100:D2}");
                 }
                 if (pstTicket.KasaAvansAmount != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"KASA AVANS      : {pstTicket.KasaAvansAmount / 100}.{pstTicket.KasaAvansAmount % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"KASA AVANS      : {pstTicket.KasaAvansAmount / 100}.{pstTicket.KasaAvansAmount % 100:D2}");
                 }
                 if (pstTicket.KasaPaymentAmount != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"KASA PAYMENT    : {pstTicket.KasaPaymentAmount / 100}.{pstTicket.KasaPaymentAmount % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"KASA PAYMENT    : {pstTicket.KasaPaymentAmount / 100}.{pstTicket.KasaPaymentAmount % 100:D2}");
                 }
                 if (pstTicket.CashBackAmount != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"CASHBACK        : {pstTicket.CashBackAmount / 100}.{pstTicket.CashBackAmount % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"CASHBACK        : {pstTicket.CashBackAmount / 100}.{pstTicket.CashBackAmount % 100:D2}");
                 }
                 if (pstTicket.invoiceAmount != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"INVOICE         : {pstTicket.invoiceAmount / 100}.{pstTicket.invoiceAmount % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"INVOICE         : {pstTicket.invoiceAmount / 100}.{pstTicket.invoiceAmount % 100:D2}");
                 }
                 if (pstTicket.TaxFreeCalculated != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"TAXFREE CALCULA : {pstTicket.TaxFreeCalculated / 100}.{pstTicket.TaxFreeCalculated % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"TAXFREE CALCULA : {pstTicket.TaxFreeCalculated / 100}.{pstTicket.TaxFreeCalculated % 100:D2}");
                 }
                 if (pstTicket.TaxFreeRefund != 0)
                 {
-                    this.TransactionInfo(this.m_listTransaction, $"TAXFREE REFUND  : {pstTicket.TaxFreeRefund / 100}.{pstTicket.TaxFreeRefund % 100}");
+                    this.TransactionInfo(this.m_listTransaction, $"TAXFREE REFUND  : {pstTicket.TaxFreeRefund / 100}.{pstTicket.TaxFreeRefund % 100:D2}");
                 }
                 if (pstTicket.TotalReceiptReversedPayment != 0)
                 {
