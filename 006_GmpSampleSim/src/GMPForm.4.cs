@@ -108,15 +108,15 @@ namespace GmpSampleSim
 
                         // The closing steps run in a fixed order: totals and payments, then the
                         // text before the fiscal footer, then the footer itself, then close. Each
-                        // step runs only if the one before returned RESULT_OK.
+                        // step runs only if the one before returned RESULT_OK or "already printed".
                         ret = GMPSmartDLL.FP3_PrintTotalsAndPayments(GMPForm.CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
-                        if (ret == TFltResult.RESULT_OK)
+                        if (ret == TFltResult.RESULT_OK || ret == ((uint)TFltResult.TRX_PRINT_WAS_ALREADY_PRINTED))
                         {
                             ret = GMPSmartDLL.FP3_PrintBeforeMF(GMPForm.CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
-                            if (ret == TFltResult.RESULT_OK)
+                            if (ret == TFltResult.RESULT_OK || ret == ((uint)TFltResult.TRX_PRINT_WAS_ALREADY_PRINTED))
                             {
                                 ret = GMPSmartDLL.FP3_PrintMF(GMPForm.CurrentInterface, GetTransactionHandle(CurrentInterface), 10000);
-                                if (ret == TFltResult.RESULT_OK)
+                                if (ret == TFltResult.RESULT_OK || ret == ((uint)TFltResult.TRX_PRINT_WAS_ALREADY_PRINTED))
                                 {
                                     // The payment unique id is cleared before FP3_Close is tried,
                                     // so it is gone even if the close fails.
