@@ -180,7 +180,7 @@ namespace GmpSampleSim
                             r32MessagePayment.typeOfPayment = 8;
                             r32MessagePayment.payAmountCurrencyCode = currencyCode;
                             r32MessagePayment.payAmount = u32Fees;
-                            r32MessagePayment.bankBkmId = form2.pstLoyaltyServiceInfoSelected.u16AppId;
+                            r32MessagePayment.bankBkmId = form2.pstPaymentApplicationInfoSelected.u16AppId;
                         }
                         //PLUXEE App requires provision id to use, and PLUXEE also requires the application id
                         else if (form2.pstPaymentApplicationInfoSelected.AppType == 10) {
@@ -200,7 +200,7 @@ namespace GmpSampleSim
                             r32MessagePayment.typeOfPayment = paymentTypeForm.m_paymentType;
                             r32MessagePayment.payAmountCurrencyCode = currencyCode;
                             r32MessagePayment.payAmount = u32Fees;
-                            r32MessagePayment.bankBkmId = form2.pstLoyaltyServiceInfoSelected.u16AppId;
+                            r32MessagePayment.bankBkmId = form2.pstPaymentApplicationInfoSelected.u16AppId;
                         }
 
                         // Sent only after the chosen application's prompts all returned OK.
@@ -325,7 +325,7 @@ namespace GmpSampleSim
                             return;
                         }
 
-                        if (form.Text == null || form.Text == "") 
+                        if (form.textBox1.Text == null || form.textBox1.Text == "") 
                         {
                             MessageBox.Show("Enter number of installment count...");
                             return;
@@ -567,6 +567,11 @@ namespace GmpSampleSim
                     form2 = new PaymentAppForm(paymentApplicationNumberFout, pstPaymentApplication);
                     dialog = form2.ShowDialog();
                     if (dialog != DialogResult.OK) {
+                        return;
+                    }
+
+                    if (form2.pstPaymentApplicationInfoSelected == null) {
+                        MessageBox.Show("Select BANK first...");
                         return;
                     }
 
