@@ -110,10 +110,10 @@ namespace GmpSampleSim
                 m_listTransaction.Items.Add(string.Format(Localization.Changing.PadRight(30) + ": {0}", stPluRecord.lastModified.ToString("X8")));
                 m_listTransaction.Items.Add(string.Format("FLAG       ".PadRight(30) + ": {0}", stPluRecord.flag.ToString("X8")));
                 // Prices come in minor units: an amount of 1250 prints as "12.50". The remainder
-                // is not zero-padded, so 1205 prints as "12.5".
-                m_listTransaction.Items.Add(string.Format("FIYAT({0}) ".PadRight(30) + ": {1}.{2}", stPluRecord.currency[0], stPluRecord.amount[0] / 100, stPluRecord.amount[0] % 100));
-                m_listTransaction.Items.Add(string.Format("FIYAT({0}) ".PadRight(30) + ": {1}.{2}", stPluRecord.currency[1], stPluRecord.amount[1] / 100, stPluRecord.amount[1] % 100));
-                m_listTransaction.Items.Add(string.Format("FIYAT({0}) ".PadRight(30) + ": {1}.{2}", stPluRecord.currency[2], stPluRecord.amount[2] / 100, stPluRecord.amount[2] % 100));
+                // is zero-padded, so 1205 prints as "12.05".
+                m_listTransaction.Items.Add(string.Format("FIYAT({0}) ".PadRight(30) + ": {1}.{2:D2}", stPluRecord.currency[0], stPluRecord.amount[0] / 100, stPluRecord.amount[0] % 100));
+                m_listTransaction.Items.Add(string.Format("FIYAT({0}) ".PadRight(30) + ": {1}.{2:D2}", stPluRecord.currency[1], stPluRecord.amount[1] / 100, stPluRecord.amount[1] % 100));
+                m_listTransaction.Items.Add(string.Format("FIYAT({0}) ".PadRight(30) + ": {1}.{2:D2}", stPluRecord.currency[2], stPluRecord.amount[2] / 100, stPluRecord.amount[2] % 100));
 
                 for (int i = 0; i < numOfGrp; i++)
                 {
@@ -147,7 +147,7 @@ namespace GmpSampleSim
             if (m_txtInputData.Text.Contains("X"))
             {
                 count = Convert.ToUInt32(m_txtInputData.Text.Substring(0, m_txtInputData.Text.IndexOf('X')));
-
+                barcode = m_txtInputData.Text.Substring(m_txtInputData.Text.IndexOf('X') + 1);
             }
             byte countPrecition = 0;
 
@@ -178,7 +178,7 @@ namespace GmpSampleSim
             stSale.pluPriceIndex = 0;
             stSale.countPrecition = countPrecition;
             stSale.name = name;
-            // The whole input text, including any "nX" prefix, is sent as the barcode.
+            // The input text after any "nX" prefix is sent as the barcode.
             stSale.barcode = barcode;
             if (m_chcTaxFreeActive.Checked)
             {
@@ -457,7 +457,7 @@ namespace GmpSampleSim
             openFileDialog1.Filter = "Bitmap Files (*.bmp)|*.bmp";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
-            openFileDialog1.CheckFileExists = false;
+            openFileDialog1.CheckFileExists = true;
             openFileDialog1.Title = "Bitmap Dosyası Seçiniz..";
             DialogResult result = openFileDialog1.ShowDialog();
 
@@ -518,12 +518,16 @@ namespace GmpSampleSim
                         {
                             retCode = GMPSmartDLL.FP3_FileSystem_FileWrite(CurrentInterface, fileName, hostfileLength, hostfileOffset, buffer, deviceFileLength);
                             // A busy device is retried once per second with no limit. Any other
-                            // result ends the retry, and the copy goes on to the next block.
+                            // result ends the retry, and an error stops the copy.
                             if (retCode == (uint)EPaymentErrorCode.DEVICE_BUSY)
                             {
                                 Thread.Sleep(1000);
                             }
                         } while (retCode == (uint)EPaymentErrorCode.DEVICE_BUSY);
+                        if (retCode != 0)
+                        {
+                            break;
+                        }
                         hostfileLength += deviceFileLength;
                         deviceFileLength = 0;
                     }
@@ -532,7 +536,7 @@ namespace GmpSampleSim
                 // Sends the last partial block. A file whose size is a multiple of 1024 still
                 // sends its last full block here, because the loop only flushes before storing a
                 // byte.
-                if (deviceFileLength != 0) // son uc bilgiyi almak icin
+                if (deviceFileLength != 0 && retCode == 0) // son uc bilgiyi almak icin
                 {
                     do
                     {
@@ -722,8 +726,8 @@ namespace GmpSampleSim
             }
             else
             {
-                // Only these six reverse types are sent to the device. Any other type returns 0
-                // without a device call.
+                // Only these six reverse types are sent to the device. Any other type is reported
+                // as invalid input without a device call.
                 switch (pstPaymentRequest.typeOfPayment)
                 {
                     case (ulong)EPaymentMethod.REVERSE_PAYMENT_CASH:
@@ -737,7 +741,7 @@ namespace GmpSampleSim
                         retCode = Json_GMPSmartDLL.FP3_ReversePayment(CurrentInterface, GetTransactionHandle(CurrentInterface), ref pstPaymentRequest, 1, ref stRespTicket, 100000);
                         break;
                     default:
-                        return 0;
+                        break;
                 }
                 switch (retCode)
                 {
