@@ -85,6 +85,11 @@ namespace GmpSampleSim
                         if (dialogResult != DialogResult.OK)
                             return;
 
+                        if (GetPaymentApp.pstPaymentApplicationInfoSelected == null)
+                        {
+                            MessageBox.Show("Lütfen UYGULAMA Seçiniz");
+                            return;
+                        }
                         if (GetPaymentApp.pstPaymentApplicationInfoSelected.AppType == 9)
                         {
                             if (GetPaymentApp.pstPaymentApplicationInfoSelected == null)
@@ -162,7 +167,7 @@ namespace GmpSampleSim
                             if (dialogResult != DialogResult.OK)
                                 return;
                             pstPaymentRequest.PaymentProvisionId = input.textBox1.Text;
-                            pstPaymentRequest.bankBkmId = GetPaymentApp.pstLoyaltyServiceInfoSelected.u16AppId;
+                            pstPaymentRequest.bankBkmId = GetPaymentApp.pstPaymentApplicationInfoSelected.u16AppId;
                             break;
                         }
                     }
