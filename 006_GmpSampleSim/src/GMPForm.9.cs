@@ -277,9 +277,9 @@ namespace GmpSampleSim
                 case "GMP3_OPTION_DONT_ALLOW_NEW_PAYMENT":
                     {
                         // 0x7FE0000 is the sum of every single payment bit from 0x20000 through
-                        // 0x4000000, which is ten bits. This box sets or subtracts all of them at
+                        // 0x4000000, which is ten bits. This box sets or clears all of them at
                         // once.
-                        if (check == false) nSum -= 0x7FE0000;
+                        if (check == false) nSum &= ~0x7FE0000;
                         else nSum |= 0x7FE0000;
                     }
                 break;
@@ -379,6 +379,7 @@ namespace GmpSampleSim
 
             // An empty amount stops the method before any item is built. The input box is cleared
             // once the amount has been read.
+            string inputText = m_txtInputData.Text;
             if (m_txtInputData.Text.Length > 0)
             {
                 inputAmount = (uint)getAmount(m_txtInputData.Text);
@@ -394,7 +395,7 @@ namespace GmpSampleSim
             byte unitType = 0;
             uint numberOfUnits = 1;
 
-            if (m_txtInputData.Text.Contains("X")) { numberOfUnits = Convert.ToUInt32(m_txtInputData.Text.Substring(0, m_txtInputData.Text.IndexOf('X'))); }
+            if (inputText.Contains("X")) { numberOfUnits = Convert.ToUInt32(inputText.Substring(0, inputText.IndexOf('X'))); }
 
             byte countPrecision = 0;
 
