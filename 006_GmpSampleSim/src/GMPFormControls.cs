@@ -60,10 +60,9 @@ namespace GmpSampleSim
                     uint Response = Json_GMPSmartDLL.FP3_FunctionGetHandleList(InterfaceHandleArray[x], ref TempHandleArray, handlerCommand, RecordsRequested, (ushort)TempHandleArray.Length, ref TotalRecordNumber, ref RecordsReceived, 10000);
                     if (Response != GMPGeneralResponseCodes.RC_SUCCESS)
                     {
-                        // A failed page is reported but the loop carries on. RecordsReceived was
-                        // reset to 0 before the call, so the offset will not advance unless the
-                        // call still set it.
+                        // A failed page is reported and ends the paging for this interface.
                         HandleErrorCode(Response);
+                        break;
                     }
                     for (int i = 0; i < RecordsReceived; i++)
                     {
@@ -79,10 +78,10 @@ namespace GmpSampleSim
                         optionalFlag = 1;
                     }
 
-                    // If a call returns no records while the total is still above the offset, the
-                    // offset never advances and the loop does not end.
+                    // A call that returns no records ends the paging, since the offset would not
+                    // advance.
                     RecordsRequested += RecordsReceived;
-                } while (RecordsRequested < TotalRecordNumber);
+                } while (RecordsReceived != 0 && RecordsRequested < TotalRecordNumber);
             }
         }
 
@@ -222,7 +221,7 @@ namespace GmpSampleSim
             }
 
             // Servis seçilmiş mi
-            if (frmPaymentAppForm.m_stLoyaltyServiceInfo == null)
+            if (frmPaymentAppForm.pstLoyaltyServiceInfoSelected == null)
             {
                 System.Windows.Forms.MessageBox.Show("Lütfen Servis Seçiniz");
                 return;
@@ -237,8 +236,7 @@ namespace GmpSampleSim
 
             loyalty_service_req.CustomerId = frmInput.textBox1.Text;
             loyalty_service_req.CustomerIdType = 2;
-            // This reads pstLoyaltyServiceInfoSelected, while the check above tested
-            // m_stLoyaltyServiceInfo, so the two checks cover different members.
+            // This reads pstLoyaltyServiceInfoSelected, which the check above tested.
             loyalty_service_req.ServiceId = frmPaymentAppForm.pstLoyaltyServiceInfoSelected.ServiceId;
             loyalty_service_req.u16AppId = frmPaymentAppForm.pstLoyaltyServiceInfoSelected.u16AppId;
 
@@ -453,10 +451,6 @@ namespace GmpSampleSim
         private void m_btnPaymentCash_Click(object sender, EventArgs e)
         {
             uint amount = 0;
-            // The first three characters of the combo text are read as a numeric currency code
-            // before SelectedIndex is defaulted, so text that does not start with three digits
-            // throws here.
-            ushort currencyCode = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
             ST_PAYMENT_REQUEST[] stPaymentRequest = new ST_PAYMENT_REQUEST[1];
             ST_EXCHANGE_PROFILE[] stExchangeProfile = new ST_EXCHANGE_PROFILE[4];
 
@@ -464,6 +458,10 @@ namespace GmpSampleSim
             {
                 m_comboBoxCurrency.SelectedIndex = 0;
             }
+            // The first three characters of the combo text are read as a numeric currency code
+            // after SelectedIndex is defaulted, so text that does not start with three digits
+            // throws here.
+            ushort currencyCode = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
 
             // A code of 0 falls back to 949, the code used as the local currency throughout this
             // file.
