@@ -71,7 +71,7 @@ namespace TeldeBex
             this.Controls.Add(btnPanel);
 
             // Tuşlar
-            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string sep = CultureInfo.GetCultureInfo("tr-TR").NumberFormat.NumberDecimalSeparator;
             // There are 19 keys in 4 columns. "0" (index 16) starts row 4, the separator (index
             // 17) sits in column 1, and "TAMAM" (index 18) is placed from column 2 to take the
             // last two columns.
@@ -161,7 +161,7 @@ namespace TeldeBex
         {
             Button btn = sender as Button;
             string key = btn.Text;
-            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            string sep = CultureInfo.GetCultureInfo("tr-TR").NumberFormat.NumberDecimalSeparator;
 
             // Only digit keys and the separator reach this branch. Every other key's text starts
             // with a non-digit.
