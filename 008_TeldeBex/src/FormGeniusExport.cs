@@ -84,6 +84,8 @@ namespace TeldeBex
         {
             btnApply.Enabled = false;
 
+            try
+            {
             await Task.Run(() =>
             {
                 Invoke(new Action(() =>
@@ -358,10 +360,17 @@ namespace TeldeBex
 
                 products.Clear();
             });
-
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
             // This runs back on the UI thread after the await, so the button can be touched
             // directly.
             btnApply.Enabled = true;
+            }
         }
 
         /// <summary>
