@@ -213,12 +213,6 @@ namespace TeldeBex
             #region "btnSave_Click"
             btnSave.Click += (s, e) =>
             {
-                dgvGiftVoucherRow.Enabled = true;
-                btnSave.Enabled = false;
-                btnCancel.Enabled = false;
-                btnNew.Enabled = true;
-                btnChange.Enabled = true;
-
                 if (prog == Prog.change)
                 {
                     // Each check returns before anything is written, so an empty or non-positive
@@ -235,11 +229,11 @@ namespace TeldeBex
                         return;
                     }
 
-                    // Convert.ToInt32 runs first so that a value from 32767 up is reported here
+                    // int.TryParse runs first so that a value from 32767 up is reported here
                     // before Convert.ToInt16 is reached; the upper bound keeps the count inside
                     // the short range of MAX_USAGE, for example 40000 fits an int and fails this
                     // test.
-                    if (string.IsNullOrEmpty(tbMaxAmount.Text) || (Convert.ToInt32(tbMaxAmount.Text) >= 32767 || Convert.ToInt16(tbMaxAmount.Text) <= 0))
+                    if (string.IsNullOrEmpty(tbMaxAmount.Text) || !int.TryParse(tbMaxAmount.Text, out int maxUsage) || maxUsage >= 32767 || maxUsage <= 0)
                     {
                         MessageBox.Show("Kullanım sayısı boş veya sıfırdan küçük veya çok büyük olamaz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -289,9 +283,9 @@ namespace TeldeBex
                         return;
                     }
 
-                    if (string.IsNullOrEmpty(tbMaxAmount.Text) || Convert.ToInt16(tbMaxAmount.Text) <= 0)
+                    if (string.IsNullOrEmpty(tbMaxAmount.Text) || !short.TryParse(tbMaxAmount.Text, out short maxUsage) || maxUsage <= 0)
                     {
-                        MessageBox.Show("Kullanım sayısı boş veya sıfırdan küçük olamaz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("Kullanım sayısı boş veya sıfırdan küçük veya çok büyük olamaz.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
@@ -312,6 +306,11 @@ namespace TeldeBex
                     // The database assigns the ID through OUTPUT INSERTED.ID; the row added to the
                     // grid takes whatever this call returns.
                     voucher.ID = InsertGiftVoucherAndGetId(voucher);
+                    if (voucher.ID == 0)
+                    {
+                        MessageBox.Show("Hediye çeki kaydedilemedi.", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
 
                     // Adding to the BindingList shows the new voucher without reloading the whole
                     // table.
@@ -347,6 +346,12 @@ namespace TeldeBex
                     });
                     #endregion
                 }
+
+                dgvGiftVoucherRow.Enabled = true;
+                btnSave.Enabled = false;
+                btnCancel.Enabled = false;
+                btnNew.Enabled = true;
+                btnChange.Enabled = true;
 
                 prog = Prog.view;
                 Utility.SetPanelControlsReadOnly(pnlEntry, true);
@@ -492,8 +497,8 @@ namespace TeldeBex
         }
 
         /// <summary>
-        /// Reads every row of the table; returns null instead of a partial list when any exception
-        /// occurs.
+        /// Reads every row of the table; shows the error and returns an empty list instead of a
+        /// partial list when any exception occurs.
         /// </summary>
         private List<GiftVoucherRow> GetGiftVouchers()
         {
@@ -535,9 +540,10 @@ namespace TeldeBex
 
                 return vouchers;
             }
-            catch
+            catch (Exception ex)
             {
-                return null;
+                MessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return new List<GiftVoucherRow>();
             }
         }
 
