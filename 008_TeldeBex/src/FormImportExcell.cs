@@ -332,6 +332,12 @@ namespace TeldeBex
                     continue;
                 }
 
+                if (!string.IsNullOrEmpty(dataGridView1.Rows[i].Cells["vat"].Value.ToString()) && dataGridView1.Rows[i].Cells["vat"].Value.ToString().isNumeric() == false)
+                {
+                    dataGridView1.Rows[i].Cells["itemCheck"].Value = "Kdv Sorunlu";
+                    continue;
+                }
+
                 var itemCode = (string)dataGridView1.Rows[i].Cells["itemCode"].Value; // Stok Kodu
                 var itemName = (string)dataGridView1.Rows[i].Cells["itemName"].Value; // Stok Adı
                 var unitCode = (string)dataGridView1.Rows[i].Cells["unitCode"].Value; // Birim
@@ -499,14 +505,14 @@ namespace TeldeBex
                     u++;
                 }
 
-                // The barcode goes under the last unit line appended above, which is the highest
-                // LINENR of the unit set. UNITLINEREF still points at the unit named in the Excel
-                // row.
-                var UNITBARCODE = (IDataFields)itmunita[itmunita.RecordCount - 1].DBFieldByName("UNITBARCODE").Lines;
+                // The barcode goes under the unit line appended above for the unit named in the
+                // Excel row, and UNITLINEREF points at that same unit.
+                int barcodeUnitIndex = unitsetl.FindIndex(x => x.LOGICALREF == UnitLine.LOGICALREF);
+                var UNITBARCODE = (IDataFields)itmunita[barcodeUnitIndex].DBFieldByName("UNITBARCODE").Lines;
                 UNITBARCODE.AppendLine();
 
                 UNITBARCODE[UNITBARCODE.RecordCount - 1].DBFieldByName("LOGICALREF").Value = 0;
-                UNITBARCODE[UNITBARCODE.RecordCount - 1].DBFieldByName("ITMUNITAREF").Value = itmunita[itmunita.RecordCount - 1].DBFieldByName("LOGICALREF").AsInteger;
+                UNITBARCODE[UNITBARCODE.RecordCount - 1].DBFieldByName("ITMUNITAREF").Value = itmunita[barcodeUnitIndex].DBFieldByName("LOGICALREF").AsInteger;
                 UNITBARCODE[UNITBARCODE.RecordCount - 1].DBFieldByName("ITEMREF").Value = DOBJ.DataFields.DBFieldByName("LOGICALREF").AsInteger;
                 UNITBARCODE[UNITBARCODE.RecordCount - 1].DBFieldByName("UNITLINEREF").Value = UnitLine.LOGICALREF;
                 UNITBARCODE[UNITBARCODE.RecordCount - 1].DBFieldByName("LINENR").Value = 1;
