@@ -258,6 +258,8 @@ namespace TeldeBex
             // exist.
             if (dataGridView1.Rows.Count <= 0) return;
             btnView.Enabled = false;
+            try
+            {
             
             if (this.activeIntegrator == IntegratorType.HizliBilisim)
             {
@@ -368,7 +370,15 @@ namespace TeldeBex
                     }
                 }
             }
-            btnView.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                btnView.Enabled = true;
+            }
         }
 
         /// <summary>
