@@ -231,6 +231,14 @@ namespace EnterpriseApplications.Tests
                         foreach (var r in ours) r().Cells["Sec"].Value = true;
                         C<Button>(form, "btnSend").PerformClick();
                         Until(() => ours.All(r => r().Cells["STATUS"].Value != null) && C<Button>(form, "btnSend").Enabled);
+                        if (type == IntegratorType.HizliBilisim)
+                        {
+                            // with none ticked the current row is sent, but not once it is completed
+                            foreach (var r in ours) r().Cells["Sec"].Value = false;
+                            grid.CurrentCell = ours[0]().Cells["FICHENO"];
+                            C<Button>(form, "btnSend").PerformClick();
+                            Until(() => C<Button>(form, "btnSend").Enabled);
+                        }
                         status = ours.Select(r => (string)r().Cells["STATUS"].Value).ToArray();
                     }
                     using (var db = new DBEntities())

@@ -330,10 +330,14 @@ namespace TeldeBex
             }
             #endregion
             // Checked rows already marked as completed are left out, so pressing send again does
-            // not resend them. If nothing qualifies, the current row is sent instead. That
-            // fallback does not look at the current row's status.
+            // not resend them. If nothing qualifies, the current row is sent instead, unless it is
+            // already marked as completed.
             var selectedIds = dataGridView1.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToBoolean(r.Cells["Sec"].Value) && r.Cells["STATUS"].Value?.ToString() != "Tamamlandı").Select(r => new { Row = r, id = (int)r.Cells["LOGICALREF"].Value, clientref = (int)r.Cells["CLIENTREF"].Value }).ToList();
-            if (selectedIds == null || selectedIds.Count == 0) selectedIds = new[] { new { Row = dataGridView1.CurrentRow, id = (int)dataGridView1.CurrentRow.Cells["LOGICALREF"].Value, clientref = (int)dataGridView1.CurrentRow.Cells["CLIENTREF"].Value } }.ToList();
+            if (selectedIds == null || selectedIds.Count == 0)
+            {
+                if (dataGridView1.CurrentRow.Cells["STATUS"].Value?.ToString() == "Tamamlandı") return;
+                selectedIds = new[] { new { Row = dataGridView1.CurrentRow, id = (int)dataGridView1.CurrentRow.Cells["LOGICALREF"].Value, clientref = (int)dataGridView1.CurrentRow.Cells["CLIENTREF"].Value } }.ToList();
+            }
             btnSend.Enabled = false;
             // The sends run off the UI thread so the form stays responsive. Row updates go through
             // UpdateRowStatus, which switches back to the UI thread. Each row's exception is
@@ -681,7 +685,7 @@ namespace TeldeBex
         /// </summary>
         private InvoiceRequestModel PrepareHizliBilisimModel(Invoice invoice, List<Stline> lines, Clcard customerValues, string taxNumber, short isperscomp)
         {
-            var senderLabelCode = customerValues.SENDERLABELCODE;
+            var senderLabelCode = FormMain.globalParameters.SenderLabelCode;
             var receiverLabelCode = customerValues.POSTLABELCODE;
             var senderTaxNumber = taxNumber;
             var localId = invoice.LOGICALREF;
