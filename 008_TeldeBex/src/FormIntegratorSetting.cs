@@ -164,6 +164,13 @@ namespace TeldeBex
 
             try
             {
+                // The form has no boxes for firm and period numbers, so the stored values are carried over.
+                var stored = IntegratorParameters.GetConfig()?.Providers?.FirstOrDefault(p => p.Type == selectedIntegrator);
+                if (stored != null)
+                {
+                    input.FirmNo = stored.FirmNo;
+                    input.PeriodNo = stored.PeriodNo;
+                }
                 await SaveSettingsFromUI(selectedIntegrator, input);
                 // Setting DialogResult closes a modal dialog only after a successful save. On an
                 // exception the message is shown and the dialog stays open with the entered
