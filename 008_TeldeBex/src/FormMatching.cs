@@ -104,6 +104,7 @@ namespace TeldeBex
                 };
 
 
+                bool settingNextRow = false;
                 dataGridView1.CellValueChanged += (sender, e) => {
                     var row = dataGridView1.Rows[e.RowIndex];
                     var item = row.DataBoundItem as MatchingDto;
@@ -119,7 +120,12 @@ namespace TeldeBex
                             if (index < dataGridView1.Rows.Count) {
                                 var row2 = dataGridView1.Rows[index];
 
-                                row2.Cells["Typ"].Value = Matching.Birim;
+                                settingNextRow = true;
+                                try {
+                                    row2.Cells["Typ"].Value = Matching.Birim;
+                                } finally {
+                                    settingNextRow = false;
+                                }
                                 row2.Cells["LogoCode"].Value = "";
                                 row.Cells["LogoCode"].Value = "";
 
@@ -167,7 +173,7 @@ namespace TeldeBex
                         var row = dataGridView1.Rows[e.RowIndex];
                         var newValue = (Matching)row.Cells[e.ColumnIndex].Value;
 
-                        if (!(oldValueGlobal == Matching.Malzeme && newValue == Matching.Hizmet || oldValueGlobal == Matching.Hizmet && newValue == Matching.Malzeme || oldValueGlobal == newValue)) {
+                        if (!settingNextRow && !(oldValueGlobal == Matching.Malzeme && newValue == Matching.Hizmet || oldValueGlobal == Matching.Hizmet && newValue == Matching.Malzeme || oldValueGlobal == newValue)) {
                             row.Cells[e.ColumnIndex].Value = oldValueGlobal;
                             return;
 
