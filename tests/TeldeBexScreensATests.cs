@@ -24,7 +24,7 @@ namespace EnterpriseApplications.Tests
         [Fact]
         public void FormMaterialPropertiesSavesANewFeatureWithItsValuesRefusesADuplicateCodeAndChangesOne()
         {
-            Assert.Equal(new[] { "Bu kod daha önce kullanılmış!..", "SA-KUMAS:PAMUK=1,KETEN=2", "SA-KUMAS:PAMUK=1,IPEK=2" }, Domain.Value.MaterialProperties());
+            Assert.Equal(new[] { "Bu kod daha önce kullanılmış!..", "SA-KUMAS:PAMUK=1,KETEN=2", "SA-KUMAS:PAMUK=1,IPEK=3" }, Domain.Value.MaterialProperties());
         }
 
         [Fact]
@@ -230,7 +230,7 @@ namespace EnterpriseApplications.Tests
             }
 
             // New (through FormCharset's Yeni): a code in use is refused, then SA-KUMAS is saved with two values typed in
-            // rows 1 and 3; Değiştir on it: the second value is replaced.
+            // rows 1 and 3; Değiştir on it: the second value is cleared and a new one typed in row 3 keeps that row's slot.
             public string[] MaterialProperties()
             {
                 return Run(() =>

@@ -217,9 +217,11 @@ namespace TeldeBex
                     {
                         tran.Commit();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         tran.Rollback();
+                        MessageBox.Show("Kayıt yapılamadı!.. " + ex.Message, "Dikkat");
+                        return;
                     }
                 }
             }
@@ -262,10 +264,8 @@ namespace TeldeBex
                         MalzemeOzellikleriListesi.Remove(silinecekItem);
                     }
 
-                    // Slots are numbered from 1 in list order, and only non-blank codes count.
-                    // Example: codes in rows 1, 2 and 4 take the numbers 1, 2 and 3. Only newly
-                    // added values get this number; an existing value keeps its stored VALNO here.
-                    short valno = 1;
+                    // A newly added value takes the slot number of its grid row, so it loads back
+                    // into the same row; an existing value keeps its stored VALNO here.
                     foreach (var malzemeOzellikItem in MalzemeOzellikleriListesi)
                     {
                         if (!string.IsNullOrEmpty(malzemeOzellikItem.CODE?.Trim()))
@@ -286,14 +286,12 @@ namespace TeldeBex
                                     CHARCODEREF = charcoderef,
                                     CODE = malzemeOzellikItem.CODE,
                                     NAME = malzemeOzellikItem.NAME,
-                                    VALNO = valno
+                                    VALNO = malzemeOzellikItem.VALNO
                                 };
 
                                 db.Entry(dataItemV).State = System.Data.Entity.EntityState.Added;
                                 db.SaveChanges();
                             }
-
-                            valno++;
                         }
                     }
 
@@ -301,16 +299,18 @@ namespace TeldeBex
                     {
                         tran.Commit();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         tran.Rollback();
+                        MessageBox.Show("Kayıt yapılamadı!.. " + ex.Message, "Dikkat");
+                        return;
                     }
                 }
             }
             #endregion
 
             // Setting DialogResult closes a modal dialog and reports OK to the caller. This
-            // happens even if the commit failed and was rolled back.
+            // happens only after the commit succeeded.
             this.DialogResult = DialogResult.OK;
         }
 
