@@ -90,9 +90,8 @@ namespace TeldeBex
                     return; 
                 }
 
-                // This line is also reached when uwr is null, and then reading message from it
-                // throws.
-                MessageBox.Show("Hata Oluştu !\r\n" + uwr.message);
+                // This line is also reached when uwr is null, and then no message is appended.
+                MessageBox.Show("Hata Oluştu !\r\n" + (uwr == null ? "" : uwr.Message));
             }
             else
             {
@@ -146,7 +145,7 @@ namespace TeldeBex
                     return;
                 }
 
-                MessageBox.Show("Hata Oluştu !\r\n" + uwr.message);
+                MessageBox.Show("Hata Oluştu !\r\n" + (uwr == null ? "" : uwr.Message));
             }
         }
 	}
