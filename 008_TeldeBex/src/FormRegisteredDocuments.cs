@@ -133,7 +133,7 @@ namespace TeldeBex
           }
           else
           {
-            MessageBox.Show("Hata Oluştu !\r\n" + obj.message);
+            MessageBox.Show("Hata Oluştu !\r\n" + (obj != null ? obj.message : ""));
           }
         }
       }
@@ -202,7 +202,7 @@ namespace TeldeBex
           }
           else
           {
-            MessageBox.Show("Hata Oluştu !\r\n" + obj.message);
+            MessageBox.Show("Hata Oluştu !\r\n" + (obj != null ? obj.message : ""));
           }
         }
       }
