@@ -32,8 +32,8 @@ namespace TeldeBex
                     else if (((dynamic)((Control)sender).Tag).LOCKED == null || (short)((dynamic)((Control)sender).Tag).LOCKED == 0)
                     {
                         // The refresh timer is stopped before locking so a reload does not replace
-                        // the table buttons while the form is closing; on failure it stays off
-                        // until the end of this handler turns it back on.
+                        // the table buttons while the form is closing; on failure it is turned
+                        // back on.
                         timer1.Enabled = false;
                         dynamic obj = Transfer.Update((int)((dynamic)((Control)sender).Tag).LOGICALREF, new Dictionary<string, object> { { "LOCKED", 1 } }, "BS_EXPRESS_DESKS");
 
@@ -47,6 +47,7 @@ namespace TeldeBex
                         else
                         {
                             MessageBox.Show("Bir sorun oluştu, tekrar deneyiniz !", "Dikkat", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            timer1.Enabled = true;
                         }
                     }
                     else
@@ -143,7 +144,12 @@ namespace TeldeBex
                             // The target is written before the source is cleared, so if the second
                             // call fails, the transactions exist on both tables rather than on
                             // neither.
-                            Transfer.Update(targetDesk, h, "BS_EXPRESS_DESKS");
+                            dynamic targetResult = Transfer.Update(targetDesk, h, "BS_EXPRESS_DESKS");
+                            if (!(targetResult != null && targetResult.Message == "Successful" && (int)targetResult.Data != 0))
+                            {
+                                tbMessage.Text = "Bir sorun oluştu, tekrar deneyiniz !";
+                                return;
+                            }
 
                             // Birleştirilecek masayı boşalt ve kapat
                             Transfer.Update((int)sourceDeskInfo.LOGICALREF, new Dictionary<string, object>
