@@ -219,7 +219,7 @@ namespace TeldeBex
             }
             else
             {
-                MessageBox.Show("Hata Oluştu !\r\n" + result.message);
+                MessageBox.Show("Hata Oluştu !\r\n" + (result != null ? result.message : ""));
             }
         }
     }
