@@ -43,7 +43,7 @@ namespace EnterpriseApplications.Tests
         [Fact]
         public void FormVariansChangesAVariantOnlyWhileNoSalesLineUsesIt()
         {
-            Assert.Equal(new[] { "Yeni ad|SAV0009:MAVI,S:ADET=SA-0001", "False" }, Domain.Value.ChangeVariant());
+            Assert.Equal(new[] { "Yeni ad|SAV0009:MAVI,S:ADET=SA-0001", "Yeni ad", "False" }, Domain.Value.ChangeVariant());
         }
 
         [Fact]
@@ -374,7 +374,7 @@ namespace EnterpriseApplications.Tests
                         Get<TextBox>(form, "tbName").Text = "Yeni ad";
                         Pick(features, 0, "OZELLIKCODE", "MAVI");
                         Get<Button>(form, "btnSave").PerformClick();
-                        string changed = Variant("SAV0009");
+                        string changed = Variant("SAV0009"), listed = (string)list.Rows[0].Cells["NAME"].Value;
                         using (var db = new DBEntities())
                         {
                             changed = db.Variant.Single(x => x.LOGICALREF == variant).NAME + "|" + changed;
@@ -383,7 +383,7 @@ namespace EnterpriseApplications.Tests
                         }
                         Click(list, 0);
                         Get<Button>(form, "btnChange").PerformClick();
-                        return new[] { changed, Get<Button>(form, "btnSave").Enabled.ToString() };
+                        return new[] { changed, listed, Get<Button>(form, "btnSave").Enabled.ToString() };
                     }
                 });
             }

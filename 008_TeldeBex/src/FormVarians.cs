@@ -928,8 +928,8 @@ namespace TeldeBex
                   .Distinct()
                   .ToList())
             {
-                // In change mode a barcode counts as taken only when it belongs to a variant of
-                // another item; barcodes already on this item's variants are accepted.
+                // In change mode a barcode counts as taken when it belongs to any other variant;
+                // barcodes already on the variant being edited are accepted.
                 if (prog == Prog.change)
                 {
                     bool say
@@ -937,7 +937,7 @@ namespace TeldeBex
                     using (DBEntities db = new DBEntities())
                     {
                         say = db.UnitBarcode.AsNoTracking()
-                                    .Any(x => x.ITEMREF != items.LOGICALREF &&
+                                    .Any(x => x.VARIANTREF != VariantRef &&
                                               x.VARIANTREF != 0 &&
                                               x.BARCODE == barcode);
                     }
@@ -1108,6 +1108,8 @@ namespace TeldeBex
                     catch (Exception ex)
                     {
                         transactionVar.Rollback();
+                        MessageBox.Show(ex.Message, "Dikkat");
+                        return;
                     }
                 }
             }
@@ -1273,6 +1275,8 @@ namespace TeldeBex
                     catch (Exception ex)
                     {
                         transactionVar.Rollback();
+                        MessageBox.Show(ex.Message, "Dikkat");
+                        return;
                     }
 
                     // The new row is added to the grid with zero stock, since no stock movements
@@ -1325,6 +1329,9 @@ namespace TeldeBex
             else
             {
                 (dgvVariant.CurrentRow.DataBoundItem as VariantRow).ACTIVE = (short)cbActive.SelectedIndex; // Aktiflik durumunu set ettik
+                (dgvVariant.CurrentRow.DataBoundItem as VariantRow).CODE = tbCode.Text;
+                (dgvVariant.CurrentRow.DataBoundItem as VariantRow).NAME = tbName.Text;
+                bindingVariantList.ResetItem(dgvVariant.CurrentRow.Index);
             }
             // Returning to view mode so the next grid click or unit click reads stored data for
             // the selected variant.
