@@ -505,7 +505,7 @@ namespace TeldeBex
                         // method returns early on -1. A salon without "salonId" falls back to -1
                         // and its desks are never coloured.
                         SalonId = guncelSalon["salonId"]?.Value<int>() ?? -1; 
-                        var desks = guncelSalon["desks"]?.ToObject<List<Desk>>();
+                        var desks = guncelSalon["desks"]?.ToObject<List<Desk>>() ?? new List<Desk>();
                         await MasaYukle(desks);
                         await DoluMasalariGuncelle();
                         // The timer is restarted on every salon switch, so the next tick comes a
