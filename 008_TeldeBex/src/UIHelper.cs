@@ -112,7 +112,8 @@ namespace TeldeBex
                 BackgroundImage = btn.BackgroundImage,
                 BackgroundImageLayout = btn.BackgroundImageLayout,
                 TextAlign = btn.TextAlign,
-                ImageAlign = btn.ImageAlign
+                ImageAlign = btn.ImageAlign,
+                DialogResult = btn.DialogResult
             };
 
             // pastikan mapping hanya sekali
