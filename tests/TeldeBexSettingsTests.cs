@@ -119,6 +119,9 @@ namespace EnterpriseApplications.Tests
 
             Assert.Throws<InvalidOperationException>(() => VardiyaService.Baslat(new Vardiya { Id = 2, Tip = "Sabit",
                 Baslangic = time(now + TimeSpan.FromTicks(left.Ticks / 3)), Bitis = time(now + TimeSpan.FromTicks(left.Ticks * 2 / 3)) }));
+            // nor one whose end has passed
+            Assert.Throws<InvalidOperationException>(() => VardiyaService.Baslat(new Vardiya { Id = 4, Tip = "Sabit",
+                Baslangic = time(TimeSpan.FromTicks(now.Ticks / 3)), Bitis = time(TimeSpan.FromTicks(now.Ticks * 2 / 3)) }));
 
             started = VardiyaService.Baslat(new Vardiya { Id = 3, Tip = "Esnek", SureSaat = 8 });
             Assert.Equal(TimeSpan.FromHours(8), started.Bitis - started.Baslangic);

@@ -77,6 +77,14 @@ namespace TeldeBex
                         "Vardiya henüz başlamadı. " +
                         string.Format("Başlangıç: {0:HH:mm}", baslangic));
                 }
+
+                // A fixed shift whose end has already passed cannot be started.
+                if (simdi >= bitis)
+                {
+                    throw new InvalidOperationException(
+                        "Vardiya sona erdi. " +
+                        string.Format("Bitiş: {0:HH:mm}", bitis));
+                }
             }
             else
             {
