@@ -78,6 +78,10 @@ namespace EnterpriseApplications.Tests
             Assert.Equal(new object[] { "2812345", 1.25, true }, read("2812345012508"));
             Assert.Equal(new object[] { "2912345", 3d, true }, read("2912345000035"));
             Assert.Equal(new object[] { "8690000000001", 1d, false }, read("8690000000001"));
+            // flag lists ending in a semicolon hold no empty flag
+            FormMain.globalParameters.WeightedProductFlags = "27;28;";
+            FormMain.globalParameters.ScaledPieceProductFlags = "29;";
+            Assert.Equal(new object[] { "8690000000001", 1d, false }, read("8690000000001"));
         }
 
         // DBEntities in LOCAL work type, in a domain of its own with the program's App.config (see TeldeBexDataTests).

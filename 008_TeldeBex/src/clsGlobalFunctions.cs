@@ -30,7 +30,7 @@ namespace TeldeBex
             string tmpFlag = (!String.IsNullOrEmpty(FormMain.globalParameters.WeightedProductFlags)) ? FormMain.globalParameters.WeightedProductFlags : null;
             if (tmpFlag != null)
             {
-                foreach (string str in tmpFlag.Split(';'))
+                foreach (string str in tmpFlag.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (aBarcode.StartsWith(str.ToString()))
                     {
@@ -45,7 +45,7 @@ namespace TeldeBex
             string tmpFlag = (!String.IsNullOrEmpty(FormMain.globalParameters.ScaledPieceProductFlags)) ? FormMain.globalParameters.ScaledPieceProductFlags : null;
             if (tmpFlag != null)
             {
-                foreach (string str in tmpFlag.Split(';'))
+                foreach (string str in tmpFlag.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     if (aBarcode.StartsWith(str.ToString()))
                     {
