@@ -210,9 +210,8 @@ namespace GmpSampleSim
                                 m_comboBoxCurrency.SelectedIndex = 0;
                             }
 
-                            // The combo index itself is used as the currency code. Index 0 is
-                            // replaced by the TL code further down.
-                            UInt16 currencyCode = (UInt16)m_comboBoxCurrency.SelectedIndex;
+                            // The currency code is the first three characters of the combo text.
+                            UInt16 currencyCode = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
 
                             uint ret = Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(CurrentInterface, ref u8NumberOfPaymentApplications, ref u8AllowedTransactionModes, ref stPaymentApplications, (byte)24);
 
