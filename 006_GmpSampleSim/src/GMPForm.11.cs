@@ -228,7 +228,7 @@ namespace GmpSampleSim
                 }
 
                 uint paymentAmount = 0;
-                ushort paymentCurrency = Convert.ToUInt16(949);
+                ushort paymentCurrency = CurrencyCodes.TRY;
                 ST_PAYMENT_REQUEST[] payment = new ST_PAYMENT_REQUEST[1];
 
                 // The payment equals the item total because each item from CreateAndFillItem is

@@ -174,7 +174,7 @@ namespace GmpSampleSim
         private void DepartmentSale(int deptIndex, string inBarcode, string inName, double inQuantity, double inTotal, byte inFlag)
         {
             uint Result;
-            ushort currency = 949; // ISO4217: Türk Lirası – 949
+            ushort currency = CurrencyCodes.TRY; // ISO4217: Türk Lirası – 949
 
             var flagTaxFreeActive = false;
             var flagTaxFreeActiveV2 = false;
@@ -332,7 +332,7 @@ namespace GmpSampleSim
 
                             invoiceInfo.source = 0;
                             invoiceInfo.amount = m_txtInvoiceAmount.Text == "" ? 0 : Convert.ToUInt64(m_txtInvoiceAmount.Text);
-                            invoiceInfo.currency = 949;
+                            invoiceInfo.currency = CurrencyCodes.TRY;
 
                             if (m_comboBoxCurrency.Text != "")
                             {
@@ -478,7 +478,7 @@ namespace GmpSampleSim
             // A currency code of zero falls back to 949, the Turkish lira.
             if (currency == 0)
             {
-                currency = 949;
+                currency = CurrencyCodes.TRY;
             }
 
             // Text typed into the input box overrides the amount passed in, and the box is then
@@ -525,7 +525,7 @@ namespace GmpSampleSim
 
             if (currency == 0)
             {
-                currency = 949;
+                currency = CurrencyCodes.TRY;
             }
 
             if (m_txtInputData.Text.Length > 0)
@@ -591,7 +591,7 @@ namespace GmpSampleSim
 
             if (currency == 0)
             {
-                currency = 949;
+                currency = CurrencyCodes.TRY;
             }
 
             if (m_txtInputData.Text.Length > 0)
@@ -750,7 +750,7 @@ namespace GmpSampleSim
             paymentRequest[0].typeOfPayment = (uint)EPaymentType;
             paymentRequest[0].subtypeOfPayment = 0;
             paymentRequest[0].payAmount = amount;
-            paymentRequest[0].payAmountCurrencyCode = 949;
+            paymentRequest[0].payAmountCurrencyCode = CurrencyCodes.TRY;
 
             // When inBankId is zero, the bank id is filled from the selected application's
             // u16AppId.

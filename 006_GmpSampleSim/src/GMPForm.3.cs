@@ -338,7 +338,7 @@ namespace GmpSampleSim
             uint num;
             // 949 is the default currency code, used when no currency is selected. The combo text
             // must begin with a three-digit code.
-            ushort num2 = 949;
+            ushort num2 = CurrencyCodes.TRY;
             bool flag = false;
             bool flag2 = false;
             uint num3 = 1u;
@@ -460,7 +460,7 @@ namespace GmpSampleSim
                             ulong activeOptionFlags = 0uL;
                             st_INVIOCE_INFO.source = 0;
                             st_INVIOCE_INFO.amount = ((m_txtInvoiceAmount.Text == "") ? 0 : Convert.ToUInt64(m_txtInvoiceAmount.Text));
-                            st_INVIOCE_INFO.currency = 949;
+                            st_INVIOCE_INFO.currency = CurrencyCodes.TRY;
                             if (m_comboBoxCurrency.Text != "")
                             {
                                 st_INVIOCE_INFO.currency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));

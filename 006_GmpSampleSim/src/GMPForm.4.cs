@@ -248,7 +248,7 @@ namespace GmpSampleSim
 
                             if (currencyCode == 0)
                             {
-                                currencyCode = 949; //TL Currency Code
+                                currencyCode = CurrencyCodes.TRY; //TL Currency Code
                             }
 
                             // An empty input box leaves the amount at 0. The box is cleared once

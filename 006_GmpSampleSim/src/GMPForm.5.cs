@@ -218,7 +218,7 @@ namespace GmpSampleSim
             // An empty amount box means 0. Any other text has to parse as an unsigned integer, or
             // Convert throws.
             invInfo.amount = m_txtInvoiceAmount.Text == "" ? 0 : Convert.ToUInt64(m_txtInvoiceAmount.Text);
-            invInfo.currency = 949;
+            invInfo.currency = CurrencyCodes.TRY;
 
             if (m_comboBoxCurrency.Text != "")
             {
@@ -428,7 +428,7 @@ namespace GmpSampleSim
             string name = "";
             string barcode = "";
             int amount = getAmount(m_txtInputData.Text);
-            UInt16 currency = 949;
+            UInt16 currency = CurrencyCodes.TRY;
             m_lblErrorCode.Text = "";
 
             byte priceIndex = 0;

@@ -33,7 +33,7 @@ namespace GmpSampleSim
             // paymentApplicationNumberTmp, which is checked and shown below.
             byte paymentApplicationNumberFoutTmp = 24;
             byte paymentApplicationNumberTmp = 0;
-            ushort currencyCode = 949; //949=TL
+            ushort currencyCode = CurrencyCodes.TRY; //949=TL
 
             
             if (m_comboBoxCurrency.Text != "") 
@@ -259,7 +259,7 @@ namespace GmpSampleSim
                     // m_comboBoxCurrency is not used in this case.
                     r32MessagePayment.typeOfPayment = 17;
                     r32MessagePayment.payAmount = u32Fees;
-                    r32MessagePayment.payAmountCurrencyCode = 949;
+                    r32MessagePayment.payAmountCurrencyCode = CurrencyCodes.TRY;
                     bankparamsfrm = new BankAppParams(true);
                     dialog = bankparamsfrm.ShowDialog();
                     if (dialog != DialogResult.OK){
@@ -548,7 +548,7 @@ namespace GmpSampleSim
                     r32MessagePayment.typeOfPayment = 28;
                     r32MessagePayment.subtypeOfPayment = 0;
                     r32MessagePayment.payAmount = u32Fees;
-                    r32MessagePayment.payAmountCurrencyCode = 949;
+                    r32MessagePayment.payAmountCurrencyCode = CurrencyCodes.TRY;
                     r32MessagePayment.BankPaymentUniqueId = GenerateUniqueId();
 
                     u32result = Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(CurrentInterface, ref paymentApplicationNumber, ref paymentApplicationNumberFout, ref pstPaymentApplication, 24);

@@ -31,7 +31,7 @@ namespace GmpSampleSim
             UInt16 maxServiceNumber = 22943;
             UInt32 amount = 0;
 
-            UInt16 currency = 949;
+            UInt16 currency = CurrencyCodes.TRY;
             // The first three characters of the selected currency text are parsed as its numeric
             // code, so the text must start with three digits.
             if (m_comboBoxCurrency.Text != "")
@@ -354,7 +354,7 @@ namespace GmpSampleSim
 
             UInt32 amount = 0;
 
-            UInt16 currency = 949;
+            UInt16 currency = CurrencyCodes.TRY;
             if (m_comboBoxCurrency.Text != "")
                 currency = Convert.ToUInt16(m_comboBoxCurrency.Text.Substring(0, 3));
 
@@ -391,7 +391,7 @@ namespace GmpSampleSim
                     //Get Payment Application Info for Pos listed for selected currency
                     byte numberOfpaymentApp = 0;
                     byte numberOfloyaltyApp = 0;
-                    ushort IldericlilkBitisi = 949;
+                    ushort IldericlilkBitisi = CurrencyCodes.TRY;
                     ST_PAYMENT_APPLICATION_INFO[] m_vResPosApp = new ST_PAYMENT_APPLICATION_INFO[24];
                     // With nothing selected, the first currency is chosen. If the list is empty,
                     // the payment is abandoned.
@@ -456,7 +456,7 @@ namespace GmpSampleSim
 
                         pstPaymentRequest[0].payAmount = amount;
                         // This branch always sends 949, whatever currency is selected.
-                        pstPaymentRequest[0].payAmountCurrencyCode = 949;
+                        pstPaymentRequest[0].payAmountCurrencyCode = CurrencyCodes.TRY;
                         // A new bank unique ID is generated for every request.
                         pstPaymentRequest[0].BankPaymentUniqueId = GenerateUniqueId();
                         if (GetPaymentApp.pstPaymentApplicationInfoSelected == null)
@@ -522,7 +522,7 @@ namespace GmpSampleSim
             // list is empty, setting index 0 throws.
             currency = (UInt16)m_comboBoxCurrency.SelectedIndex;
             if (currency == 0)
-                currency = 949;
+                currency = CurrencyCodes.TRY;
 
             // An empty amount box sends 0. Otherwise the box is cleared once the amount is read.
             if (m_txtInputData.Text.Length > 0)

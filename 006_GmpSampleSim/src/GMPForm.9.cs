@@ -404,7 +404,7 @@ namespace GmpSampleSim
             stItem.subType = 0;
             stItem.deptIndex = 0;
             stItem.amount = inputAmount;
-            stItem.currency = 949;
+            stItem.currency = CurrencyCodes.TRY;
             stItem.count = numberOfUnits;
             stItem.unitType = unitType;
             stItem.pluPriceIndex = 0;
@@ -661,7 +661,7 @@ namespace GmpSampleSim
         {
             ST_TICKET readTicket = new ST_TICKET();
             int Amount = 0;
-            UInt16 currencyCode = 949;
+            UInt16 currencyCode = CurrencyCodes.TRY;
             uint nRet = 0;
             if (m_txtInputData.Text != "")
             {
@@ -752,7 +752,7 @@ namespace GmpSampleSim
             stPaymentReq[0].typeOfPayment = 8;
             stPaymentReq[0].subtypeOfPayment = 0;
             stPaymentReq[0].payAmount = payAmount;
-            stPaymentReq[0].payAmountCurrencyCode = 949;
+            stPaymentReq[0].payAmountCurrencyCode = CurrencyCodes.TRY;
             if (pForm.pstPaymentApplicationInfoSelected.u16BKMId == null)
                 stPaymentReq[0].bankBkmId = 0x0;
             else

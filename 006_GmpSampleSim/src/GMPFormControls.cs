@@ -467,9 +467,9 @@ namespace GmpSampleSim
             // file.
             if (currencyCode == 0)
             {
-                currencyCode = 949;
+                currencyCode = CurrencyCodes.TRY;
             }
-            else if (currencyCode != 949)
+            else if (currencyCode != CurrencyCodes.TRY)
             {
                 // CurrencyProfileIndex kontrol
                 ST_TICKET stTicketTemp = new ST_TICKET();
@@ -749,7 +749,7 @@ namespace GmpSampleSim
             string plu_name = "";
             string plu_barcode = "";
             int amount = 100;
-            ushort currency = 949;
+            ushort currency = CurrencyCodes.TRY;
             byte unitType = 3;
             uint count = 0;
             byte countPrecition = 3;
@@ -1066,7 +1066,7 @@ namespace GmpSampleSim
             string plu_name = "";
             string plu_barcode = "";
             int amount = 100;
-            ushort currency = 949;
+            ushort currency = CurrencyCodes.TRY;
             byte unitType = 3;
             uint count = 0;
             byte countPrecition = 3;
