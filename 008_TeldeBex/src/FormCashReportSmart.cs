@@ -110,7 +110,7 @@ namespace TeldeBex
 
         /// <summary>
         /// One salesman's totals under the report's date or shift predicates; its queries are in
-        /// FormCashReportSmart.cs.cs. Rows outside a sum's TRCODE add value (0).
+        /// FormCashReportSmart.SalesmanTotals.cs. Rows outside a sum's TRCODE add value (0).
         /// </summary>
         private sealed partial class SalesmanTotalsQuery
         {
