@@ -61,7 +61,7 @@ namespace DigiDs700Service
             try
             {
                 // Keeps the 250 ms default when the setting is unreadable; it is the sleep between
-                // polls in sil.
+                // polls in pollPort.
                 readingTime = Convert.ToInt32(System.Configuration.ConfigurationSettings.AppSettings["Reading Time"]);
 
             }
@@ -78,7 +78,7 @@ namespace DigiDs700Service
                 scales = "";
             }
             tekrar = true;
-            // newScale opens the port; the polling loop in sil reads DIGI scales, and any scale
+            // newScale opens the port; the polling loop in pollPort reads DIGI scales, and any scale
             // where DataReceived is not raised.
             newScale();
             initThread();
@@ -225,7 +225,7 @@ namespace DigiDs700Service
         }
         private void initThread()
         {
-            myThread = new Thread(new ThreadStart(sil));
+            myThread = new Thread(new ThreadStart(pollPort));
             myThread.Start();
         }
       
@@ -233,7 +233,7 @@ namespace DigiDs700Service
         /// Polling loop: reopens the port when it is closed, otherwise reads whatever is buffered,
         /// then sleeps readingTime and repeats while tekrar is true.
         /// </summary>
-        private void sil()
+        private void pollPort()
         {
             // Nothing to poll when the constructor in newScale failed and left serialPort1 null.
             if (serialPort1 == null) return;
