@@ -391,7 +391,7 @@ namespace GmpSampleSim
                     //Get Payment Application Info for Pos listed for selected currency
                     byte numberOfpaymentApp = 0;
                     byte numberOfloyaltyApp = 0;
-                    ushort IldericlilkBitisi = CurrencyCodes.TRY;
+                    ushort fallbackCurrencyCode = CurrencyCodes.TRY;
                     ST_PAYMENT_APPLICATION_INFO[] m_vResPosApp = new ST_PAYMENT_APPLICATION_INFO[24];
                     // With nothing selected, the first currency is chosen. If the list is empty,
                     // the payment is abandoned.
@@ -404,7 +404,7 @@ namespace GmpSampleSim
                     }
                     // Here the currency code sent in the fallback request is the combo box index,
                     // not the parsed code.
-                    IldericlilkBitisi = (ushort)m_comboBoxCurrency.SelectedIndex;
+                    fallbackCurrencyCode = (ushort)m_comboBoxCurrency.SelectedIndex;
 
                     UInt32 retval = Json_GMPSmartDLL.FP3_GetPaymentApplicationInfo(
                         (UInt32)CurrentInterface,
@@ -484,7 +484,7 @@ namespace GmpSampleSim
                         pstPaymentRequest[0].payAmount = amount;
                         // The fallback request carries the campaign IDs held by the form instead
                         // of a selection made by the user.
-                        pstPaymentRequest[0].payAmountCurrencyCode = IldericlilkBitisi;
+                        pstPaymentRequest[0].payAmountCurrencyCode = fallbackCurrencyCode;
 
                         pstPaymentRequest[0].bankBkmId = Convert.ToUInt16(KampanyaBkmId);
                         pstPaymentRequest[0].numberOfinstallments = 0;
