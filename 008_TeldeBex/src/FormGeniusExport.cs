@@ -367,9 +367,9 @@ namespace TeldeBex
             }
             finally
             {
-            // This runs back on the UI thread after the await, so the button can be touched
-            // directly.
-            btnApply.Enabled = true;
+                // This runs back on the UI thread after the await, so the button can be touched
+                // directly.
+                btnApply.Enabled = true;
             }
         }
 
