@@ -164,13 +164,6 @@ namespace TeldeBex
 
             try
             {
-                // The form has no boxes for firm and period numbers, so the stored values are carried over.
-                var stored = IntegratorParameters.GetConfig()?.Providers?.FirstOrDefault(p => p.Type == selectedIntegrator);
-                if (stored != null)
-                {
-                    input.FirmNo = stored.FirmNo;
-                    input.PeriodNo = stored.PeriodNo;
-                }
                 await SaveSettingsFromUI(selectedIntegrator, input);
                 // Setting DialogResult closes a modal dialog only after a successful save. On an
                 // exception the message is shown and the dialog stays open with the entered
@@ -223,8 +216,9 @@ namespace TeldeBex
                 case TeldeBex.Integrator.IntegratorType.Logo:
                     setting.Username = input.Username;
                     setting.Password = input.Password;
-                    setting.FirmNo = input.FirmNo;
-                    setting.PeriodNo = input.PeriodNo;
+                    // The form has no boxes for firm and period numbers; without them the stored values stay.
+                    setting.FirmNo = input.FirmNo ?? setting.FirmNo;
+                    setting.PeriodNo = input.PeriodNo ?? setting.PeriodNo;
                     break;
             }
 
