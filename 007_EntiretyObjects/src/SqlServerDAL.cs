@@ -166,7 +166,7 @@ namespace EntiretyObjects
             TFirmInfo oFirmInfo = new TFirmInfo();
             oFirmInfo.Firmnr = string.Empty;
             System.Data.DataTable dtFirm = this.GetDataTable("SELECT MAJVERSNR,MINVERSNR,DBNAME FROM L_CAPIFIRM (NoLock) WHERE NR=" + Firmnum);
-            DataRow dr = dtFirm.Rows[0];
+            DataRow dr = dtFirm != null && dtFirm.Rows.Count > 0 ? dtFirm.Rows[0] : null;
             if (dr != null)
             {
                 oFirmInfo.Firmnr = Firmnum.ToString().PadLeft(3, '0');
@@ -178,7 +178,7 @@ namespace EntiretyObjects
             // Check Firmdmn number
             if ((SQLSingleReturnStr("SELECT NAME FROM L_FIRMDMN (NoLock) WHERE NAME='" + Firmdnmnum + "' AND LR_FIRM_NUMBER=" + Firmnum)) != string.Empty)  // Check exist
             {
-                string strTmp = SQLSingleReturnStr("SELECT NAME FROM L_FIRMDMN (NoLock) WHERE LR_FIRM_NUMBER=" + Firmnum);
+                string strTmp = SQLSingleReturnStr("SELECT NAME FROM L_FIRMDMN (NoLock) WHERE NAME='" + Firmdnmnum + "' AND LR_FIRM_NUMBER=" + Firmnum);
 
                 if (strTmp == string.Empty)
                 {
