@@ -248,10 +248,10 @@ namespace EntiretyObjects
         /// <returns></returns>
         public string SQLInfo(string Field, string From, string Where, string Order)
         {
-            return string.Format("Select {0} From {1} Where {2} {3}",
+            return string.Format("Select {0} From {1} {2} {3}",
                                     Field,
                                     From,
-                                    Where == string.Empty ? string.Empty : "(" + Where,
+                                    Where == string.Empty ? string.Empty : "Where (" + Where + ")",
                                     Order == string.Empty ? string.Empty : "Order By " + Order);
         }
         /// <summary>
