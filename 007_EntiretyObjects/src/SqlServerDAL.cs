@@ -25,6 +25,8 @@ namespace EntiretyObjects
         private Setting mCompanyDef;
         private DataSet srContainer;
         private bool oTransActive;
+        // the transaction begun by BeginTransaction; the commands below run in it
+        private SqlTransaction trans;
         #endregion
 
         /// <summary>
@@ -135,7 +137,7 @@ namespace EntiretyObjects
                 strSqlCommand = "Select * From " + strTableNm + LogoTable(oEnuTbl.ToString(), false) + " (NoLock)";
                 DataTable oDataTbl = new DataTable(oEnuTbl.ToString());
 
-                oDataTbl.Load((new SqlCommand(strSqlCommand, conn)).ExecuteReader());
+                oDataTbl.Load((new SqlCommand(strSqlCommand, conn, trans)).ExecuteReader());
                 // Remove NULL column
                 try
                 {
@@ -391,11 +393,12 @@ namespace EntiretyObjects
         /// <summary>
         /// Begin Transation
         /// </summary>
-        public void BeginTransaction()
+        public SqlTransaction BeginTransaction()
         {
-            SqlTransaction trans = conn.BeginTransaction();
+            trans = conn.BeginTransaction();
 
             TransActive = true;
+            return trans;
         }
 
         #region Numarator
@@ -498,7 +501,7 @@ namespace EntiretyObjects
         /// <returns>int</returns>
         public int SQLSingleReturnInt(string Query)
         {
-            SqlCommand SqlCmd = new SqlCommand(Query, conn);
+            SqlCommand SqlCmd = new SqlCommand(Query, conn, trans);
 
             try
             {
@@ -532,7 +535,7 @@ namespace EntiretyObjects
             DataTable dtTable = new DataTable();
             try
             {
-                dtTable.Load((new SqlCommand(Query, conn)).ExecuteReader());
+                dtTable.Load((new SqlCommand(Query, conn, trans)).ExecuteReader());
 
                 return dtTable;
             }
@@ -553,7 +556,7 @@ namespace EntiretyObjects
         {
             try
             {
-                System.Object result = new SqlCommand(Query, conn).ExecuteScalar();
+                System.Object result = new SqlCommand(Query, conn, trans).ExecuteScalar();
 
                 if (result == System.DBNull.Value)
                 {
@@ -576,7 +579,7 @@ namespace EntiretyObjects
         /// <returns></returns>
         public double SQLSingleReturnDouble(string Query)
         {
-            SqlCommand SqlCmd = new SqlCommand(Query, conn);
+            SqlCommand SqlCmd = new SqlCommand(Query, conn, trans);
 
             try
             {
@@ -608,7 +611,7 @@ namespace EntiretyObjects
         /// <returns>1 - success - otherwise -1</returns>
         public int PutDataTable(string Query)
         {
-            SqlCommand SqlCmd = new SqlCommand(Query, conn);
+            SqlCommand SqlCmd = new SqlCommand(Query, conn, trans);
             try
             {
                 SqlCmd.ExecuteNonQuery();
@@ -700,7 +703,7 @@ namespace EntiretyObjects
         /// <returns></returns>
         public int PutDataTable(string Query, params SqlParameter[] myParamArray)
         {
-            SqlCommand SqlCmd = new SqlCommand(Query, conn);
+            SqlCommand SqlCmd = new SqlCommand(Query, conn, trans);
 
             if (myParamArray != null)
             {
@@ -742,6 +745,8 @@ namespace EntiretyObjects
 
         /// <summary>
         /// Get Max Fiche Num
+        /// <para>The table lock lasts as long as the transaction the read runs in (BeginTransaction), so a
+        /// second client waits until the first has written its number.</para>
         /// </summary>
         /// <param name="appModule"></param>
         /// <param name="dociden"></param>
@@ -753,7 +758,7 @@ namespace EntiretyObjects
             DataTable dtData = this.GetDataTable("BEGIN TRAN " +
                                   "SELECT NR,FILLDESC FROM " + mCompanyDef.Db.DatabaseName + "..L_SPECODES " + "(TABLOCKX) where codetype = " + dociden.ToString() + " AND MODULENR = " + appModule + " and specodetype = 0 and firmnr = " + this.GetDefinition.FirmInfo.Firmnr + " and specode = " +
                                   "'NEXT_" + whid + "' and spe_username = " + this.GetDefinition.UserId + " and BEGDATE < '" +
-                                  DateTime.Now.ToString("yyyy-MM-dd") + "' and ENDDATE > '" + DateTime.Now.ToString("yyyy-MM-dd") + "' ROLLBACK TRAN");
+                                  DateTime.Now.ToString("yyyy-MM-dd") + "' and ENDDATE > '" + DateTime.Now.ToString("yyyy-MM-dd") + "' COMMIT TRAN");
 
             if (dtData != null && dtData.Rows.Count > 0)
             {
@@ -933,7 +938,7 @@ namespace EntiretyObjects
 
             try
             {
-                SqlCommand myFunctionCommand = new SqlCommand(StoredProcName, conn);
+                SqlCommand myFunctionCommand = new SqlCommand(StoredProcName, conn, trans);
                 myFunctionCommand.CommandType = CommandType.StoredProcedure;
 
                 if (parameterList != null)
@@ -980,7 +985,7 @@ namespace EntiretyObjects
 
             try
             {
-                SqlCommand myFunctionCommand = new SqlCommand(StoredProcName, conn);
+                SqlCommand myFunctionCommand = new SqlCommand(StoredProcName, conn, trans);
                 myFunctionCommand.CommandType = CommandType.StoredProcedure;
 
                 if (parameterList != null)
