@@ -963,6 +963,13 @@ namespace EntiretyObjects
                 myAdapter = new SqlDataAdapter(myFunctionCommand);
                 myAdapter.Fill(ReturnDataSet);
 
+                // the output values (@RET...) go back to the caller's list
+                foreach (SqlParameter param in myFunctionCommand.Parameters)
+                {
+                    if (param.Direction == ParameterDirection.Output)
+                        parameterList[param.ParameterName] = param.Value;
+                }
+
             }
             catch (Exception ex)
             {
@@ -1008,6 +1015,13 @@ namespace EntiretyObjects
                 }
 
                 retVal = myFunctionCommand.ExecuteNonQuery();
+
+                // the output values (@RET...) go back to the caller's list
+                foreach (SqlParameter param in myFunctionCommand.Parameters)
+                {
+                    if (param.Direction == ParameterDirection.Output)
+                        parameterList[param.ParameterName] = param.Value;
+                }
 
             }
             catch (Exception ex)
