@@ -197,6 +197,21 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
+        public void LoginTakesTheRequestedDivisionAndRefusesAFirmWithoutARow()
+        {
+            Dal.PutDataTable("INSERT INTO L_FIRMDMN (LR_FIRM_NUMBER, NAME) VALUES (1, '2'), (1, '1')");
+            try
+            {
+                Assert.True(Dal.Login("TEST", "", 1, 1));
+                Assert.Equal("01", Dal.GetDefinition.FirmInfo.Firmdnmnr);
+                Assert.False(Dal.Login("TEST", "", 99, 1));
+            }
+            finally { Dal.PutDataTable("DELETE FROM L_FIRMDMN"); }
+            Assert.Equal("TEST", Dal.GetDataTable(Dal.SQLInfo("CODE", "L_USER", "NR = 7", "")).Rows[0][0]);
+            Assert.NotNull(Dal.GetDataTable(Dal.SQLInfo("CODE", "L_USER", "", "NR")));
+        }
+
+        [Fact]
         public void TheDocumentNumberAdvancesWithCarryAndHistoryIsWritten()
         {
             Dal.PutDataTable("DELETE FROM L_SPECODES WHERE SPECODE='NEXT_2'");
@@ -205,6 +220,11 @@ namespace EnterpriseApplications.Tests
                 new SqlParameter("@beg", DateTime.Today.AddYears(-1)), new SqlParameter("@end", DateTime.Today.AddYears(1)));
             Assert.Equal("A99", Dal.Set_MaxFicheNum(44, 3, 2, null, null));
             Assert.Equal("B00", Dal.Set_MaxFicheNum(44, 3, 2, null, null));
+            Assert.Equal("B00", (string)Dal.Get_MaxFicheNum(44, 3, 2)["FILLDESC"]);
+            // in the DAL's transaction the number is taken and given back with it
+            SqlTransaction tx = Dal.BeginTransaction();
+            Assert.Equal("B01", Dal.Set_MaxFicheNum(44, 3, 2, null, null));
+            tx.Rollback();
             Assert.Equal("B00", (string)Dal.Get_MaxFicheNum(44, 3, 2)["FILLDESC"]);
             Assert.Equal("00", Dal.Numarator("99"));
 
