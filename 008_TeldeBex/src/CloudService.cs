@@ -114,16 +114,14 @@ namespace TeldeBex
                 if (tokenResponse == null || string.IsNullOrEmpty(tokenResponse.AccessToken))
                     return ServiceResult.Failure("Token alınamadı.");
 
-                // The token is stored before the tenant lookup. If that lookup fails, the new
-                // token stays and TenantInfo keeps its previous value, possibly null.
-                _currentToken = tokenResponse;
-
                 var tenantInfo = await GetTenantsAsync(tokenResponse);
 
                 // GetTenantsAsync never returns null; errors come back in ErrorMessage.
                 if (!string.IsNullOrEmpty(tenantInfo.ErrorMessage))
                     return ServiceResult.Failure(tenantInfo.ErrorMessage);
 
+                // The token is kept only with its tenant, so a failed lookup logs in again next time.
+                _currentToken = tokenResponse;
                 TenantInfo = tenantInfo;
 
                 return ServiceResult.Success();
