@@ -1173,9 +1173,8 @@ namespace GmpSampleSim
             // whatever the array already held.
             Encoding.Unicode.GetBytes(this.m_PaymentName.Text.ToString()).CopyTo(stPayment.name, 0);
             // The text must be a whole, non-negative number that fits in uint, e.g. "1250" gives
-            // 1250. Anything else throws FormatException or OverflowException out of the callback.
-            // The value is taken as typed, with no decimal point handling.
-            stPayment.amount = uint.Parse(this.m_PaymentInfo.Text.ToString());
+            // 1250. On anything else TryParse leaves the amount at 0, as in the function messages.
+            uint.TryParse(this.m_PaymentInfo.Text.ToString(), out stPayment.amount);
             // As in TenderPayment, only the low 32 bits of the code are kept.
             stPayment.code = (uint)paymentCode;
 
