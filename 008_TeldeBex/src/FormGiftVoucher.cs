@@ -257,13 +257,14 @@ namespace TeldeBex
 
                     #region "Update Data"
                     // The grid row is patched in place so the list matches the edit without a
-                    // reload; only ACTIVE, EXPLAIN and TOTAL are copied here.
+                    // reload; only ACTIVE, EXPLAIN, TOTAL and MAX_USAGE are copied here.
                     var rec = dgvGiftVoucherRow.CurrentRow?.DataBoundItem as GiftVoucherRow;
                     if (rec != null)
                     {
                         rec.ACTIVE = (short?)(cbActive.SelectedIndex == 0 ? 1 : 0);
                         rec.EXPLAIN = tbName.Text.Trim();
                         rec.TOTAL = Convert.ToDouble(tbTotal.Text);
+                        rec.MAX_USAGE = voucher.MAX_USAGE;
                         // Mono's grid keeps the values it read at binding until the list reports the change
                         bindingGiftVoucherList.ResetItem(bindingGiftVoucherList.IndexOf(rec));
                     }
@@ -647,7 +648,7 @@ namespace TeldeBex
 
         /// <summary>
         /// Returns true only when at least one row matched the ID; any exception also yields false.
-        /// MAX_USAGE, INUSE, USAGE_COUNT, GUID and CREATED_DATE are not part of this statement.
+        /// INUSE, USAGE_COUNT, GUID and CREATED_DATE are not part of this statement.
         /// </summary>
         private bool UpdateGiftVoucher(GiftVoucherRow voucher)
         {
@@ -657,7 +658,8 @@ namespace TeldeBex
                          TELNR1 = @TELNR1,
                          BEGIN_DATE = @BEGIN_DATE,
                          END_DATE = @END_DATE, 
-                         ACTIVE = @ACTIVE 
+                         ACTIVE = @ACTIVE, 
+                         MAX_USAGE = @MAX_USAGE 
                      WHERE ID = @ID";
 
             try
@@ -671,6 +673,7 @@ namespace TeldeBex
                     cmd.Parameters.AddWithValue("@BEGIN_DATE", (object)voucher.BEGIN_DATE ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@END_DATE", (object)voucher.END_DATE ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@ACTIVE", (object)voucher.ACTIVE ?? DBNull.Value);
+                    cmd.Parameters.AddWithValue("@MAX_USAGE", (object)voucher.MAX_USAGE ?? DBNull.Value);
                     cmd.Parameters.AddWithValue("@ID", (object)voucher.ID);
 
                     conn.Open();
