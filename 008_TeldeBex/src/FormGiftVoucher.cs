@@ -144,9 +144,11 @@ namespace TeldeBex
 
             #region "btnChange_Click"
             // Change mode locks the grid so the save writes to the row that was selected when
-            // editing began.
+            // editing began; the entry panel is loaded from that row first (a row reached with the
+            // arrow keys is not loaded by CellClick).
             btnChange.Click += (s, e) =>
             {
+                selectRecord();
                 prog = Prog.change;
                 dgvGiftVoucherRow.Enabled = false;
                 btnSave.Enabled = true;
