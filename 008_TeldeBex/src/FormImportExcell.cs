@@ -401,10 +401,12 @@ namespace TeldeBex
                             {
                                 try
                                 {
-                                    string sql = "DELETE FROM PRCLSTDIV WHERE PARENTPRCREF IN (SELECT LOGICALREF FROM PRCLIST WHERE CARDREF = @p0)";
+                                    // In server mode the price tables are the firm's LG_ tables, as DBEntities maps them.
+                                    string prcTable = FormMain.globalParameters.WorkType.Equals(Models.workType.LOCAL) ? "" : "LG_" + FormMain.globalParameters.Firmnr.ToString().PadLeft(3, '0') + "_";
+                                    string sql = "DELETE FROM " + prcTable + "PRCLSTDIV WHERE PARENTPRCREF IN (SELECT LOGICALREF FROM " + prcTable + "PRCLIST WHERE CARDREF = @p0)";
                                     entity.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql, (object)itemLogicalRef);
 
-                                    var sql2 = "DELETE FROM PRCLIST WHERE CARDREF = @p0";
+                                    var sql2 = "DELETE FROM " + prcTable + "PRCLIST WHERE CARDREF = @p0";
                                     entity.Database.ExecuteSqlCommand(TransactionalBehavior.DoNotEnsureTransaction, sql2, (object)itemLogicalRef);
 
                                     // In price-only mode the currency is fixed here and the row's
