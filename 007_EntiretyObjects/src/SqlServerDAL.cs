@@ -393,6 +393,7 @@ namespace EntiretyObjects
         /// <summary>
         /// Begin Transation
         /// </summary>
+        /// <returns>the transaction, for the caller to commit or roll back</returns>
         public SqlTransaction BeginTransaction()
         {
             trans = conn.BeginTransaction();
